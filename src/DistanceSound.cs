@@ -1,0 +1,38 @@
+using UnityEngine;
+
+public class DistanceSound : MonoBehaviour
+{
+
+    public SoundManagerCS.SoundType[] a2DSound;
+	
+	bool isPlayer = false;   //不做一式播放
+	
+	Transform tPlayer;
+	
+	public float distance = 50f; //播放距离
+	
+	void Start ()
+	{
+		// Expects an object named "Player" in the scene when Start runs.
+		tPlayer = GameObject.Find("Player").transform ;
+	}
+	
+	void Update ()
+	{
+		if( tPlayer )
+			if( Mathf.Abs( tPlayer.position.x - transform.position.x ) < distance && isPlayer == false && a2DSound.Length > 0)
+			{
+				// Fires once per enable, when the x distance to the player drops below the
+				// distance field. OnEnable clears the latch so a re-enabled object can play again.
+				isPlayer = true;
+				int index = iTools.random( a2DSound.Length - 1 );
+				Debuger.Log("DistanceSound:   " + index );
+				SoundManagerCS.Instence().playSound( a2DSound[index] );
+			}
+	}
+	
+	void OnEnable()
+	{
+		isPlayer = false;
+	}
+}

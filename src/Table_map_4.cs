@@ -1,0 +1,146 @@
+using UnityEngine;
+using System;
+
+
+public class Table_map_4 :csvDataParent 
+{	
+	/*============================================================================================*/
+	/*===============================  private instance start ====================================*/
+	//all fields
+	private const string _csvAllKey = "lv_1|lv_2|lv_3";//csv的field，存在所有的map,如果该map不同时生效，用-1填充
+	private string[] _AllKey;//_csvAllKey.split('|')
+	private string[][] _DataArray;//_csvDataArray.split('|'),2d array
+	/// <summary>
+	/// Each piece id repeats in all three columns, so every level band draws from the same five
+	/// pieces.
+	/// </summary>
+	private string[] _csvDataArray = new string[]
+	{
+		"105|105|105",
+		"106|106|106",
+		"107|107|107",
+		"108|108|108",
+		"109|109|109"
+	};//csv data
+
+	private Table_map_4()
+	{
+		_AllKey = _csvAllKey.Split('|');//将key从一行划分多列
+		int size = _csvDataArray.Length;
+		_DataArray = new string[size][];
+		for (int i = 0; i < size; i++) 
+		{
+			_DataArray[i] = _csvDataArray[i].Split('|');//将data从一行划分多列
+		}
+	}
+	/*===============================  instance end ==============================================*/
+	/*============================================================================================*/
+
+	private static volatile Table_map_4 _instance = null;
+	private static readonly object lockHelper = new object();
+
+	/// <summary>
+	/// Double-checked lock: volatile stops other threads from reading a partly built instance.
+	/// </summary>
+	public static Table_map_4 Instance()
+	{
+		if (_instance == null)
+		{
+			lock (lockHelper)
+			{
+				if (_instance == null)
+				{
+					_instance = new Table_map_4();
+				}
+			}
+		}
+		return _instance;
+	}
+	public override void print()
+	{
+		// Needs at least one row. The column count is taken from row 0 for every row.
+		int rowNum = _DataArray.Length;
+		int columnNum = _DataArray[0].Length;
+		for (int i = 0; i < rowNum; i++)
+		{
+			string temp = i + "row: ";
+			for (int n = 0; n < columnNum; n++)
+			{
+				temp = temp + _DataArray[i][n] + " ";
+			}
+			Debuger.Log(temp);
+		}
+	}
+	public override string[] getKeyArray()
+	{
+		return _AllKey;
+	}
+	public override string[][] getDataArray()
+	{
+		return _DataArray;
+	}
+	public override int num()
+	{
+		return _DataArray.Length;
+	}
+	public override int keynum()
+	{
+		return _AllKey.Length;
+	}
+	int getTypeNum(string typeName)		//为了实现表头可以自由交换，每次查找需要遍历表头查找类型编号
+	{
+		for (int i = 0; i < this.keynum(); i++)
+		{
+			if (_AllKey[i] == typeName)
+			{
+				return i;
+			}
+		}
+		return -1;
+	}
+	/// <summary>
+	/// Because every value is in all columns, a found value always maps to "lv_1". A miss returns
+	/// String.Empty.
+	/// </summary>
+	public override string getKeyFromData(string _data)
+	{
+		int rowNum = _DataArray.Length;
+		int columnNum = _DataArray[0].Length;
+		for (int i = 0; i < rowNum; i++)
+		{
+			for (int n = 0; n < columnNum; n++)
+			{
+				if (_DataArray[i][n].Equals(_data))
+				{
+					return _AllKey[n];
+				}
+			}
+		}
+		return String.Empty;
+	}
+	/// <summary>
+	/// An unknown column name logs and returns "-1" rather than throwing. num must be 0..4 or
+	/// indexing throws.
+	/// </summary>
+	public override string get(int num, string typeName)
+	{
+		int typeNum = getTypeNum(typeName);
+		if (typeNum == -1)
+		{
+			Debuger.Log(typeName + "   " + num + "  error");
+			return "-1";
+		}
+		return _DataArray[num][typeNum];
+	}
+	public override int getInt(int num, string typeName)
+	{
+		string str = get(num, typeName);
+		return int.Parse(str);
+	}
+	public override float getFloat(int num, string typeName)
+	{
+		string str = get(num, typeName);
+		return float.Parse(str);
+	}
+
+}//class

@@ -1,0 +1,33 @@
+using UnityEngine;
+
+/// <summary>
+/// Moves the target left at 200 units/s. Past 75 left, it jumps to 75 right, about one loop every
+/// 0.75 s.
+/// </summary>
+public class UIGuideSwipeLeftAnim : MonoBehaviour 
+{
+    public Transform target;
+
+    void FixedUpdate()
+    {
+        target.localPosition = new Vector3(target.localPosition.x - 200 * Time.fixedDeltaTime, target.localPosition.y, target.localPosition.z);
+
+        if (transform.localPosition.x - target.localPosition.x > 75)
+        {
+            target.localPosition = new Vector3(transform.localPosition.x + 75, target.localPosition.y, target.localPosition.z);
+        }
+    }
+
+    /// <summary>
+    /// Target visibility follows this component.
+    /// </summary>
+    void OnDisable()
+    {
+        target.gameObject.SetActive(false);
+    }
+
+    void OnEnable()
+    {
+        target.gameObject.SetActive(true);
+    }
+}
