@@ -14,6 +14,7 @@ public class AnimateBKillerMgr : MonoBehaviour
     private bool repeatCreateKillers;
     private float boomTotalDistance;
     private bool isReCreateKillers = true;
+    private bool isGunMode = false;
 
     void Awake()
     {
@@ -39,6 +40,21 @@ public class AnimateBKillerMgr : MonoBehaviour
         if (!ScriptManager.getInstance().hInGameScript.isGameStart())
         {
             return;
+        }
+
+        // Gun mode starts the killer waves and fire booms; its end stops them.
+        if (isGunMode != ScriptManager.getInstance().hControllerScript.bGunMode)
+        {
+            isGunMode = !isGunMode;
+            if (isGunMode)
+            {
+                CreateKillersRepeat();
+                CreateFireBoomRepeat();
+            }
+            else
+            {
+                StopKillers();
+            }
         }
 
         if (repeatCreateKillers)

@@ -171,6 +171,12 @@ public class NGUITip : MonoBehaviour
         AlertMsg(null, content, strOk, okCall, okparam, closeCall, closeParam);
     }
     #endregion
+    #region  3-case9
+    public void AlertMsg(String content, String strOk, BtnClickCall okCall = null)
+    {
+        AlertMsg(content, strOk, okCall, null, null);
+    }
+    #endregion
 
     public void ShowUI()
     {

@@ -111,7 +111,7 @@ public class ShopItem
         return !isAbleBuyDirectly();
     }
 
-    public void Afford(string directlyContent, string secondBuyContent, ShopMgr.FeedBackDelegate beforeBuy, ShopMgr.FeedBackDelegate sucCall, ShopMgr.FeedBackDelegate failCall)
+    public void Afford(string directlyContent, string secondBuyContent, ShopMgr.FeedBackDelegate beforeBuy, ShopMgr.FeedBackDelegate sucCall, ShopMgr.FeedBackDelegate failCall = null)
     {
         SetPirceShowType();
         this.beforeBuy = beforeBuy;

@@ -223,7 +223,7 @@ public class UIFixCarFactory : MonoBehaviour
         {
             currentlyAnimationLV = 1;
         }
-        if (currentTransProperty != null)
+        if (currentTransProperty.type != null)
         {
             AnimateTranDataMgr.TransProperty animationTransProperty = AnimateTranDataMgr.i.GetTransProperty(currentTransProperty.type, currentlyAnimationLV);
             {
@@ -273,7 +273,7 @@ public class UIFixCarFactory : MonoBehaviour
         {
             // Selects the bike only the first time the screen opens. Later openings keep the last
             // selected vehicle.
-            if (currentTransProperty == null)
+            if (currentTransProperty.type == null)
             {
                 transTool = UIFixCarFactory.TransTool.bike;
             }

@@ -2,7 +2,7 @@ using UnityEngine;
 using System;
 
 /// <summary>
-/// Once-a-day tip offering the idol_girl character; the single instance is set in Awake.
+/// Once-a-day tip offering the zhoudongyu character (behaviour 1); the single instance is set in Awake.
 /// </summary>
 public class UnLockTip : MonoBehaviour 
 {
@@ -37,8 +37,8 @@ public class UnLockTip : MonoBehaviour
 	
 	public bool ShowTip(CloseBackDelegate closeBack,CloseBackDelegate cancelEvent = null)
 	{
-		// Not shown once idol_girl is unlocked or before the best distance reaches 5000.
-		if(CharacterMgr.instance.CharacterIsUnlock("idol_girl","1") || DistanceMgr.i.MaxDistance < 5000)
+		// Not shown once zhoudongyu is unlocked or before the best distance reaches 5000.
+		if(CharacterMgr.instance.CharacterIsUnlock("zhoudongyu","1") || DistanceMgr.i.MaxDistance < 5000)
 		{
 			return false;
 		}
@@ -68,16 +68,16 @@ public class UnLockTip : MonoBehaviour
 	//ok
 	private void UIClickUnlockBtn(GameObject gameObject)
 	{
-		ShopItem shopItem = ShopMgr.instance.GetShopItemById(PlayerDataMgr.behaviourDic["idol_girl"]["1"].shopId);
+		ShopItem shopItem = ShopMgr.instance.GetShopItemById(PlayerDataMgr.behaviourDic["zhoudongyu"]["1"].shopId);
 		// Hidden during payment; the fail callback shows it again so the player can retry or
 		// close.
 		this.gameObject.SetActive(false);
 		shopItem.Afford(string.Empty, GetUnLockCommonContent(shopItem), null, ()=>{
 			
 			//解锁杀马特
-			CharacterMgr.instance.UnLockOneCharacter("idol_girl","1");
+			CharacterMgr.instance.UnLockOneCharacter("zhoudongyu","1");
 			//加载杀马特属性
-			CharacterMgr.instance.LoadCharacterProperty("idol_girl","1");
+			CharacterMgr.instance.LoadCharacterProperty("zhoudongyu","1");
 			
 			if(targetEvent != null)
 			{

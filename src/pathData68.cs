@@ -1,5 +1,4 @@
 using UnityEngine;
-using dataAnalyse;
 //this file is created by tools,don't edit it unless you know what you are doing.
 
 public class pathData68 : csvDataParent

@@ -1,0 +1,112 @@
+using UnityEngine;
+using System;
+
+/// <summary>
+/// The game's bridge to its Android side: analytics, redeem codes, quitting, ads, more games,
+/// feedback, the carrier's sound setting and push notices, all through the static methods of one
+/// Java class. Created on first use when no scene object holds it, and kept across scene loads.
+/// </summary>
+public class AndroidScript : MonoBehaviour
+{
+	private const string JAVA_CLASS = "com.dordenex.game.AndroidBridge";
+
+	private static AndroidScript _i = null;
+	public static AndroidScript i
+	{
+		get
+		{
+			if (_i == null)
+			{
+				GameObject go = new GameObject("AndroidScript");
+				DontDestroyOnLoad(go);
+				_i = go.AddComponent<AndroidScript>();
+			}
+			return _i;
+		}
+	}
+
+	private AndroidJavaClass bridge;
+	private Action<string> redeemCallback;
+
+	void Awake()
+	{
+		_i = this;
+	}
+
+	private AndroidJavaClass Bridge
+	{
+		get
+		{
+			if (bridge == null)
+			{
+				bridge = new AndroidJavaClass(JAVA_CLASS);
+			}
+			return bridge;
+		}
+	}
+
+	public void LogEvent(string eventId)
+	{
+		Bridge.CallStatic("LogEvent", eventId);
+	}
+
+	public void LogEvent(string eventId, string value)
+	{
+		Bridge.CallStatic("LogEvent", eventId, value);
+	}
+
+	/// <summary>
+	/// Opens the gift-code service; its answer comes back through RedeemCallBack.
+	/// </summary>
+	public void StartRedeemService(Action<string> callback)
+	{
+		redeemCallback = callback;
+		Bridge.CallStatic("StartRedeemService", gameObject.name);
+	}
+
+	/// <summary>
+	/// Called by the Android side (UnitySendMessage) with the redeem result.
+	/// </summary>
+	void RedeemCallBack(string value)
+	{
+		if (redeemCallback != null)
+		{
+			redeemCallback(value);
+		}
+	}
+
+	public void QuitGame()
+	{
+		Bridge.CallStatic("QuitGame");
+		Application.Quit();
+	}
+
+	public void ShowAdsOnPauseUI()
+	{
+		Bridge.CallStatic("ShowAdsOnPauseUI");
+	}
+
+	public void MoreGames()
+	{
+		Bridge.CallStatic("MoreGames");
+	}
+
+	public void StartFeedBack()
+	{
+		Bridge.CallStatic("StartFeedBack");
+	}
+
+	/// <summary>
+	/// The carrier's sound setting: the Java side answers 1 when sound is switched off there, so
+	/// sound stays on unless it says so.
+	/// </summary>
+	public bool MusicEnabled()
+	{
+		return Bridge.CallStatic<int>("MusicDisabled") == 0;
+	}
+
+	public void SetPushOnOff(bool on)
+	{
+		Bridge.CallStatic("SetPushOnOff", on);
+	}
+}

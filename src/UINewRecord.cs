@@ -1,0 +1,48 @@
+using UnityEngine;
+
+/// <summary>
+/// New-record screen after a run. Closing it goes on with UIDeathController.CloseUI's order after
+/// the record: free lottery, finished mission, unlock character, unlock tip, restart to select.
+/// </summary>
+public class UINewRecord : MonoBehaviour {
+
+	public GameObject btnClose;
+
+	public UILabel labelScore;
+
+	void Awake () {
+		UIEventListener.Get(btnClose).onClick += UIClickCloseBtn;
+
+		SetActive(false);
+	}
+
+	public void SetActive(bool active){
+		gameObject.SetActive(active);
+		if(active){
+			// RecordScore has just saved the run's total as the best.
+			labelScore.text = BI.instance.getLocal(BI.Event.MaxScore).ToString();
+			SoundManagerCS.Instence().playSound(SoundManagerCS.SoundType.UI_NewRecord);
+		}
+	}
+
+	private void UIClickCloseBtn(GameObject gameobject){
+		SetActive(false);
+		if(CharacterMgr.instance.IsAbleFreeFire){
+			UIController.instance.hUILottery.CurState = InGameScriptCS.GameState.GameOver;
+			UIController.instance.ShowLotteryLayer();
+		}else if(MissionMng.Instance.HaveMissionFinished){
+			UIController.instance.hUIMission.CurState = InGameScriptCS.GameState.GameOver;
+			UIController.instance.hUIMission.SetActive(true);
+		}else if(!CharacterMgr.instance.IsUnlocked() && CharacterFreeTrial.instance.GetFreeTrialNum(CharacterMgr.instance.GetCharacterId(), CharacterMgr.instance.GetBehaviourId()) <= 0 
+				&& !(CharacterMgr.instance.IsZhoudongyu_1 && DistanceMgr.i.MaxDistance < 5000)){
+			UIController.instance.hUIUnlockCharacter.SetActive(true);
+		}else if(!UnLockTip.i.ShowTip(RestartToSelect, null)){
+			RestartToSelect();
+		}
+	}
+
+	private void RestartToSelect(){
+		MyApplication.i.ImmediateGame = true;
+		MyApplication.i.RestartToSelect();
+	}
+}

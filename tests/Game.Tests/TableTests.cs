@@ -1,0 +1,42 @@
+using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
+
+public class TableTests
+{
+	[Fact]
+	public void DataManageGivesATableForEveryNameItMaps()
+	{
+		string source = File.ReadAllText(Path.Combine(TestPaths.Src, "dataManage.cs"));
+		MatchCollection names = Regex.Matches(source, "className == \"([^\"]+)\"");
+		Assert.True(names.Count > 150);
+		foreach (Match m in names) {
+			csvDataParent table = dataManage.Instance(m.Groups[1].Value);
+			Assert.NotNull(table);
+			Assert.Equal(table.keynum(), table.getKeyArray().Length);
+			foreach (string[] row in table.getDataArray()) {
+				Assert.Equal(table.keynum(), row.Length);
+			}
+		}
+		Assert.Null(dataManage.Instance("pathdata98"));
+	}
+
+	[Fact]
+	public void TableReadsTypedCellsAndFlagsUnknownColumns()
+	{
+		csvDataParent t = dataManage.Instance("LvProperty_zhoudongyu_lv_1");
+		Assert.Equal(5, t.getInt(4, "hp"));
+		Assert.Equal(0.2f, t.getFloat(0, "doubleGoldPercentage"));
+		Assert.Equal("-1", t.get(0, "nope"));
+		Assert.Equal("Lv", t.getKeyFromData("1"));
+	}
+
+	[Fact]
+	public void LangMgrLooksUpTextAndGivesEmptyForUnknownKeys()
+	{
+		Assert.Equal("杀马特", LangMgr.instance.GetMsgContent("zhoudongyu_b1_name"));
+		Assert.Equal(string.Empty, LangMgr.instance.GetMsgContent("no_such_key"));
+		Assert.Equal(string.Empty, LangMgr.instance.GetMsgContent(null));
+		Assert.Null(LangMgr.instance.GetMsgProp("no_such_key"));
+	}
+}
