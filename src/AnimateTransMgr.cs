@@ -86,7 +86,8 @@ public class AnimateTransMgr
 		trans.GetOff();
 		controller.playermodel = ControllerScriptCS.PlayerModel.Run;
 
-		BI.instance.add(BI.Event.ParkourByVehicle, controller.GetPlayerDistance() - iGetOnDistance);
+		// The distance reads 0 in gun mode, so a ride into gun mode adds nothing.
+		BI.instance.add(BI.Event.ParkourByVehicle, Mathf.Max(0, controller.GetPlayerDistance() - iGetOnDistance));
 		// The vehicle's score bonus ends; the ride's own score came at the raised rate.
 		ScoreMng.Instance.MultipleSocreEnd(0);
 		AnimateKeyMgr.instance.ReShowAllKeys();

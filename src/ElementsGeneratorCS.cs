@@ -51,7 +51,7 @@ public class ElementsGeneratorCS : MonoBehaviour
 
 	public static ElementsGeneratorCS instance;
 
-	public GameObject[] elementPrefabs;			// 全部元素预设，各带 ElementTypeScript
+	public GameObject[] elementPrefabs = new GameObject[0];			// 全部元素预设，各带 ElementTypeScript
 	public Transform tElementsParent;
 	public Transform tBlackKillersParent;
 	public Transform tBulletParent;
@@ -72,11 +72,22 @@ public class ElementsGeneratorCS : MonoBehaviour
 	void Awake()
 	{
 		instance = this;
+		transportKeyList = new List<Transform>();
+	}
+
+	/// <summary>
+	/// Makes a pool for each element prefab, once, on the first need or in Start.
+	/// </summary>
+	private void LoadPools()
+	{
+		if (elementPoolDic != null)
+		{
+			return;
+		}
 		elementPoolDic = new Dictionary<string, PrefabPool>();
 		poolParentDic = new Dictionary<string, Transform>();
 		currencyTypeDic = new Dictionary<CurrencyType, AllType>();
 		currencyKeyList = new List<string>();
-		transportKeyList = new List<Transform>();
 
 		if (tElementsParent == null)
 		{
@@ -113,6 +124,7 @@ public class ElementsGeneratorCS : MonoBehaviour
 	/// </summary>
 	void Start()
 	{
+		LoadPools();
 		CurrencyMgr.i.Init();
 	}
 
@@ -143,6 +155,7 @@ public class ElementsGeneratorCS : MonoBehaviour
 	/// </summary>
 	public PrefabPool GetElementPoolByKey(string key)
 	{
+		LoadPools();
 		PrefabPool pool = null;
 		elementPoolDic.TryGetValue(key, out pool);
 		return pool;
@@ -223,6 +236,7 @@ public class ElementsGeneratorCS : MonoBehaviour
 	/// </summary>
 	public void GeneratePatchElements(PatchMsg patch)
 	{
+		LoadPools();
 		string pathName = patch.GetWillbeLoadPathName();
 		List<PatchMgr.PathPoint> points = PatchMgr.i.GetPathPointListByName(pathName);
 		float patchLength = patch.GetPatchLength();

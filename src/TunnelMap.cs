@@ -19,6 +19,8 @@ public class TunnelMap : MonoBehaviour
 
 	private float waypointAngle;
 
+	public static TunnelMap instance;
+
 	public float WaypointAngle
 	{
 		get
@@ -43,6 +45,7 @@ public class TunnelMap : MonoBehaviour
 
 	private void Awake()
 	{
+		instance = this;
 		// Parked far away at (10000,10000,0); the same offset is added to every path point below.
 		this.CurrentMap = (GameObject)UnityEngine.Object.Instantiate(this.TunnelMapPrefab, new Vector3(10000f, 10000f, 0f), default(Quaternion));
 		this.CurrentMap.transform.localEulerAngles = new Vector3(270f, 270f, 0f);

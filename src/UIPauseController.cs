@@ -1,19 +1,16 @@
 using UnityEngine;
 
 /// <summary>
-/// Pause screen: lists the current level's missions; resume goes through the ready-go countdown,
-/// home begins again at the start screen with the saves kept (pauseGame has already saved).
+/// Pause screen: lists the current level's missions; resume goes through the ready-go countdown.
 /// </summary>
 public class UIPauseController : MonoBehaviour {
 
 	public GameObject btnResume;
-	public GameObject btnHome;
 
 	public UILabel labelMission;
 
 	void Awake () {
 		UIEventListener.Get(btnResume).onClick += UIClickResumeBtn;
-		UIEventListener.Get(btnHome).onClick += UIClickHomeBtn;
 
 		SetActive(false);
 	}
@@ -36,9 +33,5 @@ public class UIPauseController : MonoBehaviour {
 	private void UIClickResumeBtn(GameObject gameobject){
 		SetActive(false);
 		UIReadyGo.i.Show();
-	}
-
-	private void UIClickHomeBtn(GameObject gameobject){
-		MyApplication.i.RestartToStart();
 	}
 }

@@ -84,7 +84,7 @@ namespace UnityEngine
             objects.Clear(); behaviours.Clear(); invokes.Clear(); coroutines.Clear(); pendingDestroy.Clear(); Exceptions.Clear(); GuiEvents.Clear();
             pendingLevel = null; QuitRequested = false; Application.loadedLevelName = ""; frame = 0; nextTime = nextFixed = 0;
             Time.time = Time.fixedTime = Time.unscaledTime = Time.realtimeSinceStartup = 0; Time.timeScale = 1f;
-            Time.deltaTime = FrameTime; Time.frameCount = 0;
+            Time.deltaTime = Time.fixedDeltaTime = FrameTime; Time.frameCount = 0;
         }
 
         // ---- lifetime ----
