@@ -40,3 +40,23 @@ public class TableTests
 		Assert.Null(LangMgr.instance.GetMsgProp("no_such_key"));
 	}
 }
+
+public class RosterTests
+{
+	[Fact]
+	public void RosterLoadsWhole()
+	{
+		PlayerDataMgr.LoadPropertyTable();
+		Assert.Equal(6, PlayerDataMgr.behaviourDic.Count);
+		Assert.Equal(13, PlayerDataMgr.playerBehaviourList.Count);
+		foreach (var player in PlayerDataMgr.playerBehaviourList) {
+			foreach (string lv in PlayerDataMgr.lvPropertyDic[player.playerId + "_" + player.behaviourId].Keys) {
+				CharacterProperty p = PlayerDataMgr.GetPlayerProperty(player.playerId, int.Parse(lv), player.behaviourId);
+				Assert.Equal(player.behaviourId, p.behaviour.behaviourId);
+				Assert.False(string.IsNullOrEmpty(p.behaviour.name));
+			}
+		}
+		CharacterProperty girl = PlayerDataMgr.GetPlayerProperty("beautifulgirl", 1, "1");
+		Assert.Equal(1, girl.autoReliveNum);
+	}
+}
