@@ -15,6 +15,10 @@ public class AnimateBKillerMgr : MonoBehaviour
     private float boomTotalDistance;
     private bool isReCreateKillers = true;
     private bool isGunMode = false;
+    // GunModeMechanism: past a row's distance the run turns to gun mode at the row's frequence
+    // (percent); the mode lasts the waves its strategy (a MenInBlackStrategy column) lists before -1.
+    private int gunModeRow;
+    private int gunModeWaves;
 
     void Awake()
     {
@@ -42,8 +46,26 @@ public class AnimateBKillerMgr : MonoBehaviour
             return;
         }
 
+        ControllerScriptCS controller = ScriptManager.getInstance().hControllerScript;
+        csvDataParent gunModeTable = dataManage.Instance("GunModeMechanism");
+        if (!controller.bGunMode && gunModeRow < gunModeTable.num() && controller.GetPlayerDistance() >= gunModeTable.getInt(gunModeRow, "distance"))
+        {
+            if (iTools.random(100) < gunModeTable.getInt(gunModeRow, "frequence"))
+            {
+                string strategy = gunModeTable.get(gunModeRow, "strategy");
+                csvDataParent strategyTable = dataManage.Instance("MenInBlackStrategy");
+                gunModeWaves = 0;
+                while (gunModeWaves < strategyTable.num() && strategyTable.getInt(gunModeWaves, strategy) != -1)
+                {
+                    gunModeWaves++;
+                }
+                controller.bGunMode = true;
+            }
+            gunModeRow++;
+        }
+
         // Gun mode starts the killer waves and fire booms; its end stops them.
-        if (isGunMode != ScriptManager.getInstance().hControllerScript.bGunMode)
+        if (isGunMode != controller.bGunMode)
         {
             isGunMode = !isGunMode;
             if (isGunMode)
@@ -121,6 +143,12 @@ public class AnimateBKillerMgr : MonoBehaviour
         // Invoke delay.
         if (!isReCreateKillers && !IsHaveKillerAlive())
         {
+            // The strategy's last wave is past: gun mode ends, and Update stops the killers.
+            if (gunModeWaves <= 0)
+            {
+                ScriptManager.getInstance().hControllerScript.bGunMode = false;
+                return;
+            }
             isReCreateKillers = true;
             // Shooting stops before the next wave so the old, cleared lists are not used.
             CancelInvoke("LineShoot");
@@ -132,6 +160,7 @@ public class AnimateBKillerMgr : MonoBehaviour
     void CreateServalKillers()
     {
         isReCreateKillers = false;
+        gunModeWaves--;
 
         // Lists only hold the current wave; old killers are left to the pool, not hidden here.
         ClearOnceKillers();

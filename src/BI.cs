@@ -89,6 +89,9 @@ public class BI
 	// from the save. add and set change both, then MissionMng.NotifiedUpdate(ev) is called.
 	public void add(Event ev, float value)
 	{
+		// Counts only grow: CharacterMgr.AddGold reports GoldCost with the negative change, and the
+		// missions count the gold spent up to a positive target.
+		value = Mathf.Abs(value);
 		runValues[ev] = RunValue(ev) + value;
 		SetLocalValue(ev, LocalValue(ev) + value);
 		MissionMng.Instance.NotifiedUpdate(ev);

@@ -140,8 +140,8 @@ public class ControllerScriptCS : MonoBehaviour
 	#region run
 
 	/// <summary>
-	/// The run-up ends: running starts from the distance 0 in the middle lane. Out of the tutorial
-	/// the character's perk is turned on.
+	/// The run-up ends: running starts from the distance 0 in the middle lane, with the running
+	/// layer shown. Out of the tutorial the character's perk is turned on.
 	/// </summary>
 	public void launchGame()
 	{
@@ -149,6 +149,8 @@ public class ControllerScriptCS : MonoBehaviour
 		iReportedDistance = 0;
 		iLane = 0;
 		fCurrentWalkSpeed = GetWalkSpeed();
+		// Nothing else brings the running layer up at the start (StartResumeGame does after a pause).
+		UIController.instance.hGameRunningCtr.SetActive(true);
 		if (!bGuideMode)
 		{
 			characterSpec(true);

@@ -239,6 +239,8 @@ public class InGameScriptCS : MonoBehaviour {
 	public void ReliveResumeGame()
 	{
 		hControllerScriptCS.hClearRadiusObj.DestoryHitObjs();
+		// As after a pause: GameOver hid the running layer and a paid revive leaves the death screen.
+		UIController.instance.ShowGameRunningLayer();
 		Relive();
 	}
 	

@@ -15,7 +15,15 @@ public class JNI : MonoBehaviour
 
 	private IEnumerator Start()
 	{
-		string md5String = JNI.getDexMD5();
+		// Without the native library there is no digest, and the comparison below refuses.
+		string md5String = null;
+		try
+		{
+			md5String = JNI.getDexMD5();
+		}
+		catch (DllNotFoundException)
+		{
+		}
 		Debuger.Log("md5String is , md5 : " + md5String);
 		// Reads classes.dex straight out of the installed package archive via the jar:file scheme.
 		string fullName = "jar:file://" + Application.dataPath + "!/" + "classes.dex";

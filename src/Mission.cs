@@ -43,6 +43,12 @@ public class Mission {
 			return _finish;
 		}
 	}
+	// What counts now: the saved lifetime total, or this run's value.
+	public int Progress {
+		get{
+			return _storage ? BI.instance.getLocal(_expType) : BI.instance.get(_expType);
+		}
+	}
 	// Restores the saved state; true = already done.
 	public bool InitMission () {
 		_finish = DataSave.GetInt(KEY_MISSION_FINISH + _index, 0) == 1;
@@ -53,8 +59,7 @@ public class Mission {
 		if (_finish) {
 			return false;
 		}
-		int curValue = _storage ? BI.instance.getLocal(_expType) : BI.instance.get(_expType);
-		if (curValue >= _expParam) {
+		if (Progress >= _expParam) {
 			_finish = true;
 			DataSave.SetInt(KEY_MISSION_FINISH + _index, 1);
 			DataSave.Save();

@@ -75,16 +75,8 @@ public class UILottery : MonoBehaviour {
 		if(MissionMng.Instance.HaveMissionFinished){
 			UIController.instance.hUIMission.CurState = InGameScriptCS.GameState.GameOver;
 			UIController.instance.hUIMission.SetActive(true);
-		}else if(!CharacterMgr.instance.IsUnlocked() && CharacterFreeTrial.instance.GetFreeTrialNum(CharacterMgr.instance.GetCharacterId(), CharacterMgr.instance.GetBehaviourId()) <= 0 
-				&& !(CharacterMgr.instance.IsZhoudongyu_1 && DistanceMgr.i.MaxDistance < 5000)){
-			UIController.instance.hUIUnlockCharacter.SetActive(true);
-		}else if(!UnLockTip.i.ShowTip(RestartToSelect, null)){
-			RestartToSelect();
+		}else{
+			UIController.instance.hUIMission.ShowUnlockOrRestart();
 		}
-	}
-
-	private void RestartToSelect(){
-		MyApplication.i.ImmediateGame = true;
-		MyApplication.i.RestartToSelect();
 	}
 }

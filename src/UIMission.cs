@@ -69,8 +69,9 @@ public class UIMission : MonoBehaviour {
 		item.Afford(string.Empty, string.Format(LocalLang.GOON_SECOND_BUY, item.GetPriceName(), option.name), null, () => {
 			List<Mission> unfinished = MissionMng.Instance.GetCurrentUnFinishMissionList();
 			if(unfinished.Count > 0){
-				// Raising the counter to the target lets MissionMng finish it as if played.
-				BI.instance.set(unfinished[0].ExpType, unfinished[0].ExpParam);
+				// Adding what is missing lets MissionMng finish it as if played (set would lower a
+				// lifetime total, e.g. all the distance run, to a one-run target).
+				BI.instance.add(unfinished[0].ExpType, unfinished[0].ExpParam - unfinished[0].Progress);
 			}
 			FreshUI();
 		}, null);
@@ -86,6 +87,14 @@ public class UIMission : MonoBehaviour {
 			return;
 		}
 		SetActive(false);
+		ShowUnlockOrRestart();
+	}
+
+	/// <summary>
+	/// The end of the post-run chain, also UILottery's and UINewRecord's: unlock character, unlock
+	/// tip, or restart to select.
+	/// </summary>
+	public void ShowUnlockOrRestart(){
 		if(!CharacterMgr.instance.IsUnlocked() && CharacterFreeTrial.instance.GetFreeTrialNum(CharacterMgr.instance.GetCharacterId(), CharacterMgr.instance.GetBehaviourId()) <= 0 
 				&& !(CharacterMgr.instance.IsZhoudongyu_1 && DistanceMgr.i.MaxDistance < 5000)){
 			UIController.instance.hUIUnlockCharacter.SetActive(true);

@@ -1,5 +1,5 @@
 // Stand-in for the Loom helper: actions queued from any thread run in Loom's Update on the frame loop
-// (a kept "Loom" object created on first use).
+// (a kept "Loom" object created on first use, always on the frame loop's thread).
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -14,12 +14,18 @@ public class Loom : MonoBehaviour
 		lock (_queued)
 		{
 			_queued.Add(action);
-			if (_current == null)
-			{
-				GameObject go = new GameObject("Loom");
-				DontDestroyOnLoad(go);
-				_current = go.AddComponent<Loom>();
-			}
+		}
+		if (Engine.OnMainThread) Create();
+		else Engine.Post(Create);
+	}
+
+	static void Create()
+	{
+		if (_current == null)
+		{
+			GameObject go = new GameObject("Loom");
+			DontDestroyOnLoad(go);
+			_current = go.AddComponent<Loom>();
 		}
 	}
 

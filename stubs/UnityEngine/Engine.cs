@@ -28,6 +28,11 @@ namespace UnityEngine
         internal static string pendingLevel;
         static int frame;
         static double nextTime, nextFixed;
+        // The thread that runs the frames; work posted from other threads runs at the start of the next frame.
+        static int mainThread = -1;
+        static readonly System.Collections.Concurrent.ConcurrentQueue<Action> posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+        internal static bool OnMainThread { get { return mainThread == -1 || mainThread == Environment.CurrentManagedThreadId; } }
+        internal static void Post(Action action) { posted.Enqueue(action); }
 
         // Runs frames until Application.Quit is called or maxFrames have run; returns the number of frames run.
         public static int Run(int maxFrames)
@@ -42,6 +47,9 @@ namespace UnityEngine
         // One frame: Start, FixedUpdate, Update, invokes, coroutines, LateUpdate, OnGUI, end of frame, Destroy, level load.
         public static void Step()
         {
+            mainThread = Environment.CurrentManagedThreadId;
+            Action action;
+            while (posted.TryDequeue(out action)) action();
             frame++;
             Time.frameCount = frame;
             Time.deltaTime = FrameTime * Time.timeScale;

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
@@ -48,20 +50,30 @@ static class GameTest
 		return new GameObject(name).AddComponent<T>();
 	}
 
+	static List<KeyValuePair<FieldInfo, object>> firstValues;
+
+	/// <summary>
+	/// Every static field of the game's classes back to the value it had after its type was first
+	/// set up.
+	/// </summary>
 	static void ResetStatics(Assembly assembly)
 	{
-		foreach (Type t in assembly.GetTypes()) {
-			if (t.IsGenericTypeDefinition) {
-				continue;
-			}
-			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
-				if (!f.IsLiteral && !f.IsInitOnly) {
-					f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+		if (firstValues == null) {
+			firstValues = new List<KeyValuePair<FieldInfo, object>>();
+			foreach (Type t in assembly.GetTypes()) {
+				if (t.IsGenericTypeDefinition) {
+					continue;
+				}
+				RuntimeHelpers.RunClassConstructor(t.TypeHandle);
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
+					if (!f.IsLiteral && !f.IsInitOnly) {
+						firstValues.Add(new KeyValuePair<FieldInfo, object>(f, f.GetValue(null)));
+					}
 				}
 			}
-			if (t.TypeInitializer != null) {
-				t.TypeInitializer.Invoke(null, null);
-			}
+		}
+		foreach (KeyValuePair<FieldInfo, object> first in firstValues) {
+			first.Key.SetValue(null, first.Value);
 		}
 	}
 }

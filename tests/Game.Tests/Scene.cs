@@ -44,7 +44,11 @@ static class Scene
 		Root("PFHandlesGroup");
 		Root("InitPath");
 		Root("Tunnel", typeof(TunnelMap), typeof(TunnelModeCoinGenerator));
-		Root("UI", typeof(UIController), typeof(NGUITip), typeof(Toast), typeof(UnLockTip), typeof(UIDebug));
+		Root("UI", typeof(UIController));
+		// Panels that hide their own object in Awake stand on objects of their own.
+		foreach (Type panel in new[] { typeof(NGUITip), typeof(Toast), typeof(UnLockTip), typeof(UIDebug), typeof(UILoading) }) {
+			Root(panel.Name, panel);
+		}
 		Root("Platform", typeof(PayMgr), typeof(ShareScript), typeof(GiftScript));
 		Get<CheckPointsMainCS>().cityPatchPrefab = Patch(0, 200f);
 		Get<TunnelMap>().TunnelMapPrefab = Prefab("TunnelMap", 300f);
@@ -140,9 +144,18 @@ static class Scene
 		string file = Path.Combine(TestPaths.Src, c.GetType().Name + ".cs");
 		if (File.Exists(file)) {
 			Regex find = new Regex(@"(?<![\w.])(?:this\.)?transform\.(?:FindChild|Find)\s*\(\s*""([^""]+)""\s*\)(?:\.GetComponent\s*\(\s*typeof\((\w+)\)\)|\.GetComponent<(\w+)>)?");
-			foreach (Match m in find.Matches(File.ReadAllText(file))) {
+			string source = File.ReadAllText(file);
+			foreach (Match m in find.Matches(source)) {
 				string comp = m.Groups[2].Value + m.Groups[3].Value;
 				paths.Add(m.Groups[1].Value + (comp.Length > 0 ? ":" + comp : ""));
+			}
+			// Engine and NGUI parts the script takes from its own object.
+			Regex own = new Regex(@"(?<![\w.])(?:this\.|gameObject\.)?GetComponent(?:<(\w+)>\s*\(\)|\s*\(\s*typeof\((\w+)\)\))");
+			foreach (Match m in own.Matches(source)) {
+				Type type = StandIn(m.Groups[1].Value + m.Groups[2].Value);
+				if (type != null && !type.IsAbstract && c.GetComponent(type) == null) {
+					c.gameObject.AddComponent(type);
+				}
 			}
 		}
 		string[] extra;
@@ -156,12 +169,17 @@ static class Scene
 				t = t.FindChild(name) ?? Child(t.gameObject, name).transform;
 			}
 			if (parts.Length > 1) {
-				Type type = typeof(UILabel).Assembly.GetType(parts[1]) ?? typeof(GameObject).Assembly.GetType("UnityEngine." + parts[1]) ?? typeof(MyApplication).Assembly.GetType(parts[1]);
+				Type type = StandIn(parts[1]) ?? typeof(MyApplication).Assembly.GetType(parts[1]);
 				if (t.GetComponent(type) == null) {
 					t.gameObject.AddComponent(type);
 				}
 			}
 		}
+	}
+
+	static Type StandIn(string name)
+	{
+		return typeof(UILabel).Assembly.GetType(name) ?? typeof(GameObject).Assembly.GetType("UnityEngine." + name);
 	}
 
 	static void Wire(Component c, int depth)
@@ -197,6 +215,13 @@ static class Scene
 		if (built.TryGetValue(type, out existing)) {
 			return existing;
 		}
+		if (type == typeof(UICamera)) {
+			// The one UI camera, which takes the events of the NGUI layer.
+			UICamera camera = Child(owner, name, type).GetComponent<UICamera>();
+			camera.eventReceiverMask = 1 << LayerMask.NameToLayer("NGUI");
+			built[type] = camera;
+			return camera;
+		}
 		if (depth > 3) {
 			return null;
 		}
@@ -207,6 +232,7 @@ static class Scene
 		}
 		if (type.Assembly == typeof(MyApplication).Assembly) {
 			built[type] = c;
+			MakePaths(c);
 			Wire(c, depth + 1);
 		}
 		return c;
