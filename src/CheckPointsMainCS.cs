@@ -30,6 +30,8 @@ public class CheckPointsMainCS : MonoBehaviour
 
 	void Awake()
 	{
+		// GamePools outlives a scene load; the pools of the last scene hold its destroyed patches.
+		GamePools.i.patchPoolDic.Clear();
 		GamePools.i.outerPatchPrefab = outerPatchPrefab;
 		GamePools.i.cityPatchPrefab = cityPatchPrefab;
 		GamePools.i.outerPatchParent = outerPatchParent;

@@ -13,18 +13,14 @@ public class RunTests
 {
 	// ---- the parts of the game scene these jobs need that Scene does not build ----
 
-	static readonly MethodInfo child = typeof(Scene).GetMethod("Child", BindingFlags.NonPublic | BindingFlags.Static);
-	static readonly MethodInfo makePaths = typeof(Scene).GetMethod("MakePaths", BindingFlags.NonPublic | BindingFlags.Static);
-
 	/// <summary>
 	/// The game scene as far as the run needs it, past the tutorial unless firstRun. What Scene
-	/// lacks: NGUITip, Toast, UnLockTip and UIDebug hide their own object in Awake, so on the UI
-	/// root they keep the whole UI off (here they get children of their own); panels made by field
-	/// get the children their scripts find; the guide's tips get their sprite and label; the
-	/// patch and element parents, Inspector children of "Player" in Scene, stand apart as in the
-	/// game scene; the camera paths get their assistors, and the track its textures. AnimateKeyMgr
-	/// comes before ElementsGeneratorCS on "Player" in Scene, so it is enabled again to find it.
-	/// The panels the run does not use fail to wire in this scene; those exceptions are cleared.
+	/// lacks: the guide's tips get their sprite and label; the patch and element parents,
+	/// Inspector children of "Player" in Scene, stand apart as in the game scene; the camera paths
+	/// get their assistors, the track its textures, the model its animation, the run its distance
+	/// banner. AnimateKeyMgr comes before ElementsGeneratorCS on "Player" in Scene, so it is
+	/// enabled again to find it. The start screen's notice request fails here (job 14); that
+	/// exception is cleared.
 	/// </summary>
 	static void Setup(bool firstRun = false)
 	{
@@ -36,21 +32,10 @@ public class RunTests
 			DataSave.Save();
 			GameTest.Restart();
 		}
-		GameObject ui = UIController.instance.gameObject;
-		foreach (Type t in new[] { typeof(NGUITip), typeof(Toast), typeof(UnLockTip), typeof(UIDebug) }) {
-			if (ui.GetComponent(t) != null) {
-				UnityEngine.Object.DestroyImmediate(ui.GetComponent(t));
-				child.Invoke(null, new object[] { ui, t.Name, new[] { t } });
-			}
-		}
-		foreach (MonoBehaviour mb in ui.GetComponentsInChildren<MonoBehaviour>(true)) {
-			makePaths.Invoke(null, new object[] { mb });
-		}
 		foreach (GameObject tip in new[] { GuideMgr.instance.toptip, GuideMgr.instance.bottomtip }) {
 			Path(tip.transform, "bg2").gameObject.AddComponent<UISprite>();
 			Path(tip.transform, "Label").gameObject.AddComponent<UILabel>();
 		}
-		ui.SetActive(true);
 		AnimateKeyMgr.instance.enabled = false;
 		AnimateKeyMgr.instance.enabled = true;
 
@@ -78,13 +63,29 @@ public class RunTests
 		last.readyGo.AddComponent<TweenAlpha>();
 		last.readyGo.SetActive(false);		// shown by beginEndAssistor
 		UIController.instance.hGameRunningCtr.trans_progressParent.SetActive(false);		// shown while riding
+		InRunTip<UIDistanceTip>("distanceTip", "Label", typeof(UILabel));
 		ControllerScriptCS.instance.tStartPoint = new Vector3(10, 0, 0);
 		GameTest.Frames(1);
-		// The start screen hid the running layer before its Start ran (which wires it and hides
-		// it), as the game scene's layer was seen; shown once, it starts.
+		// Here the start screen hides the running layer before its Start (which wires it and hides
+		// it) has run; in the game scene it has, so it is shown once to start.
 		UIController.instance.hGameRunningCtr.gameObject.SetActive(true);
 		GameTest.Frames(1);
 		Engine.Exceptions.Clear();
+	}
+
+	/// <summary>
+	/// An in-run tip of the game scene that no panel field makes (the picture tip, the distance
+	/// banner): its sliding view and that view's picture or label.
+	/// </summary>
+	static T InRunTip<T>(string view, string content, Type contentType) where T : MonoBehaviour
+	{
+		GameObject go = new GameObject(typeof(T).Name);
+		go.SetActive(false);
+		T tip = go.AddComponent<T>();
+		Path(go.transform, "top/" + view).gameObject.AddComponent<TweenPosition>();
+		Path(go.transform, "top/" + view + "/" + content).gameObject.AddComponent(contentType);
+		go.SetActive(true);
+		return tip;
 	}
 
 	static Transform Path(Transform root, string path)
@@ -130,6 +131,9 @@ public class RunTests
 		}
 		return go;
 	}
+
+	// A coin's type in the pathData tables (their rows of 3 to 10).
+	static readonly ElementsGeneratorCS.AllType CoinType = (ElementsGeneratorCS.AllType)40;
 
 	static GameObject Coin(ElementsGeneratorCS.AllType type, CurrencyType kind, bool collectable = true)
 	{
@@ -224,13 +228,30 @@ public class RunTests
 		Assert.Empty(Engine.Exceptions);
 	}
 
+	[Fact]
+	public void RunningSpeedRisesByThePlayerSpeedTableWithTheDifficultysAddition()
+	{
+		Setup();
+		GameDifficulty.Instance.CurDifficulty = GameDifficulty.Type.Hard;
+		Launch();
+		GameTest.Frames(1);
+		float startX = Player.transform.position.x - Player.GetPlayerDistance();
+		Assert.Equal(25f + 1, Player.fCurrentWalkSpeed, 3);
+		RunTo(startX + 1799);
+		Assert.Equal(25f + 1, Player.fCurrentWalkSpeed, 3);
+		RunTo(startX + 1801);
+		GameTest.Frames(1);
+		Assert.Equal(30f + 1, Player.fCurrentWalkSpeed, 3);
+		Assert.Empty(Engine.Exceptions);
+	}
+
 	// ---- job 16: the track ----
 
 	[Fact]
 	public void TheNextPatchGetsTheElementsOfASegmentChosenByDistanceAndTheyAreRecycledBehind()
 	{
 		Setup();
-		GiveElements(Coin((ElementsGeneratorCS.AllType)40, CurrencyType.Gold_Normal, false), Element((ElementsGeneratorCS.AllType)3001));
+		GiveElements(Coin(CoinType, CurrencyType.Gold_Normal, false), Element((ElementsGeneratorCS.AllType)3001));
 		Launch();
 		PatchMsg next;
 		List<Transform> placed = FirstBatch(out next);
@@ -252,8 +273,10 @@ public class RunTests
 			Assert.True(t.position.x >= next.transform.position.x);
 			Assert.Contains(Mathf.RoundToInt(t.position.z * 10), new[] { -32, 0, 32 });
 		}
-		PrefabPool coins = Scene.Get<ElementsGeneratorCS>().GetElementPoolByKey("40");
-		Assert.Equal(0, coins.AvailablePrefabCount);
+		// The coins' pool, made with one, grew as the rows asked for more.
+		int placedCoins = placed.Count(t => t.GetComponent<ElementTypeScript>().type == CoinType);
+		Assert.True(placedCoins > Scene.Get<ElementsGeneratorCS>().iPoolPreInitSize);
+		Assert.Equal(placedCoins, Scene.Get<ElementsGeneratorCS>().GetElementPoolByKey("40").UnrecycledPrefabCount);
 
 		// 100 m behind the player an element goes back to its pool, and a patch a patch later.
 		RunTo(placed[0].position.x + 101);
@@ -278,6 +301,35 @@ public class RunTests
 			}
 		}
 		return names;
+	}
+
+	[Fact]
+	public void PatchPoolsAreMadeAgainForANewSceneSoTheLastScenesPatchesAreNotHandedOut()
+	{
+		Setup();
+		GameObject city = Scene.Patch(0, 200), outer = Scene.Patch(1, 300);
+		Func<CheckPointsMainCS> track = () => {
+			GameObject go = new GameObject("Track");
+			go.SetActive(false);
+			CheckPointsMainCS t = go.AddComponent<CheckPointsMainCS>();
+			t.cityPatchPrefab = city;
+			t.outerPatchPrefab = new[] { outer };
+			t.cityPatchParent = new GameObject("city").transform;
+			t.outerPatchParent = new GameObject("outer").transform;
+			go.SetActive(true);
+			return t;
+		};
+		CheckPointsMainCS first = track();
+		GameTest.Frames(1);
+		// The scene is loaded again: its objects go, the prefabs (assets) and the statics stay.
+		foreach (Transform t in new[] { first.transform, first.cityPatchParent, first.outerPatchParent }) {
+			UnityEngine.Object.Destroy(t.gameObject);
+		}
+		GameTest.Frames(1);
+		CheckPointsMainCS second = track();
+		GameObject patch = GamePools.i.ObtainInstance(outer.GetComponent<PatchMsg>());
+		Assert.True(patch != null);
+		Assert.Same(second.outerPatchParent, patch.transform.parent);
 	}
 
 	[Fact]
@@ -397,8 +449,8 @@ public class RunTests
 		Assert.Equal(-1, Player.getLaneDirection());
 		Assert.Equal(3.2f, Player.transform.position.z, 3);
 
-		// The last row (310, 4 s) done, the tutorial ends: the perk and the hidden interface come
-		// back, and the save says so.
+		// The last row (310, 4 s) done, the tutorial ends: the hidden interface comes back, and the
+		// save says so.
 		RunTo(311);
 		GameTest.Frames(1);
 		Assert.True(Player.bGuideMode);
@@ -465,8 +517,6 @@ public class RunTests
 	}
 
 	// ---- job 18: pick-ups and score ----
-
-	static readonly ElementsGeneratorCS.AllType CoinType = (ElementsGeneratorCS.AllType)40;
 
 	[Fact]
 	public void CoinsInThePlayersLaneArePickedUpForTheRunsGoldAndScore()
@@ -628,25 +678,11 @@ public class RunTests
 		Assert.Equal(oranges + 1, OrangeMng.Instance.OrangeCount);
 	}
 
-	/// <summary>
-	/// The game scene's in-run picture tip, which no panel field makes.
-	/// </summary>
-	static UITextureTip TextureTip()
-	{
-		GameObject go = new GameObject("UITextureTip");
-		go.SetActive(false);
-		UITextureTip tip = go.AddComponent<UITextureTip>();
-		Path(go.transform, "top/textureTip").gameObject.AddComponent<TweenPosition>();
-		Path(go.transform, "top/textureTip/texture").gameObject.AddComponent<UISprite>();
-		go.SetActive(true);
-		return tip;
-	}
-
 	[Fact]
 	public void TheMagnetPullsCoinsFromOtherLanesAndTheSprintSpeedsUpEachForItsTime()
 	{
 		Setup();
-		UITextureTip tip = TextureTip();
+		UITextureTip tip = InRunTip<UITextureTip>("textureTip", "texture", typeof(UISprite));
 		GiveElements(Coin(CoinType, CurrencyType.Gold_Normal));
 		Launch();
 		GameTest.Frames(1);
