@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using UnityEngine;
@@ -22,8 +23,9 @@ static class Scene
 	/// </summary>
 	static readonly Dictionary<Type, string[]> extraPaths = new Dictionary<Type, string[]> {
 		{ typeof(NGUITip), new[] { "center/btnLeft/Label:UILabel", "center/btnMiddle/Label:UILabel", "center/btnRight/Label:UILabel" } },
-		{ typeof(GameFind), new[] { "PlayerRotation/PlayerMesh/Player/ManPrisoner", "PlayerRotation/PlayerMesh/PlayerFrontCollider", "PlayerRotation/Effect/levelup:ParticleSystem" } },
+		{ typeof(GameFind), new[] { "PlayerRotation/PlayerMesh/Player/ManPrisoner:Animation", "PlayerRotation/PlayerMesh/PlayerFrontCollider", "PlayerRotation/Effect/levelup:ParticleSystem" } },
 		{ typeof(UIDebug), new[] { "top/debugItemView/Grid" } },
+		{ typeof(UITextureTip), new[] { "top/textureTip:TweenPosition", "top/textureTip/texture:UISprite" } },
 	};
 
 	public static void Build()
@@ -32,8 +34,8 @@ static class Scene
 		roots.Clear();
 		Root("Player", typeof(ControllerScriptCS), typeof(InGameScriptCS), typeof(CheckPointsMainCS),
 			typeof(ClearRadiusObj), typeof(PlayerColliderScriptCS), typeof(AnimatePlayerController),
-			typeof(PowerupsMainControllerCS), typeof(AnimateTrigger), typeof(AnimateKeyMgr),
-			typeof(AnimationMgr), typeof(ElementsGeneratorCS), typeof(AnimateBKillerMgr), typeof(GameFind));
+			typeof(PowerupsMainControllerCS), typeof(AnimateTrigger), typeof(ElementsGeneratorCS),
+			typeof(AnimateKeyMgr), typeof(AnimationMgr), typeof(AnimateBKillerMgr), typeof(GameFind));
 		GameObject view = Root("ViewRoot", typeof(CameraControllerCS));
 		GameObject paths = Child(view, "CameraPath", typeof(CameraViewController));
 		foreach (string name in new[] { "beginEnd", "beginEnd2", "beginEnd3", "death", "begin1", "feiche", "feicheleft", "feicheright" }) {
@@ -46,19 +48,19 @@ static class Scene
 		Root("Tunnel", typeof(TunnelMap), typeof(TunnelModeCoinGenerator));
 		Root("UI", typeof(UIController));
 		// Panels that hide their own object in Awake stand on objects of their own.
-		foreach (Type panel in new[] { typeof(NGUITip), typeof(Toast), typeof(UnLockTip), typeof(UIDebug), typeof(UILoading) }) {
+		foreach (Type panel in new[] { typeof(NGUITip), typeof(Toast), typeof(UnLockTip), typeof(UIDebug), typeof(UILoading),
+				typeof(UIReadyGo), typeof(UIDistanceTip), typeof(UITextureTip) }) {
 			Root(panel.Name, panel);
 		}
 		Root("Platform", typeof(PayMgr), typeof(ShareScript), typeof(GiftScript));
 		Get<CheckPointsMainCS>().cityPatchPrefab = Patch(0, 200f);
-		Get<TunnelMap>().TunnelMapPrefab = Prefab("TunnelMap", 300f);
+		Get<TunnelMap>().TunnelMapPrefab = Prefab("TunnelMap", 300f, 5);
 		SoundManagerCS sound = Get<SoundManagerCS>();
 		sound.aSound = Sources(sound.gameObject, typeof(SoundManagerCS.SoundType));
 		sound.aMusic = Sources(sound.gameObject, typeof(SoundManagerCS.MusicType));
 		// Scripts find other objects in their Awake, so those without scripts come alive first,
 		// then the player.
-		roots.Sort((a, b) => Rank(a).CompareTo(Rank(b)));
-		foreach (GameObject go in roots.ToArray()) {
+		foreach (GameObject go in roots.OrderBy(Rank).ToArray()) {
 			go.SetActive(true);
 		}
 	}
@@ -81,13 +83,14 @@ static class Scene
 	/// A straight path of the given length along x, under a CheckPoints_Straight child, as the
 	/// patch and tunnel prefabs hold it. Like an asset it is active; it is parked far below the track.
 	/// </summary>
-	public static GameObject Prefab(string name, float length)
+	public static GameObject Prefab(string name, float length, int points = 2)
 	{
 		GameObject go = new GameObject(name);
 		go.transform.position = new Vector3(0, -10000f, 0);
 		GameObject path = Child(go, "CheckPoints_Straight", typeof(PathLineDrawerCS));
-		Child(path, "cp0");
-		Child(path, "cp1").transform.localPosition = new Vector3(length, 0, 0);
+		for (int i = 0; i < points; i++) {
+			Child(path, "cp" + i).transform.localPosition = new Vector3(length * i / (points - 1), 0, 0);
+		}
 		return go;
 	}
 
@@ -116,6 +119,7 @@ static class Scene
 	{
 		GameObject go = new GameObject(name);
 		go.transform.parent = parent.transform;
+		go.transform.localPosition = Vector3.zero;
 		AddAll(go, components);
 		return go;
 	}
@@ -202,11 +206,13 @@ static class Scene
 		if (type.IsArray) {
 			return Array.CreateInstance(type.GetElementType(), 0);
 		}
+		// Parents of pooled things (patches, elements, killers) stand apart from their owner.
+		GameObject parent = name.Contains("Parent") ? null : owner;
 		if (type == typeof(GameObject)) {
-			return Child(owner, name);
+			return parent == null ? Root(name) : Child(owner, name);
 		}
 		if (type == typeof(Transform)) {
-			return Child(owner, name).transform;
+			return (parent == null ? Root(name) : Child(owner, name)).transform;
 		}
 		if (!typeof(Component).IsAssignableFrom(type) || type.IsAbstract || type == typeof(Component) || type == typeof(MonoBehaviour) || type == typeof(Behaviour)) {
 			return null;
