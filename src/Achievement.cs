@@ -49,16 +49,10 @@ public class Achievement {
 			return _finish;
 		}
 	}
-	// true only on the check that finishes it.
-	public bool ParseExp () {
-		if (_finish) {
-			return false;
-		}
-		if (CurValue >= _expParam) {
+	public void ParseExp () {
+		if (!_finish && CurValue >= _expParam) {
 			SetFinish();
-			return true;
 		}
-		return false;
 	}
 	public void SetFinish () {
 		_finish = true;

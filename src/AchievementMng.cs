@@ -18,9 +18,7 @@ public class AchievementMng {
 		}
 	}
 	#endregion
-	public AchievementMng () {
-	}
-	public void InitAchievements () {
+	void InitAchievements () {
 		string[][] dataArray = dataManage.Instance("Data_Achievement").getDataArray();
 		string[] keyArray = dataManage.Instance("Data_Achievement").getKeyArray();
 		// Each row of Data_Achievement_CT overwrites the base row named by its index column, as MissionMng does.

@@ -26,7 +26,6 @@ public class AndroidScript : MonoBehaviour
 	}
 
 	private AndroidJavaClass bridge;
-	private Action<string> redeemCallback;
 
 	void Awake()
 	{
@@ -56,23 +55,11 @@ public class AndroidScript : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Opens the gift-code service; its answer comes back through RedeemCallBack.
+	/// Opens the gift-code service (its only caller, BIMgr, passes no callback).
 	/// </summary>
 	public void StartRedeemService(Action<string> callback)
 	{
-		redeemCallback = callback;
-		Bridge.CallStatic("StartRedeemService", gameObject.name);
-	}
-
-	/// <summary>
-	/// Called by the Android side (UnitySendMessage) with the redeem result.
-	/// </summary>
-	void RedeemCallBack(string value)
-	{
-		if (redeemCallback != null)
-		{
-			redeemCallback(value);
-		}
+		Bridge.CallStatic("StartRedeemService");
 	}
 
 	public void QuitGame()

@@ -33,6 +33,9 @@ public class AnimateBKiller : AnimateObs
     {
         //统计
         BI.instance.add(BI.Event.KillByCar, 1f);
+        BI.instance.add(BI.Event.KillBlackMen, 1f);
+        // Killers come only in gun mode, the bullet time.
+        BI.instance.add(BI.Event.KillFromBullet, 1f);
 
         this.PlayAnimationByName("zhuangfei");
 

@@ -143,10 +143,14 @@ public class AnimateBKillerMgr : MonoBehaviour
         // Invoke delay.
         if (!isReCreateKillers && !IsHaveKillerAlive())
         {
+            // Every killer of the wave is behind the player: the chase is shaken off.
+            BI.instance.add(BI.Event.AttacksSurvived, 1);
             // The strategy's last wave is past: gun mode ends, and Update stops the killers.
             if (gunModeWaves <= 0)
             {
                 ScriptManager.getInstance().hControllerScript.bGunMode = false;
+                ScoreMng.Instance.SurviveBulletTime();
+                BI.instance.add(BI.Event.BulletsSurvived, 1);
                 return;
             }
             isReCreateKillers = true;

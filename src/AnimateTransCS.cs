@@ -58,7 +58,7 @@ public class AnimateTransCS : MonoBehaviour
 		return scoreAddition;
 	}
 
-	public bool IsPropCar()
+	private bool IsPropCar()
 	{
 		return transType == ElementsGeneratorCS.AllType.Transport_Prop_Car;
 	}

@@ -21,7 +21,6 @@ public class CameraControllerCS : MonoBehaviour
 	void Start()
 	{
 		tPlayer = GameObject.Find("Player").transform;
-		v3LastPlayerPosition = tPlayer.position;
 	}
 
 	/// <summary>
@@ -30,7 +29,6 @@ public class CameraControllerCS : MonoBehaviour
 	public void launchGame()
 	{
 		bSeprated = false;
-		v3LastPlayerPosition = tPlayer.position;
 	}
 
 	public void setCameraShakeImpulseValue(int value)

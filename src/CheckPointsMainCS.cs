@@ -6,7 +6,6 @@ using UnityEngine;
 /// the player and the next one after it. The patch order follows PatchesRandomizerList (a row's
 /// cityNum city patches, then the outer patch of its outcityNum column). A patch becoming the next
 /// one gets its elements from ElementsGeneratorCS; the one behind is recycled a patch later.
-/// Without patches the track is the flat line y 0, z 0.
 /// </summary>
 public class CheckPointsMainCS : MonoBehaviour
 {
@@ -22,7 +21,6 @@ public class CheckPointsMainCS : MonoBehaviour
 	private PathLineDrawerCS hCurrentPath;
 	private PathLineDrawerCS hNextPath;
 	private bool bNextPatchGenerated;
-	private ControllerScriptCS hControllerScript;
 	private List<GameObject> patchOrder = new List<GameObject>();
 
 	private float fCurrentAngle;
@@ -36,20 +34,12 @@ public class CheckPointsMainCS : MonoBehaviour
 		GamePools.i.cityPatchPrefab = cityPatchPrefab;
 		GamePools.i.outerPatchParent = outerPatchParent;
 		GamePools.i.cityPatchParent = cityPatchParent;
-		if (cityPatchPrefab != null)
-		{
-			GamePools.i.LoadCityPatches();
-		}
+		GamePools.i.LoadCityPatches();
 		GamePools.i.LoadOuterPatches();
 	}
 
 	void Start()
 	{
-		hControllerScript = (ControllerScriptCS)GetComponent(typeof(ControllerScriptCS));
-		if (cityPatchPrefab == null)
-		{
-			return;
-		}
 		hCurrentPatch = ObtainPatch(fTrackStartX);
 		hCurrentPath = GetPath(hCurrentPatch);
 		hNextPatch = ObtainPatch(hCurrentPath.GetEndX());
@@ -64,21 +54,19 @@ public class CheckPointsMainCS : MonoBehaviour
 	/// </summary>
 	void Update()
 	{
-		if (hCurrentPatch == null || (hControllerScript != null && hControllerScript.bTunnel))
+		if (ControllerScriptCS.instance.bTunnel)
 		{
 			return;
 		}
 		if (!bNextPatchGenerated)
 		{
 			bNextPatchGenerated = true;
-			ElementsGeneratorCS generator = ScriptManager.getInstance().hElementsGenerator;
-			if (generator != null)
-			{
-				generator.GeneratePatchElements(hNextPatch);
-			}
+			ScriptManager.getInstance().hElementsGenerator.GeneratePatchElements(hNextPatch);
 		}
 		if (transform.position.x >= hCurrentPath.GetEndX())
 		{
+			// An outer patch (not the city) run through is a field scene passed.
+			if (!hCurrentPatch.isCity()) BI.instance.add(BI.Event.SceneField, 1);
 			if (hPreviousPatch != null)
 			{
 				hPreviousPatch.RecycleToPool();
@@ -132,19 +120,11 @@ public class CheckPointsMainCS : MonoBehaviour
 
 	public Vector3 getCurrentWSPointBasedOnPercent(float percent)
 	{
-		if (hCurrentPath == null)
-		{
-			return Vector3.zero;
-		}
 		return hCurrentPath.GetWSPointBasedOnPercent(percent, out fCurrentAngle);
 	}
 
 	public Vector3 getNextWSPointBasedOnPercent(float percent)
 	{
-		if (hNextPath == null)
-		{
-			return Vector3.zero;
-		}
 		return hNextPath.GetWSPointBasedOnPercent(percent, out fWaypointAngle);
 	}
 
@@ -165,14 +145,10 @@ public class CheckPointsMainCS : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Fraction of the current patch at the world x (0 without patches).
+	/// Fraction of the current patch at the world x.
 	/// </summary>
 	public float getCurrentPercent(float x)
 	{
-		if (hCurrentPath == null)
-		{
-			return 0;
-		}
 		return hCurrentPath.GetPercentAtX(x);
 	}
 }

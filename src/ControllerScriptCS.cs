@@ -68,7 +68,6 @@ public class ControllerScriptCS : MonoBehaviour
 	private int iLane;
 	private bool bSwipeLocked;
 	private bool bSpeedUp;
-	private bool bCharacterSpec;
 
 	private float fJumpTimer;
 	private float fDuckTimer;
@@ -256,8 +255,7 @@ public class ControllerScriptCS : MonoBehaviour
 		}
 		speed += GameDifficulty.Instance.RoleSpeedAddition;
 
-		PowerupsMainControllerCS hPowerup = ScriptManager.getInstance().hPowerupController;
-		if (bSpeedUp || (hPowerup != null && hPowerup.isPowerupActive(PowerupsMainControllerCS.PowerUps.Sprint)))
+		if (bSpeedUp || ScriptManager.getInstance().hPowerupController.isPowerupActive(PowerupsMainControllerCS.PowerUps.Sprint))
 		{
 			speed *= fSpeedUpRate;
 		}
@@ -326,22 +324,12 @@ public class ControllerScriptCS : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Turns the character's perk on for this run (once): a character with AddOneBikeAtStart
-	/// starts riding a bicycle.
+	/// Turns the character's perk on for this run: a character with AddOneBikeAtStart starts
+	/// riding a bicycle.
 	/// </summary>
 	public void characterSpec(bool bOn)
 	{
-		if (!bOn)
-		{
-			bCharacterSpec = false;
-			return;
-		}
-		if (bCharacterSpec)
-		{
-			return;
-		}
-		bCharacterSpec = true;
-		if (CharacterMgr.instance.IsHaveOneBike())
+		if (bOn && CharacterMgr.instance.IsHaveOneBike())
 		{
 			AnimateTransCS bike = ScriptManager.getInstance().hAnimateTrigger.CreateTransport(ElementsGeneratorCS.AllType.Transport_Bicycle.ToString());
 			AnimateTransMgr.i.HandlerNewAnimateTrans(bike);
@@ -354,10 +342,7 @@ public class ControllerScriptCS : MonoBehaviour
 	public void playerSpeedUp()
 	{
 		bSpeedUp = true;
-		if (OutEffectManage.instance != null)
-		{
-			OutEffectManage.instance.StartSpeedLine();
-		}
+		OutEffectManage.instance.StartSpeedLine();
 	}
 
 	#endregion
@@ -518,6 +503,8 @@ public class ControllerScriptCS : MonoBehaviour
 
 	public void bezierMovingJumpTo(Transform target)
 	{
+		// The moving target is the car JiedaTrigger and JiedaTriggerV2 (the Jetta) send the player onto.
+		BI.instance.add(BI.Event.TreadCars, 1);
 		StartBezierJump(target.position, target);
 	}
 
@@ -609,10 +596,7 @@ public class ControllerScriptCS : MonoBehaviour
 		{
 			bFeiche = false;
 			bSpeedUp = false;
-			if (OutEffectManage.instance != null)
-			{
-				OutEffectManage.instance.EndSpeedLine();
-			}
+			OutEffectManage.instance.EndSpeedLine();
 			if (!AnimateTransMgr.i.CurrentTransIsNone())
 			{
 				ScoreMng.Instance.FlyCarEnd();
@@ -695,7 +679,7 @@ public class ControllerScriptCS : MonoBehaviour
 		bBezierJump = false;
 		TunnelMap.instance.CurrentPercent = 0;
 		TunnelModeCoinGenerator generator = (TunnelModeCoinGenerator)TunnelMap.instance.GetComponent(typeof(TunnelModeCoinGenerator));
-		generator.StartGenerateCoins(generator.dataNames != null && generator.dataNames.Length > 0 ? generator.dataNames[iTools.random(generator.dataNames.Length)] : "tunnelCoinData1");
+		generator.StartGenerateCoins(generator.dataNames.Length > 0 ? generator.dataNames[iTools.random(generator.dataNames.Length)] : "tunnelCoinData1");
 		BI.instance.add(BI.Event.GoIntoSewers, 1);
 	}
 

@@ -1,13 +1,13 @@
 using UnityEngine;
 
 /// <summary>
-/// On the workshop's "+N exp" label: BeginAnimation floats the label up by rise over duration
+/// On the workshop's "+N exp" label: BeginAnimation floats the label up by RISE over DURATION
 /// seconds while it fades out, then hides it and puts it back where it started.
 /// </summary>
 public class FixLabelAnimation : MonoBehaviour {
 
-	public float duration = 1f;
-	public float rise = 60f;
+	const float DURATION = 1f;
+	const float RISE = 60f;
 
 	private UILabel label;
 	private Vector3 startPos;
@@ -31,8 +31,8 @@ public class FixLabelAnimation : MonoBehaviour {
 			return;
 		}
 		elapsed += Time.deltaTime;
-		float t = Mathf.Clamp01(elapsed / duration);
-		transform.localPosition = startPos + new Vector3(0, rise * t, 0);
+		float t = Mathf.Clamp01(elapsed / DURATION);
+		transform.localPosition = startPos + new Vector3(0, RISE * t, 0);
 		label.alpha = 1f - t;
 		if(t >= 1f){
 			isPlaying = false;

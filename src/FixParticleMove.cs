@@ -2,11 +2,11 @@ using UnityEngine;
 
 /// <summary>
 /// On the workshop's pooled dice particle: BeginMove flies it from one world position to another
-/// over duration seconds, then calls onArrive (which recycles it and pulses the model).
+/// over DURATION seconds, then calls onArrive (which recycles it and pulses the model).
 /// </summary>
 public class FixParticleMove : MonoBehaviour {
 
-	public float duration = 0.5f;
+	const float DURATION = 0.5f;
 
 	private Vector3 fromPos;
 	private Vector3 toPos;
@@ -28,8 +28,8 @@ public class FixParticleMove : MonoBehaviour {
 			return;
 		}
 		elapsed += Time.deltaTime;
-		transform.position = Vector3.Lerp(fromPos, toPos, elapsed / duration);
-		if(elapsed >= duration){
+		transform.position = Vector3.Lerp(fromPos, toPos, elapsed / DURATION);
+		if(elapsed >= DURATION){
 			isMoving = false;
 			if(arriveCall != null){
 				arriveCall();

@@ -249,6 +249,7 @@ public class InGameScriptCS : MonoBehaviour {
 		ScoreMng.Instance.Cleanup();
 		OrangeMng.Instance.Cleanup();
 		BI.instance.GameEventStart();
+		BI.instance.add(BI.Event.RoundCount, 1);
 		MissionMng.Instance.GameLevelStart();
 		PatchMgr.i.LoadSelectFrequencyTable();
 
@@ -267,6 +268,7 @@ public class InGameScriptCS : MonoBehaviour {
 	public void BeginToRun()
 	{
 		gamestate = GameState.GameStart;
+		BI.instance.add(BI.Event.StartRace, 1);
 		hControllerScriptCS.launchGame();
 		hCameraControllerCS.launchGame();
 	}

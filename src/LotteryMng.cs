@@ -14,8 +14,6 @@ public class LotteryMng {
 		}
 	}
 	#endregion
-	public LotteryMng () {
-	}
 	// Free draws left; the screen spends one by setting it one lower.
 	public int FreeLotteryCount {
 		get{

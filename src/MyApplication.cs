@@ -8,16 +8,10 @@ public class MyApplication : MonoBehaviour
 {
 	public static MyApplication i;
 
-	private bool immediateGame = false;
-
 	/// <summary>
 	/// Set before a restart; the start screen reads and clears it, then presses Start itself.
 	/// </summary>
-	public bool ImmediateGame
-	{
-		get { return immediateGame; }
-		set { immediateGame = value; }
-	}
+	public bool ImmediateGame { get; set; }
 
 	void Awake()
 	{

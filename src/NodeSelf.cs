@@ -52,7 +52,7 @@ public class NodeSelf
 	/// <summary>
 	/// The request signature: MD5 of the parameters' values joined in order, as lower-case hex.
 	/// </summary>
-	public static string Sign(string values)
+	private static string Sign(string values)
 	{
 		using (MD5 md5 = MD5.Create())
 		{

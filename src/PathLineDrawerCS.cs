@@ -34,15 +34,6 @@ public class PathLineDrawerCS : MonoBehaviour
 	public Vector3 GetWSPointBasedOnPercent(float percent, out float heading)
 	{
 		heading = 0;
-		if (Parameterized_CPPositions.Length == 0)
-		{
-			return transform.position;
-		}
-		if (Parameterized_CPPositions.Length == 1)
-		{
-			return transform.position + Parameterized_CPPositions[0];
-		}
-
 		float distance = percent * fPathLength;
 		int last = Parameterized_CPPositions.Length - 2;
 		for (int i = 0; i <= last; i++)
@@ -69,22 +60,12 @@ public class PathLineDrawerCS : MonoBehaviour
 	/// </summary>
 	public float GetPercentAtX(float x)
 	{
-		if (Parameterized_CPPositions.Length < 2)
-		{
-			return 0;
-		}
 		float startX = transform.position.x + Parameterized_CPPositions[0].x;
-		float endX = transform.position.x + Parameterized_CPPositions[Parameterized_CPPositions.Length - 1].x;
-		return endX != startX ? (x - startX) / (endX - startX) : 0;
-	}
-
-	public float GetStartX()
-	{
-		return Parameterized_CPPositions.Length > 0 ? transform.position.x + Parameterized_CPPositions[0].x : transform.position.x;
+		return (x - startX) / (GetEndX() - startX);
 	}
 
 	public float GetEndX()
 	{
-		return Parameterized_CPPositions.Length > 0 ? transform.position.x + Parameterized_CPPositions[Parameterized_CPPositions.Length - 1].x : transform.position.x;
+		return transform.position.x + Parameterized_CPPositions[Parameterized_CPPositions.Length - 1].x;
 	}
 }

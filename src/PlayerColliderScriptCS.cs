@@ -53,6 +53,9 @@ public class PlayerColliderScriptCS : MonoBehaviour
 		else
 		{
 			hInGameScript.collidedWithObstacle();
+			// As PlayerColliderInSprint finds it: the obstacle's scripts sit on the hit collider's parent.
+			if (hit.transform.parent.GetComponent(typeof(MoveCoffinObstacles)) != null) BI.instance.add(BI.Event.CollideCoffin, 1);
+			if (hit.transform.parent.GetComponent(typeof(GasJarScriptCS)) != null) BI.instance.add(BI.Event.CollideGasCylinder, 1);
 		}
 	}
 }

@@ -95,6 +95,6 @@ public class PowerupScriptCS : MonoBehaviour
 		{
 			return 0;
 		}
-		return CurrencyMgr.i.GetCurrencyNum(hCurrency.currencyType);
+		return hCurrency.currencyNum;
 	}
 }

@@ -25,7 +25,7 @@ public class ScriptManager
 	/// <summary>
 	/// Lengths of the current and next patch, kept up to date by CheckPointsMainCS.
 	/// </summary>
-	public PathLengthMgr hPatchesRandomizer;
+	public PathLengthMgr hPatchesRandomizer = PathLengthMgr.GetInstance();
 
 	public static ScriptManager getInstance()
 	{
@@ -63,6 +63,5 @@ public class ScriptManager
 			hPlayerColliderScript = (PlayerColliderScriptCS)Object.FindObjectOfType(typeof(PlayerColliderScriptCS));
 
 		tPlayer = hControllerScript != null ? hControllerScript.transform : null;
-		hPatchesRandomizer = PathLengthMgr.GetInstance();
 	}
 }

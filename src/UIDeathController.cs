@@ -223,6 +223,7 @@ public class UIDeathController : MonoBehaviour {
 
 		// Banks the run's gold and saves it before ResultMgr.i.Init clears the per-run totals.
 		CharacterMgr.instance.AddGold (ResultMgr.i.GetAllGoldPlayOnce ());
+		if (ResultMgr.i.GetGoldInGameAddition () > 0) BI.instance.add (BI.Event.DoubleGoldGained, 1);
 		CharacterMgr.instance.SavePlayerInfo();
 		ScoreMng.Instance.RecordScore();
 		PathLengthMgr.GetInstance().Init();

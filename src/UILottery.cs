@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// item SHOP_RANGE_ID; the prize row is shown by UILotteryReward. While oranges can still be
 /// collected (yuanquan 1 locked, fewer than MAX_ORANGE_COUNT, as OrangeMng.CanCreateOrange), the
 /// orange wheel is used. Closing returns to CurState: the start screen, or after a run the rest
-/// of UIDeathController.CloseUI's order (finished mission, unlock character, unlock tip, restart).
+/// of UIDeathController.CloseUI's order (UIMission.ShowAfterRun).
 /// </summary>
 public class UILottery : MonoBehaviour {
 
@@ -55,7 +55,7 @@ public class UILottery : MonoBehaviour {
 		}
 		ShopItem item = ShopMgr.instance.GetShopItemById(LocalLang.SHOP_RANGE_ID);
 		ShopItem option = ShopMgr.instance.GetShopItemById(item.optionId);
-		item.Afford(string.Empty, string.Format(LocalLang.GOON_SECOND_BUY, item.GetPriceName(), option.name), null, Fire, null);
+		item.Afford(string.Empty, string.Format("您的金币不足，马上获取超值金币包！只要{0}元哦!", option.GetPriceShowed()), null, Fire, null);
 	}
 
 	private void Fire(){
@@ -72,11 +72,6 @@ public class UILottery : MonoBehaviour {
 			return;
 		}
 		SetActive(false);
-		if(MissionMng.Instance.HaveMissionFinished){
-			UIController.instance.hUIMission.CurState = InGameScriptCS.GameState.GameOver;
-			UIController.instance.hUIMission.SetActive(true);
-		}else{
-			UIController.instance.hUIMission.ShowUnlockOrRestart();
-		}
+		UIController.instance.hUIMission.ShowAfterRun();
 	}
 }

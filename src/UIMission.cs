@@ -66,7 +66,7 @@ public class UIMission : MonoBehaviour {
 		ShopItem item = ShopMgr.instance.GetShopItemById(LocalLang.SHOP_MISSION_COMPLETED_ID);
 		item.price.price_gold = MissionMng.Instance.GetImmediateFinishCost();
 		ShopItem option = ShopMgr.instance.GetShopItemById(item.optionId);
-		item.Afford(string.Empty, string.Format(LocalLang.GOON_SECOND_BUY, item.GetPriceName(), option.name), null, () => {
+		item.Afford(string.Empty, string.Format("您的金币不足，马上获取超值金币包！只要{0}元哦!", option.GetPriceShowed()), null, () => {
 			List<Mission> unfinished = MissionMng.Instance.GetCurrentUnFinishMissionList();
 			if(unfinished.Count > 0){
 				// Adding what is missing lets MissionMng finish it as if played (set would lower a
@@ -91,10 +91,19 @@ public class UIMission : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The end of the post-run chain, also UILottery's and UINewRecord's: unlock character, unlock
-	/// tip, or restart to select.
+	/// The post-run chain after the record and the lottery (UINewRecord, UILottery): finished
+	/// missions, then unlock character, unlock tip, or restart to select.
 	/// </summary>
-	public void ShowUnlockOrRestart(){
+	public void ShowAfterRun(){
+		if(MissionMng.Instance.HaveMissionFinished){
+			CurState = InGameScriptCS.GameState.GameOver;
+			SetActive(true);
+		}else{
+			ShowUnlockOrRestart();
+		}
+	}
+
+	private void ShowUnlockOrRestart(){
 		if(!CharacterMgr.instance.IsUnlocked() && CharacterFreeTrial.instance.GetFreeTrialNum(CharacterMgr.instance.GetCharacterId(), CharacterMgr.instance.GetBehaviourId()) <= 0 
 				&& !(CharacterMgr.instance.IsZhoudongyu_1 && DistanceMgr.i.MaxDistance < 5000)){
 			UIController.instance.hUIUnlockCharacter.SetActive(true);

@@ -3,14 +3,14 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Short message banner. ShowMsg queues a text; the texts are shown one after another, each for
-/// showTime seconds, and the banner hides once the queue is empty. The panel itself stays active
+/// SHOW_TIME seconds, and the banner hides once the queue is empty. The panel itself stays active
 /// (HideAll does not touch it) so that Update keeps running; only objMsg is shown and hidden.
 /// </summary>
 public class UIMsgView : MonoBehaviour {
 
 	public GameObject objMsg;
 	public UILabel labelMsg;
-	public float showTime = 2f;
+	const float SHOW_TIME = 2f;
 
 	private Queue<string> msgQueue = new Queue<string>();
 	private bool isShowing = false;
@@ -43,6 +43,6 @@ public class UIMsgView : MonoBehaviour {
 		isShowing = true;
 		labelMsg.text = msgQueue.Dequeue();
 		objMsg.SetActive(true);
-		msgEndTime = Time.time + showTime;
+		msgEndTime = Time.time + SHOW_TIME;
 	}
 }

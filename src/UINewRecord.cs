@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// New-record screen after a run. Closing it goes on with UIDeathController.CloseUI's order after
-/// the record: free lottery, finished mission, unlock character, unlock tip, restart to select.
+/// the record: free lottery, then UIMission.ShowAfterRun.
 /// </summary>
 public class UINewRecord : MonoBehaviour {
 
@@ -30,11 +30,8 @@ public class UINewRecord : MonoBehaviour {
 		if(CharacterMgr.instance.IsAbleFreeFire){
 			UIController.instance.hUILottery.CurState = InGameScriptCS.GameState.GameOver;
 			UIController.instance.ShowLotteryLayer();
-		}else if(MissionMng.Instance.HaveMissionFinished){
-			UIController.instance.hUIMission.CurState = InGameScriptCS.GameState.GameOver;
-			UIController.instance.hUIMission.SetActive(true);
 		}else{
-			UIController.instance.hUIMission.ShowUnlockOrRestart();
+			UIController.instance.hUIMission.ShowAfterRun();
 		}
 	}
 }

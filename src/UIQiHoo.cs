@@ -11,8 +11,6 @@ public class UIQiHoo : MonoBehaviour {
 
 	public UILabel labelGift;
 
-	private GiftScript.EGetGiftType giftType = GiftScript.EGetGiftType.eHide;
-
 	void Awake () {
 		UIEventListener.Get(btnGift).onClick += UIClickGiftBtn;
 		UIEventListener.Get(btnClose).onClick += UIClickCloseBtn;
@@ -25,7 +23,6 @@ public class UIQiHoo : MonoBehaviour {
 	}
 
 	public void UpdateGiftText(GiftScript.EGetGiftType type){
-		giftType = type;
 		switch(type){
 		case GiftScript.EGetGiftType.eShow:
 			labelGift.text = "礼包已就绪，马上领取！";
@@ -43,9 +40,9 @@ public class UIQiHoo : MonoBehaviour {
 	}
 
 	private void UIClickGiftBtn(GameObject gameobject){
-		if(giftType == GiftScript.EGetGiftType.eInstall){
+		if(GiftScript.instance.eGetGiftType == GiftScript.EGetGiftType.eInstall){
 			GiftScript.instance.CallJavaDownLoadQiHoo();
-		}else if(giftType == GiftScript.EGetGiftType.eShow){
+		}else if(GiftScript.instance.eGetGiftType == GiftScript.EGetGiftType.eShow){
 			GiftScript.instance.CallJavaOpenGiftUI();
 		}
 	}

@@ -9,7 +9,7 @@ public class UIReadyGo : MonoBehaviour {
 	public static UIReadyGo i;
 
 	public UILabel labelCount;
-	public int countFrom = 3;
+	const int COUNT_FROM = 3;
 
 	private float timeLeft;
 
@@ -19,8 +19,8 @@ public class UIReadyGo : MonoBehaviour {
 	}
 
 	public void Show(){
-		timeLeft = countFrom;
-		labelCount.text = countFrom.ToString();
+		timeLeft = COUNT_FROM;
+		labelCount.text = COUNT_FROM.ToString();
 		gameObject.SetActive(true);
 		SoundManagerCS.Instence().playSound(SoundManagerCS.SoundType.UI_Pause321);
 	}

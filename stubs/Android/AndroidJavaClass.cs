@@ -1,28 +1,14 @@
-// Stand-in for Unity's AndroidJavaObject / AndroidJavaClass: calls reach the Java stand-in registered for the
-// class name (JavaClasses); an unknown class or method does nothing and gives the default.
-using System;
-
+// Stand-in for Unity's AndroidJavaClass: static calls reach the Java stand-in registered for the class name
+// (JavaClasses); an unknown class or method does nothing and gives the default.
 namespace UnityEngine
 {
-	public class AndroidJavaObject : IDisposable
+	public class AndroidJavaClass
 	{
-		protected readonly string className;
-		protected readonly object handler;
+		private readonly object handler;
 
-		public AndroidJavaObject(string className, params object[] args)
+		public AndroidJavaClass(string className)
 		{
-			this.className = className;
 			handler = JavaClasses.Find(className);
-		}
-
-		public void Call(string methodName, params object[] args)
-		{
-			JavaClasses.Invoke(handler, methodName, args);
-		}
-
-		public T Call<T>(string methodName, params object[] args)
-		{
-			return JavaClasses.Convert<T>(JavaClasses.Invoke(handler, methodName, args));
 		}
 
 		public void CallStatic(string methodName, params object[] args)
@@ -32,27 +18,8 @@ namespace UnityEngine
 
 		public T CallStatic<T>(string methodName, params object[] args)
 		{
-			return JavaClasses.Convert<T>(JavaClasses.Invoke(handler, methodName, args));
-		}
-
-		// A static field; an object-typed one no stand-in holds is an object whose calls do nothing.
-		public T GetStatic<T>(string fieldName)
-		{
-			object value = JavaClasses.GetField(handler, fieldName);
-			if (value == null && typeof(T) == typeof(AndroidJavaObject))
-				value = new AndroidJavaObject(className + "." + fieldName);
-			return JavaClasses.Convert<T>(value);
-		}
-
-		public void Dispose()
-		{
-		}
-	}
-
-	public class AndroidJavaClass : AndroidJavaObject
-	{
-		public AndroidJavaClass(string className) : base(className)
-		{
+			object result = JavaClasses.Invoke(handler, methodName, args);
+			return (result is T) ? (T)result : default(T);
 		}
 	}
 }

@@ -16,13 +16,4 @@ public class PayOutInterface
 		answer.Add("type", "pay_offline");
 		UnityPlayer.UnitySendMessage("PayMgr", "PayCallBack", answer.ToString());
 	}
-
-	// No channel account service here: nothing happens.
-	public void LoginXiaoMi()
-	{
-	}
-
-	public void LoginYY()
-	{
-	}
 }

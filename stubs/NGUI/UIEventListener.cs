@@ -1,5 +1,4 @@
-// Stand-in for NGUI's UIEventListener: nothing clicks by itself; a click or select is the OnClick / OnSelect
-// message (or a direct call of onClick / onSelect), as UICamera would send it.
+// Stand-in for NGUI's UIEventListener: the delegates a click or select calls; nothing here clicks by itself.
 using UnityEngine;
 
 public class UIEventListener : MonoBehaviour
@@ -9,16 +8,6 @@ public class UIEventListener : MonoBehaviour
 
 	public VoidDelegate onClick;
 	public BoolDelegate onSelect;
-
-	void OnClick()
-	{
-		if (onClick != null) onClick(gameObject);
-	}
-
-	void OnSelect(bool selected)
-	{
-		if (onSelect != null) onSelect(gameObject, selected);
-	}
 
 	public static UIEventListener Get(GameObject go)
 	{

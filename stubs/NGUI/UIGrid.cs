@@ -3,13 +3,9 @@ using UnityEngine;
 
 public class UIGrid : MonoBehaviour
 {
-	public enum Arrangement { Horizontal, Vertical }
+	// NGUI's default cell width.
+	private const float cellWidth = 200f;
 
-	public Arrangement arrangement = Arrangement.Horizontal;
-	public int maxPerLine = 0;
-	public float cellWidth = 200f;
-	public float cellHeight = 200f;
-	public bool hideInactive = true;
 	public bool repositionNow = false;
 
 	void Update()
@@ -21,24 +17,13 @@ public class UIGrid : MonoBehaviour
 		}
 	}
 
-	// Puts the (active) children on the cells, line by line, in child order.
+	// Puts the active children on one line of cells, in child order (NGUI's defaults: horizontal, no line limit).
 	public void Reposition()
 	{
 		int x = 0;
-		int y = 0;
-		for (int i = 0; i < transform.childCount; i++)
+		foreach (Transform t in transform)
 		{
-			Transform t = transform.GetChild(i);
-			if (hideInactive && !t.gameObject.activeSelf) continue;
-			float z = t.localPosition.z;
-			t.localPosition = (arrangement == Arrangement.Horizontal)
-				? new Vector3(cellWidth * x, -cellHeight * y, z)
-				: new Vector3(cellWidth * y, -cellHeight * x, z);
-			if (++x >= maxPerLine && maxPerLine > 0)
-			{
-				x = 0;
-				y++;
-			}
+			if (t.gameObject.activeSelf) t.localPosition = new Vector3(cellWidth * x++, 0f, t.localPosition.z);
 		}
 	}
 }

@@ -1,19 +1,10 @@
-// Stand-in for NGUI's UIPlayTween: plays the tweens of its target (own object if none) in its group.
+// Stand-in for NGUI's UIPlayTween: plays the tweens of its own object.
 using UnityEngine;
 
 public class UIPlayTween : MonoBehaviour
 {
-	public GameObject tweenTarget;
-	public int tweenGroup = 0;
-	public bool includeChildren = false;
-
 	public void Play(bool forward)
 	{
-		GameObject go = (tweenTarget == null) ? gameObject : tweenTarget;
-		UITweener[] tweens = includeChildren ? go.GetComponentsInChildren<UITweener>() : go.GetComponents<UITweener>();
-		foreach (UITweener tw in tweens)
-		{
-			if (tw.tweenGroup == tweenGroup) tw.Play(forward);
-		}
+		foreach (UITweener tw in gameObject.GetComponents<UITweener>()) tw.Play(forward);
 	}
 }

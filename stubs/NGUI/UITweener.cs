@@ -1,16 +1,16 @@
 // Stand-in for NGUI's UITweener: once played, it moves its value from 'from' to 'to' (linear) over 'duration'
-// seconds of the frame loop, after 'delay'; a Once tween then stops and calls its finish callbacks.
+// seconds of the frame loop, after 'delay'; a Once tween then stops and calls its finish callbacks, a PingPong
+// tween turns back.
 using System.Collections.Generic;
 using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
 {
-	public enum Style { Once, Loop, PingPong }
+	public enum Style { Once, PingPong }
 
 	public Style style = Style.Once;
 	public float duration = 1f;
 	public float delay = 0f;
-	public int tweenGroup = 0;
 	public List<EventDelegate> onFinished = new List<EventDelegate>();
 
 	private float mFactor;
@@ -38,11 +38,7 @@ public abstract class UITweener : MonoBehaviour
 			return;
 		}
 		mFactor += (duration > 0f ? dt / duration : 1f) * mDirection;
-		if (style == Style.Loop)
-		{
-			mFactor -= (float)System.Math.Floor(mFactor);
-		}
-		else if (style == Style.PingPong)
+		if (style == Style.PingPong)
 		{
 			if (mFactor > 1f) { mFactor = 2f - mFactor; mDirection = -1f; }
 			else if (mFactor < 0f) { mFactor = -mFactor; mDirection = 1f; }
@@ -50,17 +46,12 @@ public abstract class UITweener : MonoBehaviour
 		else if (mFactor >= 1f || mFactor <= 0f)
 		{
 			tweenFactor = mFactor;
-			Sample(mFactor);
+			OnUpdate(mFactor);
 			enabled = false;
 			foreach (EventDelegate d in new List<EventDelegate>(onFinished)) d.Execute();
 			return;
 		}
-		Sample(mFactor);
-	}
-
-	public void Sample(float factor)
-	{
-		OnUpdate(factor);
+		OnUpdate(mFactor);
 	}
 
 	protected abstract void OnUpdate(float factor);
@@ -85,7 +76,7 @@ public abstract class UITweener : MonoBehaviour
 	{
 		mStarted = false;
 		mFactor = (mDirection < 0f) ? 1f : 0f;
-		Sample(mFactor);
+		OnUpdate(mFactor);
 	}
 
 	public void AddOnFinished(EventDelegate.Callback del)

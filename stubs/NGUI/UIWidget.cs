@@ -4,8 +4,6 @@ using UnityEngine;
 public class UIWidget : MonoBehaviour
 {
 	public Color color = Color.white;
-	public int width = 100;
-	public int height = 100;
 
 	public float alpha
 	{
@@ -13,10 +11,9 @@ public class UIWidget : MonoBehaviour
 		set { color = new Color(color.r, color.g, color.b, value); }
 	}
 
+	// Sizes the widget; nothing is drawn, so nothing keeps the size.
 	public void SetDimensions(int w, int h)
 	{
-		width = w;
-		height = h;
 	}
 }
 

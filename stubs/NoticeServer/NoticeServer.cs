@@ -11,7 +11,7 @@ using System.Threading;
 
 public class NoticeServer
 {
-	public const string PATH_SYSTEM_NOTICE = "/notice/system";
+	private const string PATH_SYSTEM_NOTICE = "/notice/system";
 
 	private readonly HttpListener listener = new HttpListener();
 	private readonly string noticeFile;

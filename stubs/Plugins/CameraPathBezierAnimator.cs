@@ -1,10 +1,10 @@
 // Stand-in for the camera-path plug-in's animator: moves nothing; Play raises AnimationStarted and, after
-// pathTime seconds of the frame loop, AnimationFinished (once / reverse) or starts over (looping modes).
+// pathTime seconds of the frame loop, AnimationFinished (the scripts play once or reverse, both end).
 using UnityEngine;
 
 public class CameraPathBezierAnimator : MonoBehaviour
 {
-	public enum modes { once, loop, reverse, reverseLoop, pingPong }
+	public enum modes { once, reverse }
 
 	public delegate void AnimationStartedEventHandler();
 	public delegate void AnimationFinishedEventHandler();
@@ -18,11 +18,6 @@ public class CameraPathBezierAnimator : MonoBehaviour
 	private bool playing;
 	private float elapsed;
 
-	public bool isPlaying
-	{
-		get { return playing; }
-	}
-
 	public void Play()
 	{
 		playing = true;
@@ -33,7 +28,6 @@ public class CameraPathBezierAnimator : MonoBehaviour
 	public void Stop()
 	{
 		playing = false;
-		elapsed = 0f;
 	}
 
 	void Update()
@@ -41,14 +35,7 @@ public class CameraPathBezierAnimator : MonoBehaviour
 		if (!playing) return;
 		elapsed += Time.deltaTime;
 		if (elapsed < pathTime) return;
-		if (mode == modes.once || mode == modes.reverse)
-		{
-			playing = false;
-			if (AnimationFinished != null) AnimationFinished();
-		}
-		else
-		{
-			elapsed = 0f;
-		}
+		playing = false;
+		if (AnimationFinished != null) AnimationFinished();
 	}
 }

@@ -10,11 +10,11 @@ namespace UnityEngine
     {
         const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
-        internal static Object Clone(Object original, Transform parent)
+        // The scripts instantiate GameObjects and Transforms.
+        internal static Object Clone(Object original)
         {
             if (!original) throw new ArgumentException("The Object you want to instantiate is null.");
-            GameObject src = original as GameObject ?? (original as Component)?.gameObject;
-            if (src == null) return original.CloneShallow();
+            GameObject src = original as GameObject ?? ((Component)original).gameObject;
 
             var map = new Dictionary<Object, Object>();
             GameObject root = Build(src.transform, map);
@@ -49,7 +49,8 @@ namespace UnityEngine
             return g;
         }
 
-        // Scripts: public or [SerializeField] fields of serializable types (as Unity saves them). Engine stand-ins: all their fields.
+        // Scripts: public fields of serializable types (as Unity saves them; the scripts mark none [SerializeField] or
+        // [NonSerialized]). Engine stand-ins: all their fields.
         static void CopyFields(object from, object to, Dictionary<Object, Object> map, int depth = 0)
         {
             for (Type t = from.GetType(); t != null && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component) && t != typeof(object); t = t.BaseType)
@@ -58,7 +59,7 @@ namespace UnityEngine
                 foreach (FieldInfo f in t.GetFields(Fields))
                 {
                     if (f.IsInitOnly || f.IsLiteral) continue;
-                    if (!engine && (f.IsDefined(typeof(NonSerializedAttribute), false) || !(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || !Serializable(f.FieldType))) continue;
+                    if (!engine && !(f.IsPublic && Serializable(f.FieldType))) continue;
                     f.SetValue(to, Copy(f.GetValue(from), map, engine, depth));
                 }
             }

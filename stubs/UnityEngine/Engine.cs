@@ -8,8 +8,8 @@ namespace UnityEngine
 {
     public static class Engine
     {
-        // Game time per frame (deterministic: frames are not tied to the wall clock).
-        public static float FrameTime = 1f / 30f;
+        // Game time per frame, also the fixed step (deterministic: frames are not tied to the wall clock).
+        internal const float FrameTime = 1f / 30f;
         // Exceptions thrown by scripts; like Unity they are logged and the frame goes on.
         public static readonly List<Exception> Exceptions = new List<Exception>();
         // Called with the level name when Application.LoadLevel* has taken effect; scenes are not written, a host may build one here.
@@ -17,17 +17,15 @@ namespace UnityEngine
         // Input for OnGUI (there is no other input): each queued event is handed to OnGUI in the next frame, before its Repaint.
         public static readonly Queue<Event> GuiEvents = new Queue<Event>();
         public static bool QuitRequested { get; internal set; }
-        public static int FrameCount { get { return frame; } }
 
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         internal static readonly List<Invocation> invokes = new List<Invocation>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
-        static readonly List<KeyValuePair<Object, float>> pendingDestroy = new List<KeyValuePair<Object, float>>();
+        static readonly List<Object> pendingDestroy = new List<Object>();
         static readonly Dictionary<(Type, string, bool), MethodInfo> messageCache = new Dictionary<(Type, string, bool), MethodInfo>();
         internal static string pendingLevel;
         static int frame;
-        static double nextTime, nextFixed;
         // The thread that runs the frames; work posted from other threads runs at the start of the next frame.
         static int mainThread = -1;
         static readonly System.Collections.Concurrent.ConcurrentQueue<Action> posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
@@ -39,47 +37,29 @@ namespace UnityEngine
         {
             int n = 0;
             while (!QuitRequested && n < maxFrames) { Step(); n++; }
-            if (QuitRequested) SendToAll("OnApplicationQuit");
             PlayerPrefs.Save();
             return n;
         }
 
-        // One frame: Start, FixedUpdate, Update, invokes, coroutines, LateUpdate, OnGUI, end of frame, Destroy, level load.
+        // One frame: Start, FixedUpdate, Update, invokes, coroutines, LateUpdate, OnGUI, Destroy, level load.
         public static void Step()
         {
             mainThread = Environment.CurrentManagedThreadId;
             Action action;
             while (posted.TryDequeue(out action)) action();
-            frame++;
-            Time.frameCount = frame;
-            Time.deltaTime = FrameTime * Time.timeScale;
-            Time.unscaledDeltaTime = FrameTime;
-            double now = nextTime;
-            Time.time = (float)now;
-            nextTime += Time.deltaTime;
-            Time.realtimeSinceStartup += FrameTime;
-            Time.unscaledTime += FrameTime;
+            Time.time = (float)(frame++ * (double)FrameTime);
 
             RunStarts();
-            float dt = Time.deltaTime;
-            while (Time.fixedDeltaTime > 0 && nextFixed <= now + 1e-6)
-            {
-                Time.fixedTime = (float)nextFixed;
-                nextFixed += Time.fixedDeltaTime;
-                Time.deltaTime = Time.fixedDeltaTime;
-                SendToLive("FixedUpdate");
-                ResumeCoroutines(w => w is WaitForFixedUpdate);
-            }
-            Time.deltaTime = dt;
+            SendToLive("FixedUpdate");
+            ResumeCoroutines(true);
             SendToLive("Update");
             RunInvokes();
-            ResumeCoroutines(Ready);
+            ResumeCoroutines(false);
             SendToLive("LateUpdate");
             while (GuiEvents.Count > 0) { Event.current = GuiEvents.Dequeue(); SendToLive("OnGUI"); }
             Event.current = new Event { type = EventType.Repaint };
             SendToLive("OnGUI");
             Event.current = null;
-            ResumeCoroutines(w => w is WaitForEndOfFrame);
             coroutines.RemoveAll(c => c.done);
             RunDestroys();
             if (pendingLevel != null) LoadPendingLevel();
@@ -90,9 +70,7 @@ namespace UnityEngine
         {
             foreach (GameObject go in objects) { go.destroyed = true; foreach (Component c in go.components) c.destroyed = true; }
             objects.Clear(); behaviours.Clear(); invokes.Clear(); coroutines.Clear(); pendingDestroy.Clear(); Exceptions.Clear(); GuiEvents.Clear();
-            pendingLevel = null; QuitRequested = false; Application.loadedLevelName = ""; frame = 0; nextTime = nextFixed = 0;
-            Time.time = Time.fixedTime = Time.unscaledTime = Time.realtimeSinceStartup = 0; Time.timeScale = 1f;
-            Time.deltaTime = Time.fixedDeltaTime = FrameTime; Time.frameCount = 0;
+            pendingLevel = null; QuitRequested = false; Application.loadedLevelName = ""; frame = 0; Time.time = 0;
         }
 
         // ---- lifetime ----
@@ -102,8 +80,7 @@ namespace UnityEngine
             if (!go) return null;
             if (type == typeof(Transform)) return go.transform;
             foreach (RequireComponent rc in type.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (Type req in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
-                    if (req != null && !go.GetComponent(req)) AddComponent(go, req);
+                if (!go.GetComponent(rc.m_Type0)) AddComponent(go, rc.m_Type0);
             var c = (Component)Activator.CreateInstance(type, true);
             c.go = go;
             go.components.Add(c);
@@ -146,10 +123,7 @@ namespace UnityEngine
             }
         }
 
-        internal static void DestroyLater(Object obj, float delay)
-        {
-            pendingDestroy.Add(new KeyValuePair<Object, float>(obj, Time.time + delay));
-        }
+        internal static void DestroyLater(Object obj) { pendingDestroy.Add(obj); }
 
         internal static void DestroyNow(Object obj)
         {
@@ -202,9 +176,9 @@ namespace UnityEngine
 
         static void RunDestroys()
         {
-            var due = pendingDestroy.FindAll(p => p.Value <= Time.time + 1e-5f);
-            pendingDestroy.RemoveAll(p => p.Value <= Time.time + 1e-5f);
-            foreach (var p in due) DestroyNow(p.Key);
+            Object[] due = pendingDestroy.ToArray();
+            pendingDestroy.Clear();
+            foreach (Object o in due) DestroyNow(o);
         }
 
         static void LoadPendingLevel()
@@ -213,10 +187,9 @@ namespace UnityEngine
             pendingLevel = null;
             foreach (GameObject go in objects.ToArray())
                 if (!go.destroyed && go.transform.parent == null && !go.keepOnLoad) DestroyTree(go);
-            pendingDestroy.RemoveAll(p => !p.Key);
+            pendingDestroy.RemoveAll(o => !o);
             Application.loadedLevelName = level;
             LevelLoader?.Invoke(level);
-            SendToAll("OnLevelWasLoaded", Application.loadedLevel);
         }
 
         // ---- messages ----
@@ -236,12 +209,6 @@ namespace UnityEngine
         {
             foreach (MonoBehaviour mb in behaviours.ToArray())
                 if (mb.live && mb.started && !mb.destroyed) Call(mb, message, null, false);
-        }
-
-        static void SendToAll(string message, object arg = null)
-        {
-            foreach (MonoBehaviour mb in behaviours.ToArray())
-                if (!mb.destroyed && mb.go.activeInHierarchy) Call(mb, message, arg, arg != null);
         }
 
         // The most derived method of that name on the component's type, public or not.
@@ -326,8 +293,7 @@ namespace UnityEngine
                 Debug.LogError("Coroutine couldn't be started because the the game object '" + mb.name + "' is inactive!");
                 return null;
             }
-            var co = new Coroutine { owner = mb, method = method };
-            co.stack.Push(routine);
+            var co = new Coroutine { owner = mb, method = method, routine = routine };
             coroutines.Add(co);
             Advance(co);
             return co;
@@ -338,24 +304,12 @@ namespace UnityEngine
             foreach (Coroutine c in coroutines) if (c.owner == mb) c.done = true;
         }
 
-        static bool Ready(object w)
-        {
-            switch (w)
-            {
-                case WaitForFixedUpdate _: case WaitForEndOfFrame _: return false;
-                case WaitForSeconds s: return Time.time + 1e-5f >= s.until;
-                case WWW www: return www.isDone;
-                case AsyncOperation op: return op.isDone;
-                case Coroutine c: return c.done;
-                default: return true;
-            }
-        }
-
-        static void ResumeCoroutines(Predicate<object> ready)
+        // WaitForFixedUpdate resumes after a FixedUpdate; anything else (null, a read WWW, a loaded level) after the next Update.
+        static void ResumeCoroutines(bool fixedStep)
         {
             foreach (Coroutine co in coroutines.ToArray())
             {
-                if (co.done || (co.frame == frame && !(co.wait is WaitForEndOfFrame)) || !ready(co.wait)) continue;
+                if (co.done || co.frame == frame || (co.wait is WaitForFixedUpdate) != fixedStep) continue;
                 if (!co.owner) { co.done = true; continue; }
                 Advance(co);
             }
@@ -363,70 +317,37 @@ namespace UnityEngine
 
         static void Advance(Coroutine co)
         {
-            while (!co.done)
-            {
-                IEnumerator top = co.stack.Peek();
-                bool moved;
-                try { moved = top.MoveNext(); }
-                catch (Exception ex) { Report(ex); co.done = true; return; }
-                if (!moved)
-                {
-                    co.stack.Pop();
-                    if (co.stack.Count == 0) co.done = true;
-                    continue;
-                }
-                object w = top.Current;
-                if (w is IEnumerator nested) { co.stack.Push(nested); continue; }
-                if (w is WaitForSeconds s) s.until = Time.time + s.seconds;
-                co.wait = w;
-                co.frame = frame;
-                return;
-            }
+            bool moved;
+            try { moved = co.routine.MoveNext(); }
+            catch (Exception ex) { Report(ex); co.done = true; return; }
+            if (!moved) { co.done = true; return; }
+            co.wait = co.routine.Current;
+            co.frame = frame;
         }
     }
 
     public static class Time
     {
         public static float time { get; internal set; }
-        public static float deltaTime { get; internal set; } = 1f / 30f;
-        public static float fixedTime { get; internal set; }
-        public static float unscaledTime { get; internal set; }
-        public static float unscaledDeltaTime { get; internal set; } = 1f / 30f;
-        public static float realtimeSinceStartup { get; internal set; }
-        public static float timeSinceLevelLoad { get { return time; } }
-        public static int frameCount { get; internal set; }
-        public static float fixedDeltaTime { get; set; } = 1f / 30f;
-        public static float timeScale { get; set; } = 1f;
+        public static float deltaTime { get { return Engine.FrameTime; } }
+        public static float fixedDeltaTime { get { return Engine.FrameTime; } }
     }
 
-    public class YieldInstruction { }
-
-    public sealed class Coroutine : YieldInstruction
+    public sealed class Coroutine
     {
         internal MonoBehaviour owner;
         internal string method;
-        internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+        internal IEnumerator routine;
         internal object wait;
         internal int frame;
         internal bool done;
-        internal bool Holds(IEnumerator e) { return stack.Contains(e); }
     }
 
-    public sealed class WaitForSeconds : YieldInstruction
-    {
-        internal float seconds, until;
-        public WaitForSeconds(float seconds) { this.seconds = seconds; }
-    }
-
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
+    public sealed class WaitForFixedUpdate { }
 
     // Levels are not loaded for real, so an operation is done as soon as it is made.
-    public class AsyncOperation : YieldInstruction
+    public class AsyncOperation
     {
         public bool isDone { get { return true; } }
-        public float progress { get { return 1f; } }
-        public bool allowSceneActivation = true;
-        public int priority;
     }
 }

@@ -13,7 +13,6 @@ namespace UnityEngine
 
         public virtual string name { get { return objName; } set { objName = value; } }
         public int GetInstanceID() { return id; }
-        internal Object CloneShallow() { var o = (Object)MemberwiseClone(); o.id = ++lastId; return o; }
 
         // Unity's meaning of a reference test: true while the object is not destroyed.
         public static implicit operator bool(Object o) { return !ReferenceEquals(o, null) && !o.destroyed; }
@@ -28,20 +27,19 @@ namespace UnityEngine
         public override int GetHashCode() { return id; }
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
-        public static void Destroy(Object obj) { Destroy(obj, 0f); }
-        public static void Destroy(Object obj, float t) { if (obj) Engine.DestroyLater(obj, t); }
-        public static void DestroyImmediate(Object obj) { if (obj) Engine.DestroyNow(obj); }
+        // At the end of the frame, as in Unity.
+        public static void Destroy(Object obj) { if (obj) Engine.DestroyLater(obj); }
         public static void DontDestroyOnLoad(Object target)
         {
             GameObject go = target as GameObject ?? (target as Component)?.gameObject;
             if (go) go.transform.root.gameObject.keepOnLoad = true;
         }
-        public static Object Instantiate(Object original) { return Cloner.Clone(original, null); }
+        public static Object Instantiate(Object original) { return Cloner.Clone(original); }
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
-            Object clone = Cloner.Clone(original, null);
-            Transform t = clone is GameObject g ? g.transform : (clone as Component)?.transform;
-            if (t != null) { t.position = position; t.rotation = rotation; }
+            Object clone = Cloner.Clone(original);
+            Transform t = clone is GameObject g ? g.transform : ((Component)clone).transform;
+            t.position = position; t.rotation = rotation;
             return clone;
         }
         // Among the live objects of active GameObjects, as in Unity.
@@ -56,9 +54,7 @@ namespace UnityEngine
                 }
             return found.ToArray();
         }
-        public static T[] FindObjectsOfType<T>() where T : Object { return Array.ConvertAll(FindObjectsOfType(typeof(T)), o => (T)o); }
         public static Object FindObjectOfType(Type type) { Object[] all = FindObjectsOfType(type); return all.Length > 0 ? all[0] : null; }
-        public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
     }
 
     public sealed class GameObject : Object
@@ -69,7 +65,6 @@ namespace UnityEngine
         public int layer;
         public string tag = "Untagged";
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false) { Engine.Refresh(this); }
         internal GameObject(string name, bool _)
         {
@@ -78,10 +73,6 @@ namespace UnityEngine
             tr.go = this;
             components.Add(tr);
             Engine.objects.Add(this);
-        }
-        public GameObject(string name, params Type[] components) : this(name)
-        {
-            foreach (Type t in components) AddComponent(t);
         }
 
         public Transform transform { get { return tr; } }
@@ -110,15 +101,6 @@ namespace UnityEngine
 
         public Component AddComponent(Type componentType) { return Engine.AddComponent(this, componentType); }
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
-        public Component AddComponent(string className)
-        {
-            foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
-            {
-                Type t = asm.GetType(className) ?? asm.GetType("UnityEngine." + className);
-                if (t != null && typeof(Component).IsAssignableFrom(t)) return AddComponent(t);
-            }
-            return null;
-        }
 
         public Component GetComponent(Type type)
         {
@@ -126,11 +108,6 @@ namespace UnityEngine
             return null;
         }
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
-        public Component GetComponent(string type)
-        {
-            foreach (Component c in components) if (!c.destroyed && c.GetType().Name == type) return c;
-            return null;
-        }
         public Component[] GetComponents(Type type) { return components.FindAll(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray(); }
         public T[] GetComponents<T>() { return Array.ConvertAll(GetComponents(typeof(T)), c => (T)(object)c); }
         // Like Unity: depth first, this object first, only among active objects.
@@ -156,56 +133,32 @@ namespace UnityEngine
             list.AddRange(t.gameObject.GetComponents(type));
             foreach (Transform c in t.children) Collect(c, type, inactive, list);
         }
-        public Component GetComponentInParent(Type type)
-        {
-            for (Transform t = tr; t != null; t = t.parent) { Component c = t.gameObject.GetComponent(type); if (c && t.gameObject.activeInHierarchy) return c; }
-            return null;
-        }
-        public T GetComponentInParent<T>() { return (T)(object)GetComponentInParent(typeof(T)); }
 
-        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver, false); }
-        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver, true); }
-        public void SendMessage(string methodName, object value, SendMessageOptions options) { SendMessage(methodName, value, options, true); }
-        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options, false); }
-        void SendMessage(string methodName, object value, SendMessageOptions options, bool hasValue)
+        public void SendMessage(string methodName) { SendMessage(methodName, null, false); }
+        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, true); }
+        void SendMessage(string methodName, object value, bool hasValue)
         {
             bool received = false;
             if (activeInHierarchy)
                 foreach (Component c in components.ToArray())
                     if (c is MonoBehaviour mb && !mb.destroyed) received |= Engine.Call(mb, methodName, value, hasValue);
-            if (!received && options == SendMessageOptions.RequireReceiver)
-                Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            foreach (Transform c in tr.children.ToArray()) c.gameObject.BroadcastMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
-            SendMessage(methodName, value, options, value != null);
+            if (!received) Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
 
-        public Renderer renderer { get { return GetComponent<Renderer>(); } }
-        public Camera camera { get { return GetComponent<Camera>(); } }
         public Animation animation { get { return GetComponent<Animation>(); } }
-        public Collider collider { get { return GetComponent<Collider>(); } }
 
-        // Finds an active object by name, or by a path "a/b/c" (a leading '/' means a root object).
+        // Finds an active object by name, or by a path "a/b/c".
         public static GameObject Find(string name)
         {
-            if (name == null) return null;
-            bool rooted = name.StartsWith("/");
-            string[] parts = name.Trim('/').Split('/');
+            string[] parts = name.Split('/');
             foreach (GameObject go in Engine.objects.ToArray())
             {
                 if (go.destroyed || !go.activeInHierarchy || go.name != parts[parts.Length - 1]) continue;
                 Transform t = go.tr; bool ok = true;
                 for (int i = parts.Length - 2; i >= 0 && ok; i--) { t = t.parent; ok = t != null && t.name == parts[i]; }
-                if (ok && (!rooted || t.parent == null)) return go;
+                if (ok) return go;
             }
             return null;
         }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectsWithTag(tag) is var a && a.Length > 0 ? a[0] : null; }
-        public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
-        public static GameObject[] FindGameObjectsWithTag(string tag) { return Engine.objects.FindAll(g => !g.destroyed && g.activeInHierarchy && g.tag == tag).ToArray(); }
     }
-
-    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 }

@@ -31,14 +31,9 @@ namespace UnityEngine
         public Quaternion rotation
         {
             get { return parentT == null ? lrot : parentT.rotation * lrot; }
-            set { lrot = parentT == null ? value.Norm() : Quaternion.Inverse(parentT.rotation) * value; }
+            set { value = value.Norm(); lrot = parentT == null ? value : Quaternion.Inverse(parentT.rotation) * value; }
         }
-        public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
         public Vector3 lossyScale { get { return parentT == null ? lscale : Vector3.Scale(parentT.lossyScale, lscale); } }
-
-        public Vector3 forward { get { return rotation * Vector3.forward; } }
-        public Vector3 up { get { return rotation * Vector3.up; } }
-        public Vector3 right { get { return rotation * Vector3.right; } }
 
         public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
         public Vector3 InverseTransformPoint(Vector3 p)
@@ -48,33 +43,26 @@ namespace UnityEngine
         }
         public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
 
-        public void Rotate(Vector3 eulerAngles) { Rotate(eulerAngles, Space.Self); }
-        public void Rotate(Vector3 eulerAngles, Space relativeTo)
-        {
-            Quaternion q = Quaternion.Euler(eulerAngles);
-            if (relativeTo == Space.Self) localRotation = lrot * q;
-            else rotation = q * rotation;
-        }
-        public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z), Space.Self); }
+        public void Rotate(float x, float y, float z) { lrot = lrot * Quaternion.Euler(x, y, z); }
 
-        public Transform parent { get { return parentT; } set { SetParent(value, true); } }
-        public void SetParent(Transform newParent) { SetParent(newParent, true); }
-        public void SetParent(Transform newParent, bool worldPositionStays)
+        public Transform parent
         {
-            if (newParent == parentT) return;
-            for (Transform t = newParent; t != null; t = t.parentT)
-                if (t == this) { Debug.LogError("Cannot parent " + name + " under its own child"); return; }
-            Vector3 p = position, s = lossyScale; Quaternion r = rotation;
-            parentT?.children.Remove(this);
-            parentT = newParent;
-            parentT?.children.Add(this);
-            if (worldPositionStays)
+            get { return parentT; }
+            // Like Unity, the world position, rotation and scale stay.
+            set
             {
+                if (value == parentT) return;
+                for (Transform t = value; t != null; t = t.parentT)
+                    if (t == this) { Debug.LogError("Cannot parent " + name + " under its own child"); return; }
+                Vector3 p = position, s = lossyScale; Quaternion r = rotation;
+                parentT?.children.Remove(this);
+                parentT = value;
+                parentT?.children.Add(this);
                 position = p; rotation = r;
                 Vector3 ps = parentT == null ? Vector3.one : parentT.lossyScale;
                 lscale = new Vector3(ps.x != 0 ? s.x / ps.x : s.x, ps.y != 0 ? s.y / ps.y : s.y, ps.z != 0 ? s.z / ps.z : s.z);
+                Engine.Refresh(gameObject);
             }
-            Engine.Refresh(gameObject);
         }
         public Transform root { get { Transform t = this; while (t.parentT != null) t = t.parentT; return t; } }
         public int childCount { get { return children.Count; } }

@@ -1,52 +1,33 @@
-// Stand-in for Unity's WWW: local files are read, http(s) is a real GET, anything else (jar:file://) fails with an error.
+// Stand-in for Unity's WWW, for the one form the scripts use: "jar:file://archive!/entry" gives the entry's bytes,
+// read from the zip archive at once; with no such archive or entry (as here, with no installed package) bytes is empty.
 using System;
 using System.IO;
-using System.Net.Http;
-using System.Threading.Tasks;
+using System.IO.Compression;
 
 namespace UnityEngine
 {
-    public class WWW : IDisposable
+    public class WWW
     {
-        static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
-        readonly Task<byte[]> request;
-        byte[] data = new byte[0];
-        string err;
-        bool finished;
-
-        public string url { get; private set; }
+        public byte[] bytes { get; private set; } = new byte[0];
 
         public WWW(string url)
         {
-            this.url = url;
-            if (url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
+            const string scheme = "jar:file://";
+            int bang = url.IndexOf("!/", StringComparison.Ordinal);
+            if (!url.StartsWith(scheme, StringComparison.Ordinal) || bang < 0) return;
+            string archive = url.Substring(scheme.Length, bang - scheme.Length);
+            if (!File.Exists(archive)) return;
+            using (ZipArchive zip = ZipFile.OpenRead(archive))
             {
-                request = client.GetByteArrayAsync(url);
-                return;
-            }
-            finished = true;
-            string file = url.StartsWith("file://", StringComparison.OrdinalIgnoreCase) ? url.Substring(7) : null;
-            if (file != null && File.Exists(file)) data = File.ReadAllBytes(file);
-            else err = "Couldn't open file " + url;
-        }
-
-        public bool isDone
-        {
-            get
-            {
-                if (!finished && request != null && request.IsCompleted)
+                ZipArchiveEntry entry = zip.GetEntry(url.Substring(bang + 2));
+                if (entry == null) return;
+                using (Stream s = entry.Open())
+                using (MemoryStream m = new MemoryStream())
                 {
-                    finished = true;
-                    if (request.IsCompletedSuccessfully) data = request.Result;
-                    else err = request.Exception?.GetBaseException().Message ?? "request cancelled";
+                    s.CopyTo(m);
+                    bytes = m.ToArray();
                 }
-                return finished;
             }
         }
-        public float progress { get { return isDone ? 1f : 0f; } }
-        public string error { get { return isDone ? err : null; } }
-        public byte[] bytes { get { return isDone ? data : new byte[0]; } }
-        public string text { get { return System.Text.Encoding.UTF8.GetString(bytes); } }
-        public void Dispose() { }
     }
 }

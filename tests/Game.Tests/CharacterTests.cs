@@ -1,92 +1,17 @@
-using System;
 using UnityEngine;
 using Xunit;
+using static Play;
 
 /// <summary>
 /// Jobs 4-7: select, unlock, level up and free trials of the characters.
 /// </summary>
 public class CharacterTests
 {
-	/// <summary>
-	/// GameTest.Start (or Restart, keeping the saves) and the start screen's first frame; what the
-	/// start screen met on the way is not a job of this file, so its exceptions are cleared.
-	/// </summary>
-	static void StartGame(bool restart = false)
-	{
-		if (restart) {
-			GameTest.Restart();
-		} else {
-			GameTest.Start();
-		}
-		GameTest.Frames(1);
-		Engine.Exceptions.Clear();
-	}
-
-	/// <summary>
-	/// The select screen's models, one per character form of the roster in its order, as the
-	/// scene holds them: each under an animated parent, with a gun and a tip position; the NGUI
-	/// parts of its buttons, five hearts, and the track textures the run's launch puts on.
-	/// </summary>
-	static UISelectController Select()
-	{
-		UISelectController sel = UIController.instance.hSelectorController;
-		int n = PlayerDataMgr.playerBehaviourList.Count;
-		if (sel.Model.Length == n) {
-			return sel;
-		}
-		sel.Model = new GameObject[n];
-		sel.Qiang = new GameObject[n];
-		sel.tTipHide = new Transform[n];
-		for (int i = 0; i < n; i++) {
-			PlayerDataMgr.Player_Behaviour pb = PlayerDataMgr.playerBehaviourList[i];
-			GameObject anim = new GameObject("anim" + i);
-			anim.AddComponent<Animation>();
-			anim.transform.parent = sel.MovePlayer.transform;
-			sel.Model[i] = new GameObject(pb.playerId + pb.behaviourId);
-			sel.Model[i].transform.parent = anim.transform;
-			CharacterMsg msg = sel.Model[i].AddComponent<CharacterMsg>();
-			msg.characterId = (CharacterProperty.CharacterId)Enum.Parse(typeof(CharacterProperty.CharacterId), pb.playerId);
-			msg.behaviour = (CharacterProperty.Behaviours)int.Parse(pb.behaviourId);
-			sel.Qiang[i] = new GameObject("gun" + i);
-			sel.tTipHide[i] = new GameObject("tip" + i).transform;
-		}
-		sel.btnStartSprite.AddComponent<UISprite>();
-		sel.btnStartLabel.AddComponent<UILabel>();
-		sel.btnStart.AddComponent<UIButton>();
-		sel.btnStart.AddComponent<UIButtonScale>();
-		sel.btnStart.AddComponent<TweenScale>();
-		sel.btnDifficulty.AddComponent<UIButton>();
-		sel.btnDifficulty.AddComponent<UISprite>();
-		GameFind.instance.pathTextures1 = new Texture[] { new Texture() };
-		GameFind.instance.pathTextures2 = new Texture[] { new Texture() };
-		sel.tHearts = new Transform[5];
-		for (int i = 0; i < 5; i++) {
-			sel.tHearts[i] = new GameObject("heart" + i).transform;
-		}
-		return sel;
-	}
-
 	static UISelectController ShowSelect(string playerId, string behaviourId)
 	{
-		UISelectController sel = Select();
 		CharacterMgr.instance.LoadCharacterProperty(playerId, behaviourId);
 		UIController.instance.ShowSelectorLayer();
-		return sel;
-	}
-
-	static string Label(Component c, string path)
-	{
-		return c.transform.FindChild(path).GetComponent<UILabel>().text;
-	}
-
-	static void Click(GameObject button)
-	{
-		UIEventListener.Get(button).onClick(button);
-	}
-
-	static void Click(Component panel, string path)
-	{
-		Click(panel.transform.FindChild(path).gameObject);
+		return UIController.instance.hSelectorController;
 	}
 
 	/// <summary>
@@ -109,16 +34,6 @@ public class CharacterTests
 		return n;
 	}
 
-	static string Tip()
-	{
-		return Label(NGUITip.i, "center/content");
-	}
-
-	static string ToastText()
-	{
-		return Label(Scene.Get<Toast>(), "center/Label");
-	}
-
 	static string Current()
 	{
 		return CharacterMgr.instance.GetCharacterId() + "_" + CharacterMgr.instance.GetBehaviourId();
@@ -127,9 +42,9 @@ public class CharacterTests
 	[Fact]
 	public void SelectShowsTheCardSwipesToTheNextCharacterAndTheChoiceIsSaved()
 	{
-		StartGame();
+		GameTest.Start();
 		UISelectController sel = ShowSelect("xuzheng", "4");
-		Assert.Equal("穿越者", Label(sel, "left/role_info/name"));
+		Assert.Equal("穿越者", Text(sel, "left/role_info/name"));
 		Assert.Equal("6000", sel.labelUnlockMoney.text);
 		Assert.Equal(UISelectController.SPRITE_DIAMOND_ICON, sel.spriteMoneyIcon.spriteName);
 		Assert.True(sel.UnlockButton.activeSelf);
@@ -137,9 +52,9 @@ public class CharacterTests
 
 		Swipe(100, 200);
 		Assert.Equal("huangbo_1", Current());
-		Assert.Equal("耿浩", Label(sel, "left/role_info/name"));
-		Assert.Equal("LV 1", Label(sel, "left/role_info/level/Label"));
-		Assert.Equal(" + 20%", Label(sel, "left/role_info/ability/moneyValue"));
+		Assert.Equal("耿浩", Text(sel, "left/role_info/name"));
+		Assert.Equal("LV 1", Text(sel, "left/role_info/level/Label"));
+		Assert.Equal(" + 20%", Text(sel, "left/role_info/ability/moneyValue"));
 		Assert.Equal("自行车 摩托车时间", sel.labelAbility_propTime.text);
 		Assert.Equal(" + 20%", sel.labelAbility_PropTimeGain.text);
 		Assert.Equal(1, Hearts(sel));
@@ -157,7 +72,7 @@ public class CharacterTests
 	[Fact]
 	public void TheCardShowsEachWayToGetALockedCharacterAndShortSwipesAreIgnored()
 	{
-		StartGame();
+		GameTest.Start();
 		UISelectController sel = ShowSelect("xuzheng", "1");
 		Swipe(200, 196);
 		Assert.Equal("xuzheng_1", Current());
@@ -176,7 +91,7 @@ public class CharacterTests
 
 		Swipe(200, 100);
 		Assert.Equal("shenminv_1", Current());
-		Assert.Equal(" + ？%", Label(sel, "left/role_info/ability/moneyValue"));
+		Assert.Equal(" + ？%", Text(sel, "left/role_info/ability/moneyValue"));
 		Assert.False(sel.btnStart.activeSelf);
 		Assert.False(sel.UnlockButton.activeSelf);
 		Assert.Empty(Engine.Exceptions);
@@ -185,7 +100,7 @@ public class CharacterTests
 	[Fact]
 	public void UnlockOnTheSelectScreenWithDiamondsIsKept()
 	{
-		StartGame();
+		GameTest.Start();
 		UISelectController sel = ShowSelect("xuzheng", "2");
 		CharacterMgr.instance.AddDiamond(4000);
 		Click(sel.UnlockButton);
@@ -194,7 +109,7 @@ public class CharacterTests
 		Assert.Equal(LocalLang.UNLOCK_SUC, ToastText());
 		Assert.True(sel.LvupButton.activeSelf);
 		Assert.False(sel.UnlockButton.activeSelf);
-		Assert.Equal("400", Label(sel, "top_right/diamond/Label"));
+		Assert.Equal("400", Text(sel, "top_right/diamond/Label"));
 		Assert.Empty(Engine.Exceptions);
 
 		GameTest.Restart();
@@ -205,19 +120,18 @@ public class CharacterTests
 	[Fact]
 	public void ShortOfDiamondsTheUnlockOffersADiamondPackPaidOnlyThroughPay()
 	{
-		StartGame();
+		GameTest.Start();
 		UISelectController sel = ShowSelect("huangbo", "2");
 		Click(sel.UnlockButton);
 		ShopItem pack = ShopMgr.instance.GetShopItemById("153");
-		Assert.Equal(string.Format(LocalLang.UNLOCK_COMMON, pack.name, 15), Tip());
-		Click(NGUITip.i, "center/btnLeft");
+		Assert.Equal(string.Format(LocalLang.UNLOCK_COMMON, pack.name, 15), TipPress("btnLeft"));
 		Assert.False(CharacterMgr.instance.IsUnlocked());
 		Assert.Equal(0, CharacterMgr.instance.GetDiamondNum());
 		Assert.Equal(LocalLang.AFFORD_FAIL, ToastText());
 
 		Click(sel.UnlockButton);
 		PayOutInterface.NextAnswer = 1;
-		Click(NGUITip.i, "center/btnLeft");
+		TipPress("btnLeft");
 		Assert.True(CharacterMgr.instance.IsUnlocked());
 		Assert.Equal(4200 - 3600, CharacterMgr.instance.GetDiamondNum());
 		Assert.Empty(Engine.Exceptions);
@@ -226,17 +140,15 @@ public class CharacterTests
 	[Fact]
 	public void TheDistanceAndOrangeCharactersUnlockOnlyByTheirRules()
 	{
-		StartGame();
+		GameTest.Start();
 		UISelectController sel = ShowSelect("zhoudongyu", "1");
 		CharacterMgr.instance.AddDiamond(400);
 		Click(sel.UnlockButton);
 		Assert.False(CharacterMgr.instance.IsUnlocked());
-		Assert.Contains("当前纪录:0米", Tip());
-		Click(NGUITip.i, "center/btnMiddle");
+		Assert.Contains("当前纪录:0米", TipPress("btnMiddle"));
 		DistanceMgr.i.SaveMaxDistanceToday(4999);
 		Click(sel.UnlockButton);
-		Assert.Contains("当前纪录:4999米", Tip());
-		Click(NGUITip.i, "center/btnMiddle");
+		Assert.Contains("当前纪录:4999米", TipPress("btnMiddle"));
 		Assert.False(CharacterMgr.instance.IsUnlocked());
 		DistanceMgr.i.SaveMaxDistanceToday(5000);
 		Click(sel.UnlockButton);
@@ -246,8 +158,7 @@ public class CharacterTests
 		ShowSelect("yuanquan", "1");
 		OrangeMng.Instance.AddOrange(87);
 		Click(sel.UnlockWithOrangeButton);
-		Assert.Contains("当前已经有：87个", Tip());
-		Click(NGUITip.i, "center/close");
+		Assert.Contains("当前已经有：87个", TipPress("close"));
 		Assert.False(CharacterMgr.instance.IsUnlocked());
 		OrangeMng.Instance.AddOrange(1);
 		Click(sel.UnlockWithOrangeButton);
@@ -264,7 +175,7 @@ public class CharacterTests
 	[Fact]
 	public void TheDailyOfferUnlocksTheDistanceCharacterOnceItIsDue()
 	{
-		StartGame();
+		GameTest.Start();
 		Assert.False(UnLockTip.i.ShowTip(null));
 		DistanceMgr.i.SaveMaxDistanceToday(5000);
 		DistanceMgr.i.SaveMaxDistanceToday(100);
@@ -285,7 +196,7 @@ public class CharacterTests
 	[Fact]
 	public void TheUnlockPanelBuysTheCurrentCharacterOrGoesBackWithAnUnlockedOne()
 	{
-		StartGame();
+		GameTest.Start();
 		ShowSelect("beautifulgirl", "1");
 		UIUnlockCharacter panel = UIController.instance.hUIUnlockCharacter;
 		UIController.instance.ShowhUnlockCharacterTip();
@@ -298,7 +209,7 @@ public class CharacterTests
 		Assert.True(MyApplication.i.ImmediateGame);
 		Assert.Empty(Engine.Exceptions);
 
-		StartGame();
+		GameTest.Start();
 		ShowSelect("huangbo", "3");
 		UIController.instance.ShowhUnlockCharacterTip();
 		GameTest.Frames(1);
@@ -310,7 +221,7 @@ public class CharacterTests
 	[Fact]
 	public void LevelUpWithGoldRaisesTheLevelAndItsBonusesAndIsKept()
 	{
-		StartGame();
+		GameTest.Start();
 		UISelectController sel = ShowSelect("xuzheng", "1");
 		CharacterMgr.instance.AddGold(45000);
 		Click(sel.LvupButton);
@@ -334,8 +245,8 @@ public class CharacterTests
 
 		// The panel's leave tween ends in CloseAfterAction.
 		lvup.CloseAfterAction();
-		Assert.Equal("LV 3", Label(sel, "left/role_info/level/Label"));
-		Assert.Equal(" + 60%", Label(sel, "left/role_info/ability/moneyValue"));
+		Assert.Equal("LV 3", Text(sel, "left/role_info/level/Label"));
+		Assert.Equal(" + 60%", Text(sel, "left/role_info/ability/moneyValue"));
 		Assert.Equal(2, Hearts(sel));
 		Assert.Empty(Engine.Exceptions);
 
@@ -347,17 +258,16 @@ public class CharacterTests
 	[Fact]
 	public void LevelUpShortOfGoldOrPaidInMoneyHappensOnlyWhenPaid()
 	{
-		StartGame();
+		GameTest.Start();
 		UISelectController sel = ShowSelect("huangbo", "1");
 		Click(sel.LvupButton);
 		UILevelUp lvup = UIController.instance.hUILevelup;
 		Click(lvup.btnLvUp);
-		Assert.Equal("您的金币不足，马上获取超值金币包！只要5元哦!", Tip());
-		Click(NGUITip.i, "center/btnLeft");
+		Assert.Equal("您的金币不足，马上获取超值金币包！只要5元哦!", TipPress("btnLeft"));
 		Assert.Equal(1, CharacterMgr.instance.GetPlayerLevel());
 		Click(lvup.btnLvUp);
 		PayOutInterface.NextAnswer = 1;
-		Click(NGUITip.i, "center/btnLeft");
+		TipPress("btnLeft");
 		Assert.Equal(2, CharacterMgr.instance.GetPlayerLevel());
 		Assert.Equal(0, CharacterMgr.instance.GetGoldNum());
 
@@ -390,11 +300,10 @@ public class CharacterTests
 	[Fact]
 	public void TheSignInTrialDayGivesTrialsThatALockedCharacterSpendsOnStarting()
 	{
-		StartGame();
+		GameTest.Start();
 		// Yesterday was day 5 of the sign-in, so today is the trial day.
-		DataSave.SetInt(SignInMng.SIGNIN_LASTDAY, 5);
-		DataSave.SetString(SignInMng.SIGNIN_LASTDATE, DateTime.Now.AddDays(-1).Ticks.ToString());
-		StartGame(true);
+		LastSignIn(-1, 5);
+		GameTest.Restart();
 		Assert.True(UIController.instance.hUISignIn.gameObject.activeSelf);
 		UIController.instance.hUISignIn.UIClickSignInBtn();
 		FreeTrialPlayerInfo got = CharacterFreeTrial.instance.GetLastRandomPlayer();
@@ -402,7 +311,7 @@ public class CharacterTests
 		Assert.Equal(3, CharacterFreeTrial.instance.GetFreeTrialNum(got.playerId, got.behaviourId));
 		Assert.Equal(got.playerId + "_" + got.behaviourId, Current());
 
-		UISelectController sel = Select();
+		UISelectController sel = UIController.instance.hSelectorController;
 		UIController.instance.ShowSelectorLayer();
 		Assert.Equal("3", sel.btnStartLabel.GetComponent<UILabel>().text);
 		Assert.False(sel.UnlockButton.activeSelf);
@@ -418,18 +327,16 @@ public class CharacterTests
 	[Fact]
 	public void ALockedCharacterWithoutTrialsIsOfferedTheUnlockOnStartingAndOnlyALockedOneSpendsTrials()
 	{
-		StartGame();
+		GameTest.Start();
 		UISelectController sel = ShowSelect("xuzheng", "2");
 		Click(sel.btnStart);
-		Assert.Equal(string.Format(LocalLang.UNLOCK_COMMON, ShopMgr.instance.GetShopItemById("153").name, 15), Tip());
-		Click(NGUITip.i, "center/btnRight");
+		Assert.Equal(string.Format(LocalLang.UNLOCK_COMMON, ShopMgr.instance.GetShopItemById("153").name, 15), TipPress("btnRight"));
 		Assert.False(CharacterMgr.instance.IsUnlocked());
 		Assert.True(sel.gameObject.activeSelf);
 
 		CharacterMgr.instance.AddDiamond(3600);
 		Click(sel.btnStart);
-		Assert.Equal("马上解锁，只要3600坏猴币！", Tip());
-		Click(NGUITip.i, "center/btnMiddle");
+		Assert.Equal("马上解锁，只要3600坏猴币！", TipPress("btnMiddle"));
 		Assert.True(CharacterMgr.instance.IsUnlocked());
 		Assert.Equal(0, CharacterMgr.instance.GetDiamondNum());
 		Assert.False(sel.gameObject.activeSelf);

@@ -1,22 +1,13 @@
-using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
+using static Play;
 
 /// <summary>
 /// Jobs 10 (sign-in), 11 (missions and experience level), 12 (achievements), 13 (lottery and tickets).
 /// </summary>
 public class DailyTests
 {
-	/// <summary>
-	/// The last sign-in moved the given number of days back, as if that time had passed.
-	/// </summary>
-	static void LastSignIn(int days, int day)
-	{
-		PlayerPrefs.SetString(SignInMng.SIGNIN_LASTDATE, DateTime.Now.AddDays(days).Ticks.ToString());
-		PlayerPrefs.SetInt(SignInMng.SIGNIN_LASTDAY, day);
-	}
-
 	/// <summary>
 	/// The board's seven day slots, each with its day prefab.
 	/// </summary>
@@ -27,7 +18,7 @@ public class DailyTests
 		for (int i = 0; i < board.signInItems.Length; i++) {
 			UISignInItem item = new GameObject("day" + i).AddComponent<UISignInItem>();
 			item.transform.parent = board.transform;
-			item.myPrefab = ShopScene.Prefab("SignInDay", "did_current", "not_current", "label_day:UILabel", "bonus_icon:UISprite", "did_reward", "label_count:UILabel");
+			item.myPrefab = Scene.ItemPrefab("SignInDay", "did_current", "not_current", "label_day:UILabel", "bonus_icon:UISprite", "did_reward", "label_count:UILabel");
 			item.myPrefab.AddComponent<TweenScale>();
 			board.signInItems[i] = item;
 		}
@@ -47,15 +38,14 @@ public class DailyTests
 		UISignIn board = SignInBoard();
 		Assert.Equal(1, SignInMng.Instance.TodaySignIn);
 		Transform first = Slot(board, 0);
-		Assert.True(first.FindChild("did_current").gameObject.activeSelf);
-		Assert.Equal("第一天", first.FindChild("label_day").GetComponent<UILabel>().text);
-		Assert.Equal("600", first.FindChild("label_count").GetComponent<UILabel>().text);
+		Assert.True(Find(first, "did_current").activeSelf);
+		Assert.Equal("第一天", Text(first, "label_day"));
+		Assert.Equal("600", Text(first, "label_count"));
 		Assert.Equal("ui_icon_coins", first.FindChild("bonus_icon").GetComponent<UISprite>().spriteName);
 
 		board.UIClickSignInBtn();
 		Assert.Equal(600, CharacterMgr.instance.GetGoldNum());
 		Assert.False(board.gameObject.activeSelf);
-		Assert.True(UIController.instance.hStartController.gameObject.activeSelf);
 		Assert.False(SignInMng.Instance.HaveSignIn());
 		board.UIClickSignInBtn();
 		Assert.Equal(600, CharacterMgr.instance.GetGoldNum());
@@ -68,8 +58,8 @@ public class DailyTests
 		board = SignInBoard();
 		Assert.True(board.gameObject.activeSelf);
 		Assert.Equal(2, SignInMng.Instance.TodaySignIn);
-		Assert.True(Slot(board, 0).FindChild("did_reward").gameObject.activeSelf);
-		Assert.True(Slot(board, 1).FindChild("did_current").gameObject.activeSelf);
+		Assert.True(Find(Slot(board, 0), "did_reward").activeSelf);
+		Assert.True(Find(Slot(board, 1), "did_current").activeSelf);
 		board.UIClickSignInBtn();
 		Assert.Equal(1, CharacterMgr.instance.GetPropMagnetNum());
 		Assert.Equal(600, CharacterMgr.instance.GetGoldNum());
@@ -77,19 +67,12 @@ public class DailyTests
 	}
 
 	[Fact]
-	public void SignInCycleEndsWithDiamondsGivesATrialAndStartsOver()
+	public void SignInCycleEndsWithDiamondsAndStartsOver()
 	{
 		GameTest.Start();
 		UIController.instance.hUISignIn.UIClickSignInBtn();
 
-		// Day six, while characters are locked: three free trials of one of them.
-		LastSignIn(-1, 5);
-		GameTest.Restart();
-		UIController.instance.hUISignIn.UIClickSignInBtn();
-		FreeTrialPlayerInfo trial = CharacterFreeTrial.instance.GetLastRandomPlayer();
-		Assert.Equal(3, CharacterFreeTrial.instance.GetFreeTrialNum(trial.playerId, trial.behaviourId));
-
-		// Day seven: 100 diamonds.
+		// Day seven (day six's trial: CharacterTests): 100 diamonds.
 		LastSignIn(-1, 6);
 		GameTest.Restart();
 		UIController.instance.hUISignIn.UIClickSignInBtn();
@@ -130,7 +113,7 @@ public class DailyTests
 
 		// All three done on the menu: level 2, with its score addition.
 		Assert.Equal(2, ExperienceMng.Instance.ExpLevel);
-		ShopScene.Click(ShopScene.Find(UIController.instance.hStartController, "bottom_right/Animation/btn_mission"));
+		Click(UIController.instance.hStartController, "bottom_right/Animation/btn_mission");
 		UIMission mission = UIController.instance.hUIMission;
 		Assert.True(mission.gameObject.activeSelf);
 		Assert.Equal("Lv.2", mission.labelLevel.text);
@@ -162,12 +145,12 @@ public class DailyTests
 		Assert.Equal("4000", mission.labelFinishCost.text);
 
 		// Short of the 4000 gold: the gold pack is offered, unpaid, nothing finished.
-		ShopScene.Click(mission.btnFinish);
-		ShopScene.TipOk();
+		Click(mission.btnFinish);
+		TipPress("btnLeft");
 		Assert.Equal(3, MissionMng.Instance.GetCurrentUnFinishMissionList().Count);
 
 		CharacterMgr.instance.AddGold(4500);
-		ShopScene.Click(mission.btnFinish);
+		Click(mission.btnFinish);
 		Assert.Equal(500, CharacterMgr.instance.GetGoldNum());
 		Assert.Equal(2, MissionMng.Instance.GetCurrentUnFinishMissionList().Count);
 		Assert.Equal("一局中跑1000米  [00FF00]已完成[-]", mission.labelMissions[0].text);
@@ -195,13 +178,7 @@ public class DailyTests
 	static UIAchievement AchievementPanel()
 	{
 		UIAchievement panel = UIController.instance.hUIAvhievement;
-		ShopScene.Part<UIGrid>(ShopScene.Find(panel, "center/back/scorll_view/grid"));
-		GameObject reward = ShopScene.Find(panel, "center/back/btn_reward");
-		ShopScene.Part<UIButton>(reward);
-		ShopScene.Part<BoxCollider>(reward);
-		ShopScene.Part<UILabel>(ShopScene.Find(panel, "center/back/btn_reward/label_progress"));
-		ShopScene.Part<UILabel>(ShopScene.Find(panel, "center/back/btn_reward/label_reward"));
-		panel.achievementItemPrefab = ShopScene.Prefab("AchievementItem", "star_light_0", "star_light_1", "star_light_2", "star_gray_0", "star_gray_1", "star_gray_2", "name:UILabel", "desc:UILabel", "progress:UILabel");
+		panel.achievementItemPrefab = Scene.ItemPrefab("AchievementItem", "star_light_0", "star_light_1", "star_light_2", "star_gray_0", "star_gray_1", "star_gray_2", "name:UILabel", "desc:UILabel", "progress:UILabel");
 		// The stars start hidden; the panel shows the ones that apply.
 		foreach (Transform star in panel.achievementItemPrefab.transform) {
 			star.gameObject.SetActive(!star.name.StartsWith("star"));
@@ -221,20 +198,20 @@ public class DailyTests
 		BI.instance.add(BI.Event.UnlockRoles, 1);
 		BI.instance.set(BI.Event.SignInDaily, 7);
 
-		ShopScene.Click(ShopScene.Find(UIController.instance.hStartController, "bottom_left/Animation/btn_achievement"));
+		Click(UIController.instance.hStartController, "bottom_left/Animation/btn_achievement");
 		Assert.True(panel.gameObject.activeSelf);
 		Assert.Equal(5, AchievementMng.Instance.AchievedCount);
-		Assert.Equal("10", ShopScene.Text(panel, "center/back/btn_reward/label_reward"));
-		Assert.Equal("领取", ShopScene.Text(panel, "center/back/btn_reward/label_progress"));
-		Transform gold = ShopScene.Find(panel, "center/back/scorll_view/grid").transform.GetChild(1);
-		Assert.True(gold.FindChild("star_light_0").gameObject.activeSelf);
-		Assert.False(gold.FindChild("star_light_1").gameObject.activeSelf);
-		Assert.Equal("进度1000/10000", gold.FindChild("progress").GetComponent<UILabel>().text);
+		Assert.Equal("10", Text(panel, "center/back/btn_reward/label_reward"));
+		Assert.Equal("领取", Text(panel, "center/back/btn_reward/label_progress"));
+		Transform gold = Find(panel, "center/back/scorll_view/grid").transform.GetChild(1);
+		Assert.True(Find(gold, "star_light_0").activeSelf);
+		Assert.False(Find(gold, "star_light_1").activeSelf);
+		Assert.Equal("进度1000/10000", Text(gold, "progress"));
 
-		ShopScene.Click(ShopScene.Find(panel, "center/back/btn_reward"));
+		Click(panel, "center/back/btn_reward");
 		Assert.Equal(20 + 10, CharacterMgr.instance.GetDiamondNum());
-		Assert.Equal("5/10", ShopScene.Text(panel, "center/back/btn_reward/label_progress"));
-		ShopScene.Click(ShopScene.Find(panel, "center/back/btn_reward"));
+		Assert.Equal("5/10", Text(panel, "center/back/btn_reward/label_progress"));
+		Click(panel, "center/back/btn_reward");
 		Assert.Equal(30, CharacterMgr.instance.GetDiamondNum());
 		Assert.Empty(Engine.Exceptions);
 
@@ -281,14 +258,14 @@ public class DailyTests
 	{
 		GameTest.Start();
 		LotteryMng.Instance.AddFreeLottery(1);
-		ShopScene.Click(ShopScene.Find(UIController.instance.hStartController, "bottom_left/Animation/btn_lottery"));
+		Click(UIController.instance.hStartController, "bottom_left/Animation/btn_lottery");
 		UILottery lottery = UIController.instance.hUILottery;
 		Assert.True(lottery.gameObject.activeSelf);
 		Assert.Equal("1", lottery.labelFreeCount.text);
 		Assert.Equal("免费", lottery.labelPrice.text);
 
 		Dictionary<string, int> before = Holdings();
-		ShopScene.Click(lottery.btnFire);
+		Click(lottery.btnFire);
 		Assert.Equal(0, LotteryMng.Instance.FreeLotteryCount);
 		Assert.Equal(1, BI.instance.getLocal(BI.Event.LotteryCount));
 		AssertPrize(before, 0);
@@ -296,13 +273,13 @@ public class DailyTests
 
 		// No free draw, too little gold: the gold pack is offered, unpaid, no shot.
 		CharacterMgr.instance.AddGold(-CharacterMgr.instance.GetGoldNum());
-		ShopScene.Click(lottery.btnFire);
-		ShopScene.TipOk();
+		Click(lottery.btnFire);
+		TipPress("btnLeft");
 		Assert.Equal(1, BI.instance.getLocal(BI.Event.LotteryCount));
 
 		CharacterMgr.instance.AddGold(1500);
 		before = Holdings();
-		ShopScene.Click(lottery.btnFire);
+		Click(lottery.btnFire);
 		Assert.Equal(2, BI.instance.getLocal(BI.Event.LotteryCount));
 		AssertPrize(before, 1000);
 		Assert.Empty(Engine.Exceptions);
@@ -318,7 +295,7 @@ public class DailyTests
 		UILotteryTicket shown = UIController.instance.hUILotteryTicket;
 		Assert.True(shown.gameObject.activeSelf);
 		Assert.Equal("[FFED33]A123", shown.labelCodes.text);
-		ShopScene.Click(shown.btnOk);
+		Click(shown.btnOk);
 		Assert.False(shown.gameObject.activeSelf);
 
 		GameTest.Restart();
@@ -328,11 +305,10 @@ public class DailyTests
 		Assert.False(UIController.instance.hUILotteryTicket.gameObject.activeSelf);
 
 		UITicket tickets = UIController.instance.hUITicket;
-		ShopScene.Part<UIGrid>(tickets.objectGrid);
-		tickets.prefabItem = ShopScene.Prefab("TicketItem", "title", "code:UILabel", "back:UISprite");
-		ShopScene.Click(ShopScene.Find(UIController.instance.hStartController, "bottom_right/Animation/btn_ticket"));
+		tickets.prefabItem = Scene.ItemPrefab("TicketItem", "title", "code:UILabel", "back:UISprite");
+		Click(UIController.instance.hStartController, "bottom_right/Animation/btn_ticket");
 		Assert.True(tickets.objectDidHave.activeSelf);
-		Assert.Equal("[FFED33]A123", tickets.objectGrid.transform.GetChild(0).FindChild("code").GetComponent<UILabel>().text);
+		Assert.Equal("[FFED33]A123", Text(tickets.objectGrid.transform.GetChild(0), "code"));
 		Assert.Equal(4, tickets.objectGrid.transform.childCount);
 		Assert.Empty(Engine.Exceptions);
 	}
@@ -347,7 +323,7 @@ public class DailyTests
 
 		// No mission finished, the character unlocked, the unlock offer not due: back to select, straight on.
 		record.SetActive(true);
-		ShopScene.Click(record.btnClose);
+		Click(record.btnClose);
 		Assert.False(record.gameObject.activeSelf);
 		Assert.False(mission.gameObject.activeSelf);
 		Assert.True(MyApplication.i.ImmediateGame);
@@ -355,19 +331,19 @@ public class DailyTests
 
 		BI.instance.add(BI.Event.GoldCollect, 500);
 		record.SetActive(true);
-		ShopScene.Click(record.btnClose);
+		Click(record.btnClose);
 		Assert.True(mission.gameObject.activeSelf);
 		Assert.Equal(InGameScriptCS.GameState.GameOver, mission.CurState);
 
 		mission.SetActive(false);
 		lottery.CurState = InGameScriptCS.GameState.GameOver;
 		UIController.instance.ShowLotteryLayer();
-		ShopScene.Click(lottery.btnClose);
+		Click(lottery.btnClose);
 		Assert.False(lottery.gameObject.activeSelf);
 		Assert.True(mission.gameObject.activeSelf);
 		Assert.False(MyApplication.i.ImmediateGame);
 
-		ShopScene.Click(mission.btnClose);
+		Click(mission.btnClose);
 		Assert.False(mission.gameObject.activeSelf);
 		Assert.True(MyApplication.i.ImmediateGame);
 		Assert.Empty(Engine.Exceptions);

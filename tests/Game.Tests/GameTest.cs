@@ -19,6 +19,8 @@ static class GameTest
 	public static void Start(bool keepSaves = false)
 	{
 		Engine.Reset();
+		// A scene load (MyApplication.RestartTo*) builds the scene again; statics and MyApplication stay.
+		Engine.LevelLoader = level => Scene.Build();
 		ResetStatics(typeof(MyApplication).Assembly);
 		if (!keepSaves) {
 			SaveFile = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N") + ".json");
@@ -43,6 +45,15 @@ static class GameTest
 		for (int i = 0; i < n; i++) {
 			Engine.Step();
 		}
+	}
+
+	/// <summary>
+	/// The scene load the game asked for (MyApplication.RestartTo*), at the end of the next frame,
+	/// and the new scene's first frame.
+	/// </summary>
+	public static void LoadLevel()
+	{
+		Frames(2);
 	}
 
 	public static T Add<T>(string name) where T : Component

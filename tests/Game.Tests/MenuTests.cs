@@ -1,147 +1,18 @@
 using System;
 using System.IO;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
+using static Play;
 
+/// <summary>
+/// Jobs 2 (settings), 3 (difficulty), 14 (notice), 26 (pay, share, gift centre), 27 (package
+/// check), 28 (debug panel).
+/// </summary>
 public class MenuTests
 {
-	/// <summary>
-	/// GameTest.Start, then the scene made whole for these jobs (FixScene).
-	/// </summary>
-	static void StartGame(bool keepSaves = false)
-	{
-		Engine.LevelLoader = null;
-		GameTest.Start(keepSaves);
-		FixScene();
-		GameTest.Frames(1);
-	}
-
-	/// <summary>
-	/// GameTest.Restart with FixScene.
-	/// </summary>
-	static void Restart()
-	{
-		PlayerPrefs.Save();
-		StartGame(true);
-	}
-
-	/// <summary>
-	/// Not in the scene and added: the toast's widget and fade, the select screen's models (one
-	/// per roster form, under an animated parent) and its hearts and button parts, the debug
-	/// panel's item prefab (a "progress" label) and its grid.
-	/// </summary>
-	static void FixScene()
-	{
-		GameObject toast = Toast().gameObject;
-		toast.AddComponent<UIWidget>();
-		toast.AddComponent<TweenAlpha>();
-		SelectModels(UIController.instance.hSelectorController);
-		UIDebug debug = Scene.Get<UIDebug>();
-		GameObject progress = new GameObject("progress");
-		progress.AddComponent<UILabel>();
-		progress.transform.parent = debug.m_DebugItemPrefab.transform;
-		debug.transform.FindChild("top/debugItemView/Grid").gameObject.AddComponent<UIGrid>();
-	}
-
-	static Toast Toast()
-	{
-		return (Toast)typeof(Toast).GetField("_i", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-	}
-
-	static void SelectModels(UISelectController sel)
-	{
-		int n = PlayerDataMgr.playerBehaviourList.Count;
-		sel.Model = new GameObject[n];
-		sel.Qiang = new GameObject[n];
-		sel.tTipHide = new Transform[n];
-		for (int i = 0; i < n; i++) {
-			PlayerDataMgr.Player_Behaviour pb = PlayerDataMgr.playerBehaviourList[i];
-			GameObject anim = new GameObject("anim" + i);
-			anim.AddComponent<Animation>();
-			anim.transform.parent = sel.MovePlayer.transform;
-			sel.Model[i] = new GameObject(pb.playerId + pb.behaviourId);
-			sel.Model[i].transform.parent = anim.transform;
-			CharacterMsg msg = sel.Model[i].AddComponent<CharacterMsg>();
-			msg.characterId = (CharacterProperty.CharacterId)Enum.Parse(typeof(CharacterProperty.CharacterId), pb.playerId);
-			msg.behaviour = (CharacterProperty.Behaviours)int.Parse(pb.behaviourId);
-			sel.Qiang[i] = new GameObject("gun" + i);
-			sel.tTipHide[i] = new GameObject("tip" + i).transform;
-		}
-		sel.tHearts = new Transform[5];
-		for (int i = 0; i < 5; i++) {
-			sel.tHearts[i] = new GameObject("heart" + i).transform;
-		}
-		sel.btnStartSprite.AddComponent<UISprite>();
-		sel.btnStartLabel.AddComponent<UILabel>();
-		sel.btnStart.AddComponent<UIButton>();
-		sel.btnStart.AddComponent<UIButtonScale>();
-		sel.btnStart.AddComponent<TweenScale>();
-		sel.btnDifficulty.AddComponent<UIButton>();
-		sel.btnDifficulty.AddComponent<UISprite>();
-	}
-
-	/// <summary>
-	/// A scene load as the game makes it (MyApplication.RestartTo*): the scene is built again,
-	/// statics and MyApplication stay.
-	/// </summary>
-	static void LoadLevel()
-	{
-		Engine.LevelLoader = level => { Scene.Build(); FixScene(); };
-		GameTest.Frames(2);
-		Engine.LevelLoader = null;
-	}
-
-	static void Click(GameObject button)
-	{
-		UIEventListener.Get(button).onClick(button);
-	}
-
 	static GameObject StartButton(string path)
 	{
-		return UIController.instance.hStartController.transform.FindChild(path).gameObject;
-	}
-
-	static bool Shown(MonoBehaviour panel)
-	{
-		return panel.gameObject.activeInHierarchy;
-	}
-
-	[Fact]
-	public void StartScreenSignsInFirstThenRestartsKeepTheSaves()
-	{
-		StartGame();
-		UIController ui = UIController.instance;
-		Assert.Empty(Engine.Exceptions);
-		// First day: the sign-in board covers the start screen until it is signed.
-		Assert.True(Shown(ui.hUISignIn));
-		Assert.False(Shown(ui.hStartController));
-		ui.hUISignIn.UIClickSignInBtn();
-		Assert.True(Shown(ui.hStartController));
-		Assert.False(SignInMng.Instance.HaveSignIn());
-		CharacterMgr.instance.AddGold(50);
-		int gold = CharacterMgr.instance.GetGoldNum();
-
-		// Back to select: the new scene's start screen goes straight on to character select.
-		MyApplication.i.RestartToSelect();
-		LoadLevel();
-		ui = UIController.instance;
-		Assert.True(Shown(ui.hSelectorController));
-		Assert.False(Shown(ui.hUISignIn));
-		Assert.False(MyApplication.i.ImmediateGame);
-		Assert.Equal(gold, CharacterMgr.instance.GetGoldNum());
-
-		// Back to start: the start screen itself.
-		MyApplication.i.RestartToStart();
-		LoadLevel();
-		Assert.True(Shown(UIController.instance.hStartController));
-		Assert.Empty(Engine.Exceptions);
-
-		// A new process: signed today, so straight to the start screen, gold kept.
-		Restart();
-		Assert.True(Shown(UIController.instance.hStartController));
-		Assert.Equal(gold, CharacterMgr.instance.GetGoldNum());
-		Assert.Empty(Engine.Exceptions);
+		return Find(UIController.instance.hStartController, path);
 	}
 
 	/// <summary>
@@ -149,19 +20,9 @@ public class MenuTests
 	/// </summary>
 	static UIController StartScreen()
 	{
-		StartGame();
+		GameTest.Start();
 		UIController.instance.hUISignIn.UIClickSignInBtn();
 		return UIController.instance;
-	}
-
-	static string ToastText()
-	{
-		return Toast().transform.FindChild("center/Label").GetComponent<UILabel>().text;
-	}
-
-	static string Tip(string path)
-	{
-		return NGUITip.i.transform.FindChild(path).GetComponent<UILabel>().text;
 	}
 
 	[Fact]
@@ -191,7 +52,7 @@ public class MenuTests
 		Assert.True(Shown(setting));
 
 		// A new process: the toggles come back and reach the sound manager before the panel opens.
-		Restart();
+		GameTest.Restart();
 		setting = UIController.instance.hSetting;
 		Assert.Equal(new[] { false, false, false }, setting.bSettingData);
 		Assert.False(SoundManagerCS.Instence().isMusicEnabled());
@@ -203,11 +64,9 @@ public class MenuTests
 		Click(setting.bNovice);
 		Assert.Equal(0, DataSave.GetInt("needGuide", -1));
 		Assert.True(GuideStatic.instance.isAutoGuide);
-		LoadLevel();
+		GameTest.LoadLevel();
 		Assert.True(Shown(UIController.instance.hStartController));
-		Assert.True(NGUITip.i.IsAct);
-		Assert.Equal("已重置教程！是否马上开始？", Tip("center/content"));
-		Click(NGUITip.i.transform.FindChild("center/btnRight").gameObject);
+		Assert.Equal("已重置教程！是否马上开始？", TipPress("btnRight"));
 		Assert.False(GuideStatic.instance.isAutoGuide);
 		Assert.Empty(Engine.Exceptions);
 	}
@@ -232,13 +91,13 @@ public class MenuTests
 
 		// Tutorial done: the select screen's start pops the panel up once, before the run.
 		DataSave.SetInt("needGuide", 1);
-		Restart();
+		GameTest.Restart();
 		Assert.True(GameDifficulty.Instance.IsHard);
 		Assert.True(GameDifficulty.Instance.CanAutoPopup());
 		UIController.instance.hSelectorController.StartDifficulty();
 		Assert.True(Shown(UIController.instance.hUIDifficulty));
 		Assert.True(UIController.instance.hUIDifficulty.buttonHard_0.activeSelf);
-		Restart();
+		GameTest.Restart();
 		Assert.False(GameDifficulty.Instance.CanAutoPopup());
 		Assert.Empty(Engine.Exceptions);
 	}
@@ -261,7 +120,7 @@ public class MenuTests
 		File.WriteAllText(file, "{\"status\":0,\"content\":\"公告#第二行\",\"skip\":1}");
 		NoticeServer server = NoticeServer.Start(new Uri(NodeSelf.SERVER_ADDRESS).Port, file);
 		try {
-			StartGame();
+			GameTest.Start();
 			UIController ui = UIController.instance;
 			FramesUntil(() => NoticeMng.Instance.NoticeText != string.Empty);
 			// The answer came while the sign-in board was up: the notice waits for the start screen.
@@ -275,14 +134,14 @@ public class MenuTests
 
 			// Shown once a session: the start screen of the next scene load neither asks nor shows.
 			MyApplication.i.RestartToStart();
-			LoadLevel();
+			GameTest.LoadLevel();
 			GameTest.Frames(10);
 			Assert.False(Shown(UIController.instance.hUINotice));
 			Assert.Empty(Engine.Exceptions);
 
 			// A new session, no notice on the server (10004): nothing shown.
 			File.WriteAllText(file, "");
-			Restart();
+			GameTest.Restart();
 			FramesUntil(() => false, 500);
 			Assert.False(Shown(UIController.instance.hUINotice));
 			Assert.Equal(string.Empty, NoticeMng.Instance.NoticeText);
@@ -389,7 +248,7 @@ public class MenuTests
 		Debuger.EnableLog = true;
 		DebugData.UIDebugEnable = false;
 		MyApplication.i.RestartToStart();
-		LoadLevel();
+		GameTest.LoadLevel();
 		Assert.NotNull(UIDebug.i);
 		Assert.True(UIDebug.i.gameObject.activeSelf);
 		UIDebug.i.UI_DebugScrollView();

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
+using static Play;
 
 /// <summary>
 /// Jobs 20-25: vehicles, the men-in-black (gun) mode, the tunnel, hits and death, pause and the
@@ -15,135 +15,7 @@ public class RunEndTests
 	const ElementsGeneratorCS.AllType Moto = ElementsGeneratorCS.AllType.Transport_Moto;
 	const ElementsGeneratorCS.AllType Tricycle = ElementsGeneratorCS.AllType.Transport_Tricycle;
 
-	static readonly MethodInfo child = typeof(Scene).GetMethod("Child", BindingFlags.NonPublic | BindingFlags.Static);
-	static readonly MethodInfo makePaths = typeof(Scene).GetMethod("MakePaths", BindingFlags.NonPublic | BindingFlags.Static);
-
-	#region the scene's parts for a run
-
-	/// <summary>
-	/// A player past every tutorial, in the game scene with what Scene lacks for the run: the
-	/// track's containers at the root, the ready-go overlay and the distance banner, and the
-	/// running HUD started once.
-	/// </summary>
-	static void Veteran()
-	{
-		GameTest.Start();
-		DataSave.SetInt("needGuide", 1);
-		DataSave.SetInt("needMIBMGuide", 1);
-		DataSave.SetInt("needMIBMTransGuide", 1);
-		DataSave.Save();
-		GameTest.Restart();
-		GameObject ui = UIController.instance.gameObject;
-		if (!ui.activeSelf) {
-			// NGUITip, Toast, UnLockTip and UIDebug hide their own object in Awake: on the UI root
-			// they keep the whole UI off, so they get objects of their own.
-			foreach (Type t in new[] { typeof(NGUITip), typeof(Toast), typeof(UnLockTip), typeof(UIDebug), typeof(UILoading) }) {
-				if (ui.GetComponent(t) != null) {
-					UnityEngine.Object.DestroyImmediate(ui.GetComponent(t));
-				}
-				child.Invoke(null, new object[] { ui, t.Name, new[] { t } });
-			}
-			foreach (MonoBehaviour mb in ui.GetComponentsInChildren<MonoBehaviour>(true)) {
-				makePaths.Invoke(null, new object[] { mb });
-			}
-			ui.SetActive(true);
-		}
-		UIReadyGo readyGo = Panel<UIReadyGo>("UIReadyGo", "count:UILabel");
-		readyGo.labelCount = readyGo.transform.FindChild("count").GetComponent<UILabel>();
-		Panel<UIDistanceTip>("UIDistanceTip", "top/distanceTip:TweenPosition", "top/distanceTip/Label:UILabel");
-		// The track's containers are not the player's children in the game scene; under "Player"
-		// the patches and elements would move with it.
-		CheckPointsMainCS track = Scene.Get<CheckPointsMainCS>();
-		ElementsGeneratorCS generator = Scene.Get<ElementsGeneratorCS>();
-		foreach (Transform t in new[] { track.cityPatchParent, track.outerPatchParent, generator.tElementsParent, generator.tBlackKillersParent, generator.tBulletParent, generator.tFireBoomParent }) {
-			t.parent = null;
-		}
-		// Scene puts AnimateKeyMgr before ElementsGeneratorCS on "Player", so its OnEnable ran
-		// before ElementsGeneratorCS.Awake set the instance it takes; enabled again, it finds it.
-		AnimateKeyMgr.instance.enabled = false;
-		AnimateKeyMgr.instance.enabled = true;
-		// The player's animation and the HUD's vehicle bar, hidden until a vehicle is ridden.
-		if (GameFind.instance.tPlayerAnimation.GetComponent<Animation>() == null) {
-			GameFind.instance.tPlayerAnimation.gameObject.AddComponent<Animation>();
-		}
-		UIController.instance.hGameRunningCtr.trans_progressParent.SetActive(false);
-		// The death screen's orange count is a label in a row of its own.
-		UIDeathController death = UIController.instance.hDeathController;
-		GameObject orangeRow = new GameObject("orange");
-		orangeRow.transform.parent = death.transform;
-		death.labelOrange.transform.parent = orangeRow.transform;
-		if (death.labelOrange.GetComponent<UILabel>() == null) {
-			death.labelOrange.AddComponent<UILabel>();
-		}
-		GameFind.instance.pathTextures1 = new Texture[] { new Texture() };
-		GameFind.instance.pathTextures2 = new Texture[] { new Texture() };
-		GameTest.Frames(1);
-		// The start screen hid the running HUD and the death screen before their Start ran (it
-		// wires the panel and hides it); shown once, they start.
-		UIController.instance.hGameRunningCtr.gameObject.SetActive(true);
-		UIController.instance.hDeathController.gameObject.SetActive(true);
-		GameTest.Frames(1);
-		Engine.Exceptions.Clear();
-	}
-
-	/// <summary>
-	/// A panel under the UI with the children (path:Component) its script finds in Awake.
-	/// </summary>
-	static T Panel<T>(string name, params string[] paths) where T : MonoBehaviour
-	{
-		GameObject go = new GameObject(name);
-		go.SetActive(false);
-		go.transform.parent = UIController.instance.transform;
-		foreach (string entry in paths) {
-			string[] parts = entry.Split(':');
-			Transform t = go.transform;
-			foreach (string part in parts[0].Split('/')) {
-				Transform next = t.FindChild(part);
-				if (next == null) {
-					next = new GameObject(part).transform;
-					next.parent = t;
-				}
-				t = next;
-			}
-			t.gameObject.AddComponent(typeof(UILabel).Assembly.GetType(parts[1]));
-		}
-		T panel = go.AddComponent<T>();
-		go.SetActive(true);
-		return panel;
-	}
-
-	/// <summary>
-	/// The select screen's start: launch, the camera's run-up, then running.
-	/// </summary>
-	static void Run()
-	{
-		InGameScriptCS.instance.launchGame();
-		InGameScriptCS.instance.StartPoint();
-		InGameScriptCS.instance.bStartRunning = true;
-		GameTest.Frames(2);
-		Assert.True(InGameScriptCS.instance.isGameStart());
-	}
-
-	static void RunTo(int distance)
-	{
-		for (int i = 0; i < 100000 && ControllerScriptCS.instance.GetPlayerDistance() < distance; i++) {
-			GameTest.Frames(1);
-		}
-	}
-
-	static GameObject Element(ElementsGeneratorCS.AllType type, params Type[] components)
-	{
-		GameObject go = new GameObject(type.ToString());
-		go.SetActive(false);
-		ElementTypeScript element = go.AddComponent<ElementTypeScript>();
-		element.type = type;
-		element.AllCollider = new GameObject[0];
-		element.flyHide = new GameObject[0];
-		foreach (Type t in components) {
-			go.AddComponent(t);
-		}
-		return go;
-	}
+	#region the things met in a run
 
 	/// <summary>
 	/// A vehicle prefab: tagged as the car the killers are knocked down by, its collider a child.
@@ -178,62 +50,12 @@ public class RunEndTests
 		return go;
 	}
 
-	/// <summary>
-	/// The element prefabs of the generator's pools (as its Inspector list holds them).
-	/// </summary>
-	static void Pools(params GameObject[] prefabs)
-	{
-		ElementsGeneratorCS generator = Scene.Get<ElementsGeneratorCS>();
-		generator.elementPrefabs = prefabs;
-		typeof(ElementsGeneratorCS).GetField("elementPoolDic", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(generator, null);
-	}
-
-	/// <summary>
-	/// A tunnel map whose path has the control points a spline needs (Scene's has two).
-	/// </summary>
-	static void Tunnel(float length)
-	{
-		GameObject prefab = new GameObject("TunnelMap");
-		prefab.transform.position = new Vector3(0, -20000f, 0);
-		GameObject path = new GameObject("CheckPoints_Straight");
-		path.transform.parent = prefab.transform;
-		path.transform.localPosition = Vector3.zero;
-		for (int i = 0; i <= 5; i++) {
-			GameObject point = new GameObject("cp" + i);
-			point.transform.parent = path.transform;
-			point.transform.localPosition = new Vector3(length * i / 5, 0, 0);
-		}
-		path.AddComponent<PathLineDrawerCS>();
-		GameObject tunnel = new GameObject("Tunnel2");
-		tunnel.SetActive(false);
-		tunnel.AddComponent<TunnelModeCoinGenerator>();
-		tunnel.GetComponent<TunnelMap>().TunnelMapPrefab = prefab;
-		tunnel.SetActive(true);
-		GameTest.Frames(1);
-	}
-
-	static int Active(Transform parent)
-	{
-		int n = 0;
-		foreach (Transform t in parent) {
-			if (t.gameObject.activeSelf) {
-				n++;
-			}
-		}
-		return n;
-	}
-
-	static void Click(GameObject btn)
-	{
-		UIEventListener.Get(btn).onClick(btn);
-	}
-
-	static GameObject HudButton(string path)
-	{
-		return UIController.instance.hGameRunningCtr.transform.FindChild(path).gameObject;
-	}
-
 	static int hits;
+
+	public RunEndTests()
+	{
+		hits = 0;
+	}
 
 	/// <summary>
 	/// A contact of the thing with the tag and layer, just ahead of the player.
@@ -250,11 +72,6 @@ public class RunEndTests
 		}
 		obstacle.transform.position = ControllerScriptCS.instance.transform.position + new Vector3(1 + 0.5f * hits++, 0, 0);
 		return new Collision { collider = obstacle.AddComponent<BoxCollider>() };
-	}
-
-	static void HitPlayer(Collision contact)
-	{
-		ScriptManager.getInstance().hPlayerColliderScript.SendMessage("OnCollisionEnter", contact);
 	}
 
 	static AnimateTransCS Ridden()
@@ -288,11 +105,11 @@ public class RunEndTests
 	[Fact]
 	public void KeysSummonTheVehicleTheyBuyAndItsRideTimeRunsOut()
 	{
-		Veteran();
-		Pools(Vehicle(Car));
-		Run();
+		StartForARun();
+		Elements(Vehicle(Car));
+		Launch();
 		UIGameRunningCtr hud = UIController.instance.hGameRunningCtr;
-		GameObject button = HudButton("addition/top_right/transport/transport");
+		GameObject button = Hud("addition/top_right/transport/transport");
 		AnimateKeyMgr.instance.AddKeysNum(4);
 		hud.UpdateKeysNum();
 		Assert.True(button.activeSelf);
@@ -322,10 +139,10 @@ public class RunEndTests
 	[Fact]
 	public void TheKeyCountPicksTheVehicleAndHitsCutOrStretchItsTime()
 	{
-		Veteran();
-		Pools(Vehicle(Car), Vehicle(Bicycle), Vehicle(Moto), Vehicle(Tricycle));
-		Run();
-		GameObject button = HudButton("addition/top_right/transport/transport");
+		StartForARun();
+		Elements(Vehicle(Car), Vehicle(Bicycle), Vehicle(Moto), Vehicle(Tricycle));
+		Launch();
+		GameObject button = Hud("addition/top_right/transport/transport");
 		Click(button);
 		Assert.True(AnimateTransMgr.i.CurrentTransIsNone());
 
@@ -378,14 +195,13 @@ public class RunEndTests
 	[Fact]
 	public void GunModeSendsTheKillerWavesOfItsStrategyAndEnds()
 	{
-		Veteran();
-		Pools(Killer(), Bullet(), Element(ElementsGeneratorCS.AllType.FireBoom, typeof(AnimateObs)));
+		StartForARun();
+		Elements(Killer(), Bullet(), Element(ElementsGeneratorCS.AllType.FireBoom, typeof(AnimateObs)));
 		// The gun-mode tip is still owed.
 		MenInBlackModeGuide guide = MenInBlackModeGuide.instance;
 		guide.bNeedGuide = true;
-		new GameObject("Label").AddComponent<UILabel>().transform.parent = guide.toptip.transform;
 		UnityEngine.Random.seed = 3;
-		Run();
+		Launch();
 		ControllerScriptCS controller = ControllerScriptCS.instance;
 		ElementsGeneratorCS generator = Scene.Get<ElementsGeneratorCS>();
 		int distance = 0;
@@ -434,8 +250,8 @@ public class RunEndTests
 					crash = false;
 				}
 			}
-			shots = Math.Max(shots, Active(generator.tBulletParent));
-			booms = Math.Max(booms, Active(generator.tFireBoomParent));
+			shots = Math.Max(shots, Active(generator.tBulletParent).Count);
+			booms = Math.Max(booms, Active(generator.tFireBoomParent).Count);
 			if (frame == 10) {
 				// The tip shows 0.2 s into the mode.
 				Assert.True(guide.toptip.activeSelf);
@@ -447,14 +263,17 @@ public class RunEndTests
 		Assert.Equal(expected, waves);
 		Assert.True(shots > 0);
 		Assert.True(booms > 0);
+		// Counted for the missions and achievements: the killer knocked down, the waves left behind.
 		Assert.Equal(1, BI.instance.get(BI.Event.KillByCar));
+		Assert.Equal(1, BI.instance.getLocal(BI.Event.KillFromBullet));
+		Assert.Equal(expected.Count, BI.instance.getLocal(BI.Event.AttacksSurvived));
 		Assert.False(guide.toptip.activeSelf);
 		Assert.Equal(1, DataSave.GetInt("needMIBMGuide", 0));
 
 		GameTest.Frames(1);
-		Assert.Equal(0, Active(generator.tBlackKillersParent));
-		Assert.Equal(0, Active(generator.tBulletParent));
-		Assert.Equal(0, Active(generator.tFireBoomParent));
+		Assert.Empty(Active(generator.tBlackKillersParent));
+		Assert.Empty(Active(generator.tBulletParent));
+		Assert.Empty(Active(generator.tFireBoomParent));
 		Assert.True(controller.GetPlayerDistance() > distance);
 		Assert.Empty(Engine.Exceptions);
 	}
@@ -466,10 +285,9 @@ public class RunEndTests
 	[Fact]
 	public void TheTunnelRunsItsPathPastItsCoinsAndLeadsBack()
 	{
-		Veteran();
-		Pools(Element(ElementsGeneratorCS.AllType.Tunnel_Coin, typeof(PowerupScriptCS)), Element(ElementsGeneratorCS.AllType.Tunnel_Roate, typeof(PowerupScriptCS)));
-		Tunnel(1300f);
-		Run();
+		StartForARun();
+		Elements(Element(ElementsGeneratorCS.AllType.Tunnel_Coin, typeof(PowerupScriptCS)), Element(ElementsGeneratorCS.AllType.Tunnel_Roate, typeof(PowerupScriptCS)));
+		Launch();
 		ControllerScriptCS controller = ControllerScriptCS.instance;
 		Vector3 entry = controller.transform.position;
 		int before = controller.GetPlayerDistance();
@@ -485,7 +303,7 @@ public class RunEndTests
 			rowCoins += coins.getInt(i, "type") == 2 ? coins.getInt(i, "amount") : 0;
 		}
 		GameTest.Frames(coins.num() + 1);
-		Assert.True(Active(Scene.Get<ElementsGeneratorCS>().tElementsParent) >= rowCoins);
+		Assert.True(Active(Scene.Get<ElementsGeneratorCS>().tElementsParent).Count >= rowCoins);
 
 		for (int i = 0; i < 3000 && controller.bTunnel; i++) {
 			GameTest.Frames(1);
@@ -506,11 +324,11 @@ public class RunEndTests
 	[Fact]
 	public void HitsCostHeartsAndTheLastEndsTheRunOnTheDeathScreen()
 	{
-		Veteran();
+		StartForARun();
 		CharacterMgr.instance.LevelUpToMax();
 		int hearts = CharacterMgr.instance.GetPlayerHp();
 		Assert.True(hearts >= 2);
-		Run();
+		Launch();
 
 		Collision contact = Contact("Untagged", "Obstacles_lyr");
 		HitPlayer(contact);
@@ -537,12 +355,12 @@ public class RunEndTests
 	[Fact]
 	public void TheAutoRevivePerkBringsThePlayerBackOnceAndTutorialHitsCostNothing()
 	{
-		Veteran();
+		StartForARun();
 		// beautifulgirl's perk: AddAutoLiveOne.
 		CharacterMgr.instance.LoadCharacterProperty("beautifulgirl", "1");
 		Assert.Equal(1, CharacterMgr.instance.GetAutoAliveNum());
 		int hearts = CharacterMgr.instance.GetPlayerHp();
-		Run();
+		Launch();
 
 		ControllerScriptCS.instance.bGuideMode = true;
 		HitPlayer(Contact("Untagged", "Obstacles_lyr"));
@@ -573,14 +391,14 @@ public class RunEndTests
 	[Fact]
 	public void PauseShowsTheMissionsAndResumeCountsDownBackIntoTheRun()
 	{
-		Veteran();
-		Run();
+		StartForARun();
+		Launch();
 		GameTest.Frames(30);
 		ControllerScriptCS controller = ControllerScriptCS.instance;
 		UIGameRunningCtr hud = UIController.instance.hGameRunningCtr;
 		UIPauseController pause = UIController.instance.hPauseController;
 
-		Click(HudButton("base/right_bottom/Sprite"));
+		Click(Hud("base/right_bottom/Sprite"));
 		Assert.True(InGameScriptCS.instance.isGamePaused());
 		Assert.True(pause.gameObject.activeSelf);
 		Assert.False(hud.gameObject.activeSelf);
@@ -610,8 +428,8 @@ public class RunEndTests
 	[Fact]
 	public void TheBackKeyPausesTheRunOrItsCountdownAndQuitsElsewhere()
 	{
-		Veteran();
-		Run();
+		StartForARun();
+		Launch();
 		InGameScriptCS.instance.DispatchKeyBack();
 		Assert.True(InGameScriptCS.instance.isGamePaused());
 		Click(UIController.instance.hPauseController.btnResume);
@@ -626,10 +444,10 @@ public class RunEndTests
 		InGameScriptCS.instance.StartResumeGame();
 		ControllerScriptCS.instance.bGunMode = true;
 		MenInBlackModeGuide.instance.bNeedGuide = true;
-		Click(HudButton("base/right_bottom/Sprite"));
+		Click(Hud("base/right_bottom/Sprite"));
 		Assert.True(InGameScriptCS.instance.isGameStart());
 		MenInBlackModeGuide.instance.bNeedGuide = false;
-		Click(HudButton("base/right_bottom/Sprite"));
+		Click(Hud("base/right_bottom/Sprite"));
 		Assert.True(InGameScriptCS.instance.isGamePaused());
 
 		// Off the run (the death wait) it quits the game.
@@ -648,7 +466,7 @@ public class RunEndTests
 	[Fact]
 	public void TheDeathScreenAddsTheBonusesAndClosingBanksTheGoldAndTheRecord()
 	{
-		Veteran();
+		StartForARun();
 		while (ExperienceMng.Instance.ExpLevel < 5) {
 			ExperienceMng.Instance.ExpLevelUp();
 		}
@@ -656,10 +474,10 @@ public class RunEndTests
 		// The first-charge pack was bought: closing offers no gift bag.
 		PlayerPrefs.SetInt("firsttimebuy", 1);
 		int gold = CharacterMgr.instance.GetGoldNum();
-		Run();
+		Launch();
 		ResultMgr.i.AddGoldInGame(100);
-		RunTo(1510);
-		Assert.Equal("1500 米", UIDistanceTip.i.transform.FindChild("top/distanceTip/Label").GetComponent<UILabel>().text);
+		RunTo(ControllerScriptCS.instance.transform.position.x - ControllerScriptCS.instance.GetPlayerDistance() + 1510);
+		Assert.Equal("1500 米", Text(UIDistanceTip.i, "top/distanceTip/Label"));
 		int distance = ControllerScriptCS.instance.GetPlayerDistance();
 		Die();
 
@@ -675,8 +493,10 @@ public class RunEndTests
 
 		// Seed 1 draws 24 first: no "get stronger" prompt (below 20) on closing.
 		UnityEngine.Random.seed = 1;
+		Assert.Equal(0, BI.instance.getLocal(BI.Event.DoubleGoldGained));
 		Click(death.btnClose);
 		Assert.Equal(gold + 120 + characterBonus, CharacterMgr.instance.GetGoldNum());
+		Assert.Equal(1, BI.instance.getLocal(BI.Event.DoubleGoldGained));		// the character's bonus banked
 		Assert.Equal(ScoreMng.Instance.TotalScore + bonus, BI.instance.getLocal(BI.Event.MaxScore));
 		Assert.True(MyApplication.i.ImmediateGame);
 		Assert.Empty(Engine.Exceptions);
@@ -689,11 +509,11 @@ public class RunEndTests
 	[Fact]
 	public void ReviveIsPaidWithItemOneAndABetterScoreIsANewRecord()
 	{
-		Veteran();
+		StartForARun();
 		PlayerPrefs.SetInt("firsttimebuy", 1);
 		DistanceMgr.i.SaveMaxDistanceToday(100000);
 		BI.instance.set(BI.Event.MaxScore, 1);
-		Run();
+		Launch();
 		GameTest.Frames(30);
 		Die();
 		UIDeathController death = UIController.instance.hDeathController;

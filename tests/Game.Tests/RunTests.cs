@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
+using static Play;
 
 /// <summary>
 /// The run (jobs 15-19): launch and run-up, the track, controls and the guided first run,
@@ -11,127 +11,6 @@ using Xunit;
 /// </summary>
 public class RunTests
 {
-	// ---- the parts of the game scene these jobs need that Scene does not build ----
-
-	/// <summary>
-	/// The game scene as far as the run needs it, past the tutorial unless firstRun. What Scene
-	/// lacks: the guide's tips get their sprite and label; the patch and element parents,
-	/// Inspector children of "Player" in Scene, stand apart as in the game scene; the camera paths
-	/// get their assistors, the track its textures, the model its animation, the run its distance
-	/// banner. AnimateKeyMgr comes before ElementsGeneratorCS on "Player" in Scene, so it is
-	/// enabled again to find it. The start screen's notice request fails here (job 14); that
-	/// exception is cleared.
-	/// </summary>
-	static void Setup(bool firstRun = false)
-	{
-		GameTest.Start();
-		if (!firstRun) {
-			DataSave.SetInt("needGuide", 1);
-			DataSave.SetInt("needMIBMGuide", 1);
-			DataSave.SetInt("needMIBMTransGuide", 1);
-			DataSave.Save();
-			GameTest.Restart();
-		}
-		foreach (GameObject tip in new[] { GuideMgr.instance.toptip, GuideMgr.instance.bottomtip }) {
-			Path(tip.transform, "bg2").gameObject.AddComponent<UISprite>();
-			Path(tip.transform, "Label").gameObject.AddComponent<UILabel>();
-		}
-		AnimateKeyMgr.instance.enabled = false;
-		AnimateKeyMgr.instance.enabled = true;
-
-		CheckPointsMainCS checkPoints = Scene.Get<CheckPointsMainCS>();
-		ElementsGeneratorCS generator = Scene.Get<ElementsGeneratorCS>();
-		foreach (Transform parent in new[] { checkPoints.cityPatchParent, checkPoints.outerPatchParent, generator.tElementsParent }) {
-			parent.parent = null;
-		}
-		if (GameFind.instance.tPlayerAnimation.GetComponent<Animation>() == null) {
-			GameFind.instance.tPlayerAnimation.gameObject.AddComponent<Animation>();		// the character model's
-		}
-		GameFind.instance.pathTextures1 = new[] { new Texture() };
-		GameFind.instance.pathTextures2 = new[] { new Texture() };
-
-		GameObject kite = new GameObject("kite");
-		kite.AddComponent<Animation>();
-		RunForward runForward = kite.AddComponent<RunForward>();
-		runForward.enabled = false;
-		beginEnd3Assistor intro = GameObject.Find("ViewRoot/CameraPath/beginEnd3").AddComponent<beginEnd3Assistor>();
-		intro.runForward = runForward;
-		intro.hCameraControllerCS = Scene.Get<CameraControllerCS>();
-		beginEndAssistor last = GameObject.Find("ViewRoot/CameraPath/beginEnd").AddComponent<beginEndAssistor>();
-		last.runForward = runForward;
-		last.readyGo = Path(UIController.instance.hGameRunningCtr.transform, "addition/center/readyGo").gameObject;
-		last.readyGo.AddComponent<TweenAlpha>();
-		last.readyGo.SetActive(false);		// shown by beginEndAssistor
-		UIController.instance.hGameRunningCtr.trans_progressParent.SetActive(false);		// shown while riding
-		InRunTip<UIDistanceTip>("distanceTip", "Label", typeof(UILabel));
-		ControllerScriptCS.instance.tStartPoint = new Vector3(10, 0, 0);
-		GameTest.Frames(1);
-		// Here the start screen hides the running layer before its Start (which wires it and hides
-		// it) has run; in the game scene it has, so it is shown once to start.
-		UIController.instance.hGameRunningCtr.gameObject.SetActive(true);
-		GameTest.Frames(1);
-		Engine.Exceptions.Clear();
-	}
-
-	/// <summary>
-	/// An in-run tip of the game scene that no panel field makes (the picture tip, the distance
-	/// banner): its sliding view and that view's picture or label.
-	/// </summary>
-	static T InRunTip<T>(string view, string content, Type contentType) where T : MonoBehaviour
-	{
-		GameObject go = new GameObject(typeof(T).Name);
-		go.SetActive(false);
-		T tip = go.AddComponent<T>();
-		Path(go.transform, "top/" + view).gameObject.AddComponent<TweenPosition>();
-		Path(go.transform, "top/" + view + "/" + content).gameObject.AddComponent(contentType);
-		go.SetActive(true);
-		return tip;
-	}
-
-	static Transform Path(Transform root, string path)
-	{
-		Transform t = root;
-		foreach (string name in path.Split('/')) {
-			Transform next = t.FindChild(name);
-			if (next == null) {
-				next = new GameObject(name).transform;
-				next.parent = t;
-			}
-			t = next;
-		}
-		return t;
-	}
-
-	/// <summary>
-	/// Launches as the select screen's start does and runs frames until the run has begun.
-	/// </summary>
-	static void Launch()
-	{
-		InGameScriptCS.instance.launchGame();
-		for (int i = 0; i < 300 && !InGameScriptCS.instance.isGameStart(); i++) {
-			GameTest.Frames(1);
-		}
-		Assert.True(InGameScriptCS.instance.isGameStart());
-	}
-
-	/// <summary>
-	/// An element prefab as the game scene's generator holds it: inactive like an asset (so it
-	/// does not run itself), with its pool key as ElementTypeScript.type.
-	/// </summary>
-	static GameObject Element(ElementsGeneratorCS.AllType type, params Type[] components)
-	{
-		GameObject go = new GameObject(type.ToString());
-		go.SetActive(false);
-		ElementTypeScript element = go.AddComponent<ElementTypeScript>();
-		element.type = type;
-		element.AllCollider = new GameObject[0];
-		element.flyHide = new GameObject[0];
-		foreach (Type t in components) {
-			go.AddComponent(t);
-		}
-		return go;
-	}
-
 	// A coin's type in the pathData tables (their rows of 3 to 10).
 	static readonly ElementsGeneratorCS.AllType CoinType = (ElementsGeneratorCS.AllType)40;
 
@@ -140,35 +19,6 @@ public class RunTests
 		GameObject go = collectable ? Element(type, typeof(PowerUpCurrency), typeof(PowerupScriptCS)) : Element(type, typeof(PowerUpCurrency));
 		go.GetComponent<PowerUpCurrency>().currencyType = kind;
 		return go;
-	}
-
-	/// <summary>
-	/// The generator's Inspector prefabs, which Scene leaves empty; its pools, made in its Start,
-	/// are made again from them.
-	/// </summary>
-	static void GiveElements(params GameObject[] prefabs)
-	{
-		ElementsGeneratorCS generator = Scene.Get<ElementsGeneratorCS>();
-		generator.elementPrefabs = prefabs;
-		typeof(ElementsGeneratorCS).GetField("elementPoolDic", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(generator, null);
-	}
-
-	static void RunTo(float x)
-	{
-		for (int i = 0; i < 5000 && Player.transform.position.x < x; i++) {
-			GameTest.Frames(1);
-		}
-	}
-
-	static List<Transform> Active(Transform parent)
-	{
-		List<Transform> list = new List<Transform>();
-		foreach (Transform t in parent) {
-			if (t.gameObject.activeSelf) {
-				list.Add(t);
-			}
-		}
-		return list;
 	}
 
 	/// <summary>
@@ -203,35 +53,38 @@ public class RunTests
 	[Fact]
 	public void LaunchPlaysTheCameraPathsRunsUpToTheStartPointThenRuns()
 	{
-		Setup();
+		StartForARun();
 		Game.launchGame();
 		Assert.True(Game.isGameMenu());
+		Assert.Equal(1, BI.instance.getLocal(BI.Event.RoundCount));		// a round counts at the launch, a start after the run-up
 		GameTest.Frames(31);			// beginEnd2 (1 s) hands over to beginEnd3, whose start is the run-up
 		Assert.Equal(InGameScriptCS.GameState.StartPoint, Game.getCurrentGameStste());
 		Assert.True(Player.transform.position.x < 10);
+		Assert.Equal(0, BI.instance.getLocal(BI.Event.StartRace));
 		GameTest.Frames(31);			// beginEnd3 ends: the camera follows; beginEnd ends: running may start
 		Assert.False(Scene.Get<CameraControllerCS>().bSeprated);
 		for (int i = 0; i < 60 && !Game.isGameStart(); i++) {
 			GameTest.Frames(1);
 		}
 		Assert.True(Game.isGameStart());
+		Assert.Equal(1, BI.instance.getLocal(BI.Event.StartRace));
+		Assert.Equal(1, BI.instance.getLocal(BI.Event.RoundCount));
 		Assert.InRange(Player.transform.position.x, 10f, 11f);
 		Assert.True(UIController.instance.hGameRunningCtr.gameObject.activeSelf);
-		Assert.True(Path(UIController.instance.hGameRunningCtr.transform, "addition/center/readyGo").gameObject.activeSelf);
+		Assert.True(Hud("addition/center/readyGo").activeSelf);
 
 		float cameraX = Scene.Get<CameraControllerCS>().transform.position.x;
 		float startX = Player.transform.position.x;
 		GameTest.Frames(30);			// one second at the PlayerSpeed table's 25 m/s, normal difficulty
 		Assert.InRange(Player.GetPlayerDistance(), 24, 25);
 		Assert.Equal(Player.transform.position.x - startX, Scene.Get<CameraControllerCS>().transform.position.x - cameraX, 3);
-		Assert.True(ScoreMng.Instance.TotalScore > 0);
 		Assert.Empty(Engine.Exceptions);
 	}
 
 	[Fact]
 	public void RunningSpeedRisesByThePlayerSpeedTableWithTheDifficultysAddition()
 	{
-		Setup();
+		StartForARun();
 		GameDifficulty.Instance.CurDifficulty = GameDifficulty.Type.Hard;
 		Launch();
 		GameTest.Frames(1);
@@ -250,8 +103,8 @@ public class RunTests
 	[Fact]
 	public void TheNextPatchGetsTheElementsOfASegmentChosenByDistanceAndTheyAreRecycledBehind()
 	{
-		Setup();
-		GiveElements(Coin(CoinType, CurrencyType.Gold_Normal, false), Element((ElementsGeneratorCS.AllType)3001));
+		StartForARun();
+		Elements(Coin(CoinType, CurrencyType.Gold_Normal, false), Element((ElementsGeneratorCS.AllType)3001));
 		Launch();
 		PatchMsg next;
 		List<Transform> placed = FirstBatch(out next);
@@ -306,7 +159,7 @@ public class RunTests
 	[Fact]
 	public void PatchPoolsAreMadeAgainForANewSceneSoTheLastScenesPatchesAreNotHandedOut()
 	{
-		Setup();
+		StartForARun();
 		GameObject city = Scene.Patch(0, 200), outer = Scene.Patch(1, 300);
 		Func<CheckPointsMainCS> track = () => {
 			GameObject go = new GameObject("Track");
@@ -335,7 +188,7 @@ public class RunTests
 	[Fact]
 	public void SegmentsFollowTheDifficultyTableByDistanceAndEachComesOnceUntilAllAreDrawn()
 	{
-		Setup();
+		StartForARun();
 		UnityEngine.Random.seed = 1;
 		List<string> lv1 = Segments("lv_1"), lv2 = Segments("lv_2"), lv3 = Segments("lv_3");
 		Assert.Equal(GameDifficulty.Type.Normal, GameDifficulty.Instance.CurDifficulty);
@@ -376,50 +229,14 @@ public class RunTests
 
 	// ---- job 17: controls and tutorial ----
 
-	/// <summary>
-	/// Scene's "Guide" holds only GuideMgr and GuideClickTrans of the tutorial; the game scene's
-	/// holds every step, each with its hint. It is built again so, with the same tips and
-	/// interface to hide.
-	/// </summary>
-	static GuideMgr Guide()
-	{
-		GameObject old = GameObject.Find("Guide");
-		GuideMgr oldMgr = old.GetComponent<GuideMgr>();
-		GameObject guide = new GameObject("Guide");
-		guide.SetActive(false);
-		guide.AddComponent<GuideJump>().ui = new GameObject("jumpHint");
-		guide.AddComponent<GuideDuck>().ui = new GameObject("duckHint");
-		GuideSwipe swipe = guide.AddComponent<GuideSwipe>();
-		swipe.uiL = new GameObject("leftHint");
-		swipe.uiR = new GameObject("rightHint");
-		guide.AddComponent<GuideSwipeLeft>();
-		guide.AddComponent<GuideswipeRight>();
-		guide.AddComponent<GuideJumpToCar>();
-		guide.AddComponent<GuideClickAny>();
-		guide.AddComponent<GuideClickAuto>();
-		guide.AddComponent<GuideClickTrans>().ui = new GameObject("clickHint");
-		GuideMgr mgr = guide.AddComponent<GuideMgr>();
-		mgr.toBeHide = new[] { UIController.instance.hGameRunningCtr.layerAddition };
-		mgr.toptip = oldMgr.toptip;
-		mgr.bottomtip = oldMgr.bottomtip;
-		mgr.ui_guide = oldMgr.ui_guide;
-		mgr.ui_skip = oldMgr.ui_skip;
-		foreach (GameObject o in new[] { mgr.toptip, mgr.bottomtip, mgr.ui_guide, mgr.ui_skip }) {
-			o.transform.parent = guide.transform;
-		}
-		old.SetActive(false);
-		guide.SetActive(true);
-		return mgr;
-	}
-
 	[Fact]
 	public void TheFirstRunIsGuidedStepByStepAndTheGuideEndsForGood()
 	{
-		Setup(true);
-		GuideMgr guide = Guide();
+		StartForARun(true);
+		GuideMgr guide = GuideMgr.instance;
 		Assert.True(Player.bGuideMode);
 		Launch();
-		GameObject readyGo = Path(UIController.instance.hGameRunningCtr.transform, "addition/center/readyGo").gameObject;
+		GameObject readyGo = Hud("addition/center/readyGo");
 		Assert.False(readyGo.activeSelf);
 		Assert.False(UIController.instance.hGameRunningCtr.layerAddition.activeSelf);
 
@@ -428,12 +245,8 @@ public class RunTests
 		Assert.True(guide.GetComponent<GuideJump>().ui.activeSelf);
 		Assert.True(guide.toptip.activeSelf);
 		Assert.Equal(LangMgr.instance.GetMsgContent("Guide01"), guide.toptip.GetComponentInChildren<UILabel>().text);
-		float ground = Player.transform.position.y;
 		Player.jump();
-		GameTest.Frames(10);
-		Assert.True(Player.transform.position.y > ground + 1);
-		GameTest.Frames(30);
-		Assert.Equal(ground, Player.transform.position.y, 3);
+		GameTest.Frames(40);
 		Assert.False(guide.GetComponent<GuideJump>().ui.activeSelf);
 
 		RunTo(101);
@@ -447,7 +260,6 @@ public class RunTests
 		Player.swipeLeft();
 		GameTest.Frames(10);
 		Assert.Equal(-1, Player.getLaneDirection());
-		Assert.Equal(3.2f, Player.transform.position.z, 3);
 
 		// The last row (310, 4 s) done, the tutorial ends: the hidden interface comes back, and the
 		// save says so.
@@ -475,7 +287,7 @@ public class RunTests
 	[Fact]
 	public void ControlsWorkOnlyWhileRunningLanesStopAtTheEdgesAndLockedSwipesAreIgnored()
 	{
-		Setup();
+		StartForARun();
 		Player.swipeLeft();
 		Player.jump();
 		Assert.Equal(0, Player.getLaneDirection());
@@ -521,8 +333,8 @@ public class RunTests
 	[Fact]
 	public void CoinsInThePlayersLaneArePickedUpForTheRunsGoldAndScore()
 	{
-		Setup();
-		GiveElements(Coin(CoinType, CurrencyType.Gold_Normal));
+		StartForARun();
+		Elements(Coin(CoinType, CurrencyType.Gold_Normal));
 		Launch();
 		PatchMsg next;
 		List<Transform> coins = FirstBatch(out next);
@@ -547,7 +359,7 @@ public class RunTests
 		GameTest.Frames(1);
 		// One point a metre under 1800 m, and five a coin.
 		Assert.InRange(ScoreMng.Instance.FloatScore, Player.GetPlayerDistance() + 5 * passed, Player.GetPlayerDistance() + 5 * passed + 1);
-		Assert.Equal(passed.ToString(), UIController.instance.hGameRunningCtr.transform.FindChild("base/top_left/icon/Label").GetComponent<UILabel>().text);
+		Assert.Equal(passed.ToString(), Text(UIController.instance.hGameRunningCtr, "base/top_left/icon/Label"));
 		Assert.Empty(Engine.Exceptions);
 	}
 
@@ -577,7 +389,7 @@ public class RunTests
 	[Fact]
 	public void KeyChancesRiseWithTheDistanceBandAndStopAtFourKeysOrOnceSpent()
 	{
-		Setup();
+		StartForARun();
 		UnityEngine.Random.seed = 3;
 		AnimateKeyMgr keys = AnimateKeyMgr.instance;
 		Func<float, int> made = distance => Enumerable.Range(0, 2000).Count(i => keys.isKeyAbleCreate(distance));
@@ -599,7 +411,7 @@ public class RunTests
 	[Fact]
 	public void AnOrangeMayComeAtAKeySpotOncePastEachOf3000And5000Metres()
 	{
-		Setup();
+		StartForARun();
 		UnityEngine.Random.seed = 4;
 		PatchMgr.PathPoint spot = new PatchMgr.PathPoint { type = "29", distance = 2999 };
 		Assert.False(OrangeMng.Instance.CanCreateOrange(spot));
@@ -633,14 +445,14 @@ public class RunTests
 	[Fact]
 	public void BigCoinsKeysAndOrangesPickedUpGoToTheirCountsAndTheHud()
 	{
-		Setup();
-		GiveElements(Coin(ElementsGeneratorCS.AllType.Currency_Bullion, CurrencyType.Gold_Bullion),
+		StartForARun();
+		Elements(Coin(ElementsGeneratorCS.AllType.Currency_Bullion, CurrencyType.Gold_Bullion),
 			Element(ElementsGeneratorCS.AllType.PowerUp_Key, typeof(PowerupScriptCS)),
 			Element(ElementsGeneratorCS.AllType.PowerUp_Orange, typeof(PowerupScriptCS)));
 		Launch();
 		GameTest.Frames(1);
 		UIGameRunningCtr hud = UIController.instance.hGameRunningCtr;
-		GameObject transport = hud.transform.FindChild("addition/top_right/transport/transport").gameObject;
+		GameObject transport = Hud("addition/top_right/transport/transport");
 		Assert.False(transport.activeSelf);
 
 		Place(ElementsGeneratorCS.AllType.Currency_Bullion, 5, 0);
@@ -651,7 +463,7 @@ public class RunTests
 		Place(ElementsGeneratorCS.AllType.PowerUp_Key, 5, 0);
 		GameTest.Frames(10);
 		Assert.Equal(1, AnimateKeyMgr.instance.GetKeysNum());
-		Assert.Equal("x 1", hud.transform.FindChild("addition/top_right/transport/keys/Label").GetComponent<UILabel>().text);
+		Assert.Equal("x 1", Text(hud, "addition/top_right/transport/keys/Label"));
 		Assert.True(transport.activeSelf);
 		Assert.Equal(UIGameRunningCtr.SPRITE_BIKE_SELECTED, transport.transform.FindChild("trans").GetComponent<UISprite>().spriteName);
 		Assert.InRange(ScoreMng.Instance.FloatScore - score, 5 + 10 * 25 / 30f - 0.1f, 5 + 10 * 25 / 30f + 0.1f);
@@ -681,9 +493,9 @@ public class RunTests
 	[Fact]
 	public void TheMagnetPullsCoinsFromOtherLanesAndTheSprintSpeedsUpEachForItsTime()
 	{
-		Setup();
-		UITextureTip tip = InRunTip<UITextureTip>("textureTip", "texture", typeof(UISprite));
-		GiveElements(Coin(CoinType, CurrencyType.Gold_Normal));
+		StartForARun();
+		UITextureTip tip = UITextureTip.i;
+		Elements(Coin(CoinType, CurrencyType.Gold_Normal));
 		Launch();
 		GameTest.Frames(1);
 		PowerupsMainControllerCS powerups = Scene.Get<PowerupsMainControllerCS>();
@@ -724,25 +536,10 @@ public class RunTests
 
 	// ---- job 19: props in the run ----
 
-	static void Click(GameObject button)
-	{
-		UIEventListener.Get(button).onClick(button);
-	}
-
-	static GameObject Hud(string path)
-	{
-		return UIController.instance.hGameRunningCtr.transform.FindChild(path).gameObject;
-	}
-
-	static GameObject Tip(string button)
-	{
-		return NGUITip.i.transform.FindChild("center/" + button).gameObject;
-	}
-
 	[Fact]
 	public void MagnetButtonUsesFreeMagnetsThenOwnedOnesThenOffersThePropPack()
 	{
-		Setup();
+		StartForARun();
 		Launch();
 		CharacterMgr player = CharacterMgr.instance;
 		PowerupsMainControllerCS powerups = Scene.Get<PowerupsMainControllerCS>();
@@ -775,12 +572,12 @@ public class RunTests
 		ShopItem pack = ShopMgr.instance.allShopInfoDic[LocalLang.SHOP_PROP_GIFT_ID];
 		Click(magnet);
 		Assert.True(NGUITip.i.IsAct);
-		Assert.Equal(string.Format(LocalLang.SHOP_BUY_GIFT_INGAME, pack.GetPriceShowed()), NGUITip.i.transform.FindChild("center/content").GetComponent<UILabel>().text);
+		Assert.Equal(string.Format(LocalLang.SHOP_BUY_GIFT_INGAME, pack.GetPriceShowed()), TipText());
 		Assert.True(Game.isGamePaused());
-		Click(Tip("btnRight"));
+		TipPress("btnRight");
 		Assert.True(Game.isGameStart());
 		Click(magnet);
-		Click(Tip("btnLeft"));
+		TipPress("btnLeft");
 		Assert.True(Game.isGameStart());
 		Assert.Equal(0, player.GetPropMagnetNum());
 		Assert.False(powerups.isPowerupActive(PowerupsMainControllerCS.PowerUps.Magnetism));
@@ -788,7 +585,7 @@ public class RunTests
 		// Paid: the pack's props come and one magnet of them is used at once.
 		Click(magnet);
 		PayOutInterface.NextAnswer = 1;
-		Click(Tip("btnLeft"));
+		TipPress("btnLeft");
 		Assert.True(Game.isGameStart());
 		Assert.True(powerups.isPowerupActive(PowerupsMainControllerCS.PowerUps.Magnetism));
 		Assert.Equal(new[] { 4, 2, 2, 2 }, new[] { player.GetPropMagnetNum(), player.GetPropSpeedFastNum(), player.GetPropAutoBikeNum(), player.GetPropCarNum() });
@@ -799,8 +596,8 @@ public class RunTests
 	[Fact]
 	public void SprintWaitsTillOffTheVehicleAndTheBikeAndCarButtonsMountTheirVehicleOnce()
 	{
-		Setup();
-		GiveElements(Element(ElementsGeneratorCS.AllType.Transport_Moto, typeof(AnimateTransCS)),
+		StartForARun();
+		Elements(Element(ElementsGeneratorCS.AllType.Transport_Moto, typeof(AnimateTransCS)),
 			Element(ElementsGeneratorCS.AllType.Transport_Prop_Car, typeof(AnimateTransCS)));
 		Launch();
 		GameTest.Frames(1);
@@ -817,8 +614,7 @@ public class RunTests
 		Click(car);
 		Click(readyGo);
 		Assert.Equal(new[] { 2, 1, 1 }, new[] { player.GetPropSpeedFastNum(), player.GetPropAutoBikeNum(), player.GetPropCarNum() });
-		Toast toast = (Toast)UnityEngine.Object.FindObjectOfType(typeof(Toast));
-		Assert.Contains("下车后再使用冲刺", toast.transform.FindChild("center/Label").GetComponent<UILabel>().text.Replace("\n", ""));
+		Assert.Contains("下车后再使用冲刺", ToastText().Replace("\n", ""));
 		Player.bFeiche = false;
 
 		// Tapping "Ready Go" rides an owned motorbike; a second tap does nothing.

@@ -9,8 +9,9 @@ using UnityEngine;
 /// <summary>
 /// The game scene, which is not in the repository, set up as the scene would be: the named objects
 /// the scripts find, and every Inspector field filled with a fresh object (a panel field of a type
-/// already in the scene gets that one). Objects are built inactive, wired, then switched on
-/// together, so every Awake runs after the fields are set, as in Unity.
+/// already in the scene gets that one), with the children and parts each script's source finds
+/// under it or takes from it. Objects are built inactive, wired, then switched on together, so
+/// every Awake runs after the fields are set, as in Unity.
 /// </summary>
 static class Scene
 {
@@ -24,8 +25,6 @@ static class Scene
 	static readonly Dictionary<Type, string[]> extraPaths = new Dictionary<Type, string[]> {
 		{ typeof(NGUITip), new[] { "center/btnLeft/Label:UILabel", "center/btnMiddle/Label:UILabel", "center/btnRight/Label:UILabel" } },
 		{ typeof(GameFind), new[] { "PlayerRotation/PlayerMesh/Player/ManPrisoner:Animation", "PlayerRotation/PlayerMesh/PlayerFrontCollider", "PlayerRotation/Effect/levelup:ParticleSystem" } },
-		{ typeof(UIDebug), new[] { "top/debugItemView/Grid" } },
-		{ typeof(UITextureTip), new[] { "top/textureTip:TweenPosition", "top/textureTip/texture:UISprite" } },
 	};
 
 	public static void Build()
@@ -42,7 +41,9 @@ static class Scene
 			Child(paths, name, typeof(CameraPathBezierAnimator)).GetComponent<CameraPathBezierAnimator>().pathTime = 1f;
 		}
 		Root("SoundManager", typeof(SoundManagerCS));
-		Root("Guide", typeof(GuideMgr), typeof(GuideClickTrans), typeof(MenInBlackModeGuide), typeof(MenInBlackTransGuide));
+		Root("Guide", typeof(GuideJump), typeof(GuideDuck), typeof(GuideSwipe), typeof(GuideSwipeLeft), typeof(GuideswipeRight),
+			typeof(GuideJumpToCar), typeof(GuideClickAny), typeof(GuideClickAuto), typeof(GuideClickTrans), typeof(GuideMgr),
+			typeof(MenInBlackModeGuide), typeof(MenInBlackTransGuide));
 		Root("PFHandlesGroup");
 		Root("InitPath");
 		Root("Tunnel", typeof(TunnelMap), typeof(TunnelModeCoinGenerator));
@@ -54,7 +55,15 @@ static class Scene
 		}
 		Root("Platform", typeof(PayMgr), typeof(ShareScript), typeof(GiftScript));
 		Get<CheckPointsMainCS>().cityPatchPrefab = Patch(0, 200f);
-		Get<TunnelMap>().TunnelMapPrefab = Prefab("TunnelMap", 300f, 5);
+		// Longer than the last row of tunnelCoinData1 (1200 m).
+		Get<TunnelMap>().TunnelMapPrefab = Prefab("TunnelMap", 1300f, 5);
+		// The track's textures, which the launch puts on.
+		Get<GameFind>().pathTextures1 = new[] { new Texture() };
+		Get<GameFind>().pathTextures2 = new[] { new Texture() };
+		RunUp(paths);
+		Guide();
+		SelectScreen();
+		Panels();
 		SoundManagerCS sound = Get<SoundManagerCS>();
 		sound.aSound = Sources(sound.gameObject, typeof(SoundManagerCS.SoundType));
 		sound.aMusic = Sources(sound.gameObject, typeof(SoundManagerCS.MusicType));
@@ -68,6 +77,83 @@ static class Scene
 	static int Rank(GameObject go)
 	{
 		return go.GetComponents<Component>().Length <= 1 ? 0 : go.name == "Player" ? 1 : 2;
+	}
+
+	/// <summary>
+	/// The run-up: its end point; the helpers of the intro's camera paths, with the kite runner
+	/// (off until the intro starts) and the "Ready Go" shown at the end; the running screen's
+	/// vehicle bar, hidden until a vehicle is ridden.
+	/// </summary>
+	static void RunUp(GameObject paths)
+	{
+		Get<ControllerScriptCS>().tStartPoint = new Vector3(10, 0, 0);
+		AddAll(paths.transform.FindChild("beginEnd3").gameObject, new[] { typeof(beginEnd3Assistor) });
+		Get<RunForward>().enabled = false;
+		UIGameRunningCtr running = Get<UIGameRunningCtr>();
+		beginEndAssistor end = paths.transform.FindChild("beginEnd").gameObject.AddComponent<beginEndAssistor>();
+		end.readyGo = running.transform.FindChild("addition/center/readyGo").gameObject;
+		end.readyGo.AddComponent<TweenAlpha>();
+		end.readyGo.SetActive(false);
+		Wire(end, 0);
+		running.trans_progressParent.SetActive(false);
+	}
+
+	/// <summary>
+	/// The tutorial's tips, each with its picture and text, and the interface the tutorial hides.
+	/// </summary>
+	static void Guide()
+	{
+		GuideMgr guide = Get<GuideMgr>();
+		guide.toBeHide = new[] { Get<UIGameRunningCtr>().layerAddition };
+		foreach (GameObject tip in new[] { guide.toptip, guide.bottomtip, Get<MenInBlackModeGuide>().toptip, Get<MenInBlackTransGuide>().toptip }) {
+			Parts(tip, "bg2:UISprite", "Label:UILabel");
+		}
+	}
+
+	/// <summary>
+	/// What the panels hold beyond their Inspector fields: the death screen's orange count in a
+	/// row of its own (which it hides), the debug panel's item text, the shop's row (a ShopItemSc
+	/// card) and scroll bar, the workshop's dice particle.
+	/// </summary>
+	static void Panels()
+	{
+		UIDeathController death = Get<UIDeathController>();
+		death.labelOrange.transform.parent = Child(death.gameObject, "orange").transform;
+		Parts(Get<UIDebug>().m_DebugItemPrefab, "progress:UILabel");
+		UIShopController shop = Get<UIShopController>();
+		shop.itemPrefab = ItemPrefab("ShopItem", "icon:UISprite", "buy/icon:UISprite", "Discount/Label:UILabel", "name:UILabel", "ins:UILabel",
+			"buy/num:UILabel", "buy/rmb:UILabel", "num:UILabel", ":ShopItemSc").transform;
+		Parts(shop.gameObject, "bar:UIProgressBar");
+		shop.transform.FindChild("center/scrollview").GetComponent<UIScrollView>().verticalScrollBar = shop.transform.FindChild("bar").GetComponent<UIProgressBar>();
+		Parts(Get<UIFixCarFactory>().particlePrefab.gameObject, ":FixParticleMove");
+	}
+
+	/// <summary>
+	/// The select screen's models, one per character form of the roster in its order: each under
+	/// an animated parent, with a gun and a tip position; and its five hearts.
+	/// </summary>
+	static void SelectScreen()
+	{
+		UISelectController select = Get<UISelectController>();
+		int n = PlayerDataMgr.playerBehaviourList.Count;
+		select.Model = new GameObject[n];
+		select.Qiang = new GameObject[n];
+		select.tTipHide = new Transform[n];
+		for (int i = 0; i < n; i++) {
+			PlayerDataMgr.Player_Behaviour form = PlayerDataMgr.playerBehaviourList[i];
+			GameObject animated = Child(select.MovePlayer, "anim" + i);
+			animated.AddComponent<Animation>();
+			select.Model[i] = Child(animated, form.playerId + form.behaviourId);
+			CharacterMsg msg = select.Model[i].AddComponent<CharacterMsg>();
+			msg.characterId = (CharacterProperty.CharacterId)Enum.Parse(typeof(CharacterProperty.CharacterId), form.playerId);
+			msg.behaviour = (CharacterProperty.Behaviours)int.Parse(form.behaviourId);
+			select.Qiang[i] = Child(select.Model[i], "gun");
+			select.tTipHide[i] = Child(select.gameObject, "tip" + i).transform;
+		}
+		select.tHearts = new Transform[5];
+		for (int i = 0; i < select.tHearts.Length; i++) {
+			select.tHearts[i] = Child(select.gameObject, "heart" + i).transform;
+		}
 	}
 
 	static AudioSource[] Sources(GameObject owner, Type kinds)
@@ -92,6 +178,36 @@ static class Scene
 			Child(path, "cp" + i).transform.localPosition = new Vector3(length * i / (points - 1), 0, 0);
 		}
 		return go;
+	}
+
+	/// <summary>
+	/// A prefab of the panels (a row, an item): inactive like an asset, with the children its
+	/// script finds ("a/b:UILabel").
+	/// </summary>
+	public static GameObject ItemPrefab(string name, params string[] paths)
+	{
+		GameObject go = new GameObject(name);
+		go.SetActive(false);
+		Parts(go, paths);
+		return go;
+	}
+
+	/// <summary>
+	/// The children under the object ("a/b:UILabel"), each with its component, made where missing.
+	/// </summary>
+	static void Parts(GameObject go, params string[] paths)
+	{
+		foreach (string entry in paths) {
+			string[] parts = entry.Split(':');
+			Transform t = go.transform;
+			foreach (string name in parts[0].Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries)) {
+				t = t.FindChild(name) ?? Child(t.gameObject, name).transform;
+			}
+			Type type = parts.Length > 1 ? Part(parts[1]) : null;
+			if (type != null && t.GetComponent(type) == null) {
+				t.gameObject.AddComponent(type);
+			}
+		}
 	}
 
 	public static GameObject Patch(int id, float length)
@@ -140,25 +256,38 @@ static class Scene
 
 	/// <summary>
 	/// The children the script's own source finds under its transform, with the component it
-	/// takes from each.
+	/// takes from each (also through a field or variable that holds the child), and the engine
+	/// and NGUI parts it takes from its own object.
 	/// </summary>
 	static void MakePaths(Component c)
 	{
 		List<string> paths = new List<string>();
-		string file = Path.Combine(TestPaths.Src, c.GetType().Name + ".cs");
-		if (File.Exists(file)) {
-			Regex find = new Regex(@"(?<![\w.])(?:this\.)?transform\.(?:FindChild|Find)\s*\(\s*""([^""]+)""\s*\)(?:\.GetComponent\s*\(\s*typeof\((\w+)\)\)|\.GetComponent<(\w+)>)?");
-			string source = File.ReadAllText(file);
-			foreach (Match m in find.Matches(source)) {
-				string comp = m.Groups[2].Value + m.Groups[3].Value;
-				paths.Add(m.Groups[1].Value + (comp.Length > 0 ? ":" + comp : ""));
+		string source = Source(c.GetType());
+		if (source != null) {
+			paths.AddRange(Found(source, "(?:this\\.)?", ""));
+			// Children kept in a field or variable ("grid = transform.FindChild(...)"): what is
+			// found under them and taken from them.
+			Regex held = new Regex(@"(\w+)\s*=\s*(?:\(\w+\)\s*)?(?:(\w+)\.)?transform\.(?:FindChild|Find)\s*\(\s*""([^""]+)""\s*\)(?:\.gameObject)?\s*;");
+			Dictionary<string, string> holders = new Dictionary<string, string>();
+			foreach (Match m in held.Matches(source)) {
+				string from = m.Groups[2].Value;
+				if (from.Length == 0 || from == "this") {
+					holders[m.Groups[1].Value] = m.Groups[3].Value;
+				} else if (holders.ContainsKey(from)) {
+					holders[m.Groups[1].Value] = holders[from] + "/" + m.Groups[3].Value;
+				}
+			}
+			foreach (KeyValuePair<string, string> holder in holders) {
+				paths.AddRange(Found(source, holder.Key + "\\.", holder.Value + "/"));
+				foreach (string type in Taken(source, holder.Key)) {
+					paths.Add(holder.Value + ":" + type);
+				}
 			}
 			// Engine and NGUI parts the script takes from its own object.
-			Regex own = new Regex(@"(?<![\w.])(?:this\.|gameObject\.)?GetComponent(?:<(\w+)>\s*\(\)|\s*\(\s*typeof\((\w+)\)\))");
+			Regex own = new Regex(@"(?<![\w.])(?:this\.|gameObject\.|transform\.)?GetComponent(?:<(\w+)>\s*\(\)|\s*\(\s*typeof\((\w+)\)\))");
 			foreach (Match m in own.Matches(source)) {
-				Type type = StandIn(m.Groups[1].Value + m.Groups[2].Value);
-				if (type != null && !type.IsAbstract && c.GetComponent(type) == null) {
-					c.gameObject.AddComponent(type);
+				if (StandIn(m.Groups[1].Value + m.Groups[2].Value) != null) {
+					paths.Add(":" + m.Groups[1].Value + m.Groups[2].Value);
 				}
 			}
 		}
@@ -166,19 +295,56 @@ static class Scene
 		if (extraPaths.TryGetValue(c.GetType(), out extra)) {
 			paths.AddRange(extra);
 		}
-		foreach (string entry in paths) {
-			string[] parts = entry.Split(':');
-			Transform t = c.transform;
-			foreach (string name in parts[0].Split('/')) {
-				t = t.FindChild(name) ?? Child(t.gameObject, name).transform;
-			}
-			if (parts.Length > 1) {
-				Type type = StandIn(parts[1]) ?? typeof(MyApplication).Assembly.GetType(parts[1]);
-				if (t.GetComponent(type) == null) {
-					t.gameObject.AddComponent(type);
-				}
+		Parts(c.gameObject, paths.ToArray());
+	}
+
+	/// <summary>
+	/// The paths that "owner.transform.FindChild(path)" finds, with the component taken from each
+	/// ("path:UILabel"), under the given path prefix.
+	/// </summary>
+	static IEnumerable<string> Found(string source, string owner, string prefix)
+	{
+		Regex find = new Regex(@"(?<![\w.])" + owner + @"transform\.(?:FindChild|Find)\s*\(\s*""([^""]+)""\s*\)(?:\.GetComponent\s*\(\s*typeof\((\w+)\)\)|\.GetComponent<(\w+)>)?");
+		foreach (Match m in find.Matches(source)) {
+			string comp = m.Groups[2].Value + m.Groups[3].Value;
+			yield return prefix + m.Groups[1].Value + (comp.Length > 0 ? ":" + comp : "");
+		}
+	}
+
+	static readonly Dictionary<Type, string> sources = new Dictionary<Type, string>();
+
+	static string Source(Type type)
+	{
+		string source;
+		if (!sources.TryGetValue(type, out source)) {
+			string file = Path.Combine(TestPaths.Src, type.Name + ".cs");
+			source = sources[type] = File.Exists(file) ? File.ReadAllText(file) : null;
+		}
+		return source;
+	}
+
+	/// <summary>
+	/// The engine and NGUI parts (and the game's own scripts) the source takes from what the name
+	/// holds: "name.GetComponent<T>()", "name.gameObject.GetComponent(typeof(T))".
+	/// </summary>
+	static IEnumerable<string> Taken(string source, string name)
+	{
+		Regex taken = new Regex(@"(?<![\w.])" + name + @"(?:\.gameObject|\.transform)?\.GetComponent(?:<(\w+)>\s*\(\)|\s*\(\s*typeof\((\w+)\)\))");
+		foreach (Match m in taken.Matches(source)) {
+			string type = m.Groups[1].Value + m.Groups[2].Value;
+			if (Part(type) != null) {
+				yield return type;
 			}
 		}
+	}
+
+	/// <summary>
+	/// A stand-in or game type that can be added to an object, by name.
+	/// </summary>
+	static Type Part(string name)
+	{
+		Type type = StandIn(name) ?? typeof(MyApplication).Assembly.GetType(name);
+		return type != null && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && type != typeof(Component) ? type : null;
 	}
 
 	static Type StandIn(string name)
@@ -195,6 +361,10 @@ static class Scene
 					object value = Make(f.FieldType, c.gameObject, f.Name, depth);
 					if (value != null) {
 						f.SetValue(c, value);
+						GameObject made = value as GameObject ?? (value is Component ? ((Component)value).gameObject : null);
+						if (made != null && Source(t) != null) {
+							Parts(made, Taken(Source(t), f.Name).Select(type => ":" + type).ToArray());
+						}
 					}
 				}
 			}
@@ -206,8 +376,9 @@ static class Scene
 		if (type.IsArray) {
 			return Array.CreateInstance(type.GetElementType(), 0);
 		}
-		// Parents of pooled things (patches, elements, killers) stand apart from their owner.
-		GameObject parent = name.Contains("Parent") ? null : owner;
+		// Parents of the track's pooled things (patches, elements, killers) stand apart from their
+		// owner; those of the panels stay in their panel.
+		GameObject parent = name.Contains("Parent") && owner.transform.root.GetComponent<UIController>() == null ? null : owner;
 		if (type == typeof(GameObject)) {
 			return parent == null ? Root(name) : Child(owner, name);
 		}

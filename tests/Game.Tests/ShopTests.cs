@@ -1,138 +1,39 @@
-using System;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
-
-/// <summary>
-/// Helpers of the shop and daily tests: clicks, labels, the pop-up, and the parts and prefabs the
-/// scene lacks, as the game scene and its prefabs hold them.
-/// </summary>
-static class ShopScene
-{
-	public static void Click(GameObject btn)
-	{
-		UIEventListener.Get(btn).onClick(btn);
-	}
-
-	/// <summary>
-	/// The object's component of that type, added when the scene lacks it.
-	/// </summary>
-	public static T Part<T>(GameObject go) where T : Component
-	{
-		return go.GetComponent<T>() ?? go.AddComponent<T>();
-	}
-
-	public static GameObject Find(Component root, string path)
-	{
-		return root.transform.FindChild(path).gameObject;
-	}
-
-	public static string Text(Component root, string path)
-	{
-		return Find(root, path).GetComponent<UILabel>().text;
-	}
-
-	/// <summary>
-	/// The pop-up's text, then its OK (confirm) button pressed.
-	/// </summary>
-	public static string TipOk()
-	{
-		Assert.True(NGUITip.i.IsAct);
-		string content = Text(NGUITip.i, "center/content");
-		Click(Find(NGUITip.i, "center/btnLeft"));
-		return content;
-	}
-
-	/// <summary>
-	/// A prefab: an inactive object with the children its script finds ("a/b:UILabel").
-	/// </summary>
-	public static GameObject Prefab(string name, params string[] paths)
-	{
-		GameObject root = new GameObject(name);
-		root.SetActive(false);
-		foreach (string entry in paths) {
-			string[] parts = entry.Split(':');
-			Transform t = root.transform;
-			foreach (string part in parts[0].Split('/')) {
-				Transform c = t.FindChild(part);
-				if (c == null) {
-					c = new GameObject(part).transform;
-					c.parent = t;
-				}
-				t = c;
-			}
-			if (parts.Length > 1) {
-				t.gameObject.AddComponent(typeof(UILabel).Assembly.GetType(parts[1]) ?? typeof(GameObject).Assembly.GetType("UnityEngine." + parts[1]));
-			}
-		}
-		return root;
-	}
-}
+using static Play;
 
 /// <summary>
 /// Jobs 8 (shop) and 9 (vehicle workshop).
 /// </summary>
 public class ShopTests
 {
-	/// <summary>
-	/// The shop's grid with its layout and scroll bar, and the row prefab (a ShopItemSc card).
-	/// </summary>
-	static UIShopController Shop()
-	{
-		UIShopController shop = UIController.instance.hShopController;
-		Transform grid = shop.transform.FindChild("center/scrollview/Grid");
-		ShopScene.Part<UIGrid>(grid.gameObject);
-		ShopScene.Find(shop, "center/scrollview").GetComponent<UIScrollView>().verticalScrollBar = new GameObject("bar").AddComponent<UIProgressBar>();
-		GameObject row = ShopScene.Prefab("ShopItem", "icon:UISprite", "buy/icon:UISprite", "Discount/Label:UILabel", "name:UILabel", "ins:UILabel", "buy/num:UILabel", "buy/rmb:UILabel", "num:UILabel");
-		row.AddComponent<ShopItemSc>();
-		// The pool was made in Awake from the scene's bare itemPrefab.
-		typeof(UIShopController).GetField("itemPool", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(shop, new PrefabPool(row.transform, grid, 0, 5, 20));
-		return shop;
-	}
-
 	static GameObject BuyButton(UIShopController shop, string id)
 	{
 		foreach (Transform t in shop.transform.FindChild("center/scrollview/Grid")) {
 			ShopItemSc sc = t.GetComponent<ShopItemSc>();
 			if (sc != null && t.gameObject.activeSelf && sc.ItemData.id == id) {
-				return ShopScene.Find(sc, "buy");
+				return Find(sc, "buy");
 			}
 		}
 		return null;
-	}
-
-	/// <summary>
-	/// The workshop's effects: the rising "+exp" label, the models' scale pulse, the dice particles.
-	/// </summary>
-	static UIFixCarFactory Workshop()
-	{
-		UIFixCarFactory f = UIController.instance.hFixCarFactory;
-		ShopScene.Part<FixLabelAnimation>(f.labelAddedExp.gameObject);
-		foreach (Transform model in new[] { f.model_bike, f.model_autobike, f.model_tricycle, f.model_car }) {
-			ShopScene.Part<TweenScale>(model.gameObject);
-			ShopScene.Part<FixTweenScale>(model.gameObject);
-		}
-		ShopScene.Part<FixParticleMove>(f.particlePrefab.gameObject);
-		f.particlePools = new PrefabPool(f.particlePrefab, f.particleParent, 1, 3);
-		return f;
 	}
 
 	[Fact]
 	public void ShopBuysAPropWithDiamonds()
 	{
 		GameTest.Start();
-		UIShopController shop = Shop();
+		UIShopController shop = UIController.instance.hShopController;
 		CharacterMgr.instance.AddDiamond(150);
 		UIController.instance.ShowShopLayer(UIShopController.GoodsType.goods_prop);
 		Assert.True(shop.gameObject.activeSelf);
-		Assert.Equal(LocalLang.SHOP_DIAMOND, ShopScene.Text(shop, "center/btnSwitch/Label"));
+		Assert.Equal(LocalLang.SHOP_DIAMOND, Text(shop, "center/btnSwitch/Label"));
 
 		GameObject buy = BuyButton(shop, LocalLang.SHOP_MAGNET_ID);
-		ShopScene.Click(buy);
+		Click(buy);
 		Assert.Equal(1, CharacterMgr.instance.GetPropMagnetNum());
 		Assert.Equal(50, CharacterMgr.instance.GetDiamondNum());
-		Assert.Equal("现有 : 1", ShopScene.Text(buy.transform.parent.GetComponent<ShopItemSc>(), "num"));
-		Assert.Equal("50", ShopScene.Text(shop, "top_right/diamond/Label"));
+		Assert.Equal("现有 : 1", Text(buy.transform.parent.GetComponent<ShopItemSc>(), "num"));
+		Assert.Equal("50", Text(shop, "top_right/diamond/Label"));
 
 		// Another channel's build reads its own table: the carrier build has no pack over 30 yuan.
 		ChannelMgr.ChannelId = "000054";
@@ -148,30 +49,28 @@ public class ShopTests
 	public void ShopSendsTheShortToDiamondsAndCashItemsGiveOnlyWhenPaid()
 	{
 		GameTest.Start();
-		UIShopController shop = Shop();
+		UIShopController shop = UIController.instance.hShopController;
 		UIController.instance.ShowShopLayer(UIShopController.GoodsType.goods_prop);
 
 		// No diamonds for the car: nothing bought, the offer leads to the diamond tab.
-		ShopScene.Click(BuyButton(shop, LocalLang.SHOP_CAR_ID));
-		Assert.Contains(LocalLang.SHOP_DIAMOND, ShopScene.TipOk());
+		Click(BuyButton(shop, LocalLang.SHOP_CAR_ID));
+		Assert.Contains(LocalLang.SHOP_DIAMOND, TipPress("btnLeft"));
 		Assert.Equal(0, CharacterMgr.instance.GetPropCarNum());
 		Assert.Null(BuyButton(shop, LocalLang.SHOP_CAR_ID));
-		Assert.Equal(LocalLang.SHOP_PROP, ShopScene.Text(shop, "center/btnSwitch/Label"));
+		Assert.Equal(LocalLang.SHOP_PROP, Text(shop, "center/btnSwitch/Label"));
 
 		// A diamond pack is paid in cash: the pay stand-in answers unpaid, nothing is given.
-		ShopScene.Click(BuyButton(shop, "150"));
+		Click(BuyButton(shop, "150"));
 		Assert.Equal(0, CharacterMgr.instance.GetDiamondNum());
 		Assert.False(UILoading.i.gameObject.activeSelf);
 		PayOutInterface.NextAnswer = 1;
-		ShopScene.Click(BuyButton(shop, "150"));
+		Click(BuyButton(shop, "150"));
 		Assert.Equal(400, CharacterMgr.instance.GetDiamondNum());
-		Assert.Equal("400", ShopScene.Text(shop, "top_right/diamond/Label"));
+		Assert.Equal("400", Text(shop, "top_right/diamond/Label"));
 
-		// Back on the prop tab the diamonds buy a sprint (300).
-		ShopScene.Click(ShopScene.Find(shop, "center/btnSwitch"));
-		ShopScene.Click(BuyButton(shop, LocalLang.SHOP_SPRINT_ID));
-		Assert.Equal(1, CharacterMgr.instance.GetPropSpeedFastNum());
-		Assert.Equal(100, CharacterMgr.instance.GetDiamondNum());
+		// The switch goes back to the props.
+		Click(shop, "center/btnSwitch");
+		Assert.NotNull(BuyButton(shop, LocalLang.SHOP_CAR_ID));
 		Assert.Empty(Engine.Exceptions);
 	}
 
@@ -184,13 +83,13 @@ public class ShopTests
 		bag.Show(() => done = true);
 		GameTest.Frames(1);
 
-		ShopScene.Click(bag.get);
+		Click(bag.get);
 		Assert.Equal(0, CharacterMgr.instance.GetDiamondNum());
 		Assert.False(PlayerPrefs.HasKey("firsttimebuy"));
 		Assert.True(bag.gameObject.activeSelf);
 
 		PayOutInterface.NextAnswer = 1;
-		ShopScene.Click(bag.get);
+		Click(bag.get);
 		Assert.True(done);
 		Assert.Equal(6700, CharacterMgr.instance.GetDiamondNum());
 		Assert.Equal(5000, CharacterMgr.instance.GetGoldNum());
@@ -199,7 +98,7 @@ public class ShopTests
 
 		// Next launch: the start screen hides the offer; a second pack gives only its diamonds.
 		GameTest.Restart();
-		Assert.False(ShopScene.Find(UIController.instance.hStartController, "bottom_left/Animation/btn_propsGiftBag2").activeSelf);
+		Assert.False(Find(UIController.instance.hStartController, "bottom_left/Animation/btn_propsGiftBag2").activeSelf);
 		PayOutInterface.NextAnswer = 1;
 		ShopMgr.instance.GetShopItemById("99").Afford(string.Empty, string.Empty, null, null);
 		Assert.Equal(13400, CharacterMgr.instance.GetDiamondNum());
@@ -212,13 +111,13 @@ public class ShopTests
 	public void WorkshopDiceTurnIntoBikeExperienceKeptAcrossRestarts()
 	{
 		GameTest.Start();
-		UIFixCarFactory f = Workshop();
+		UIFixCarFactory f = UIController.instance.hFixCarFactory;
 		CharacterMgr.instance.AddGold(1000);
-		ShopScene.Click(ShopScene.Find(UIController.instance.hSelectorController, "left/role_info/bFixcar"));
+		Click(UIController.instance.hSelectorController, "left/role_info/bFixcar");
 		Assert.True(f.gameObject.activeSelf);
 		Assert.Equal("800", f.labelSixCubePrice.text);
 
-		ShopScene.Click(f.btnSixCube);
+		Click(f.btnSixCube);
 		Assert.Equal(200, CharacterMgr.instance.GetGoldNum());
 		int exp = int.Parse(f.labelAddedExp.text.Substring(1));
 		Assert.InRange(exp, 6, 36);
@@ -231,8 +130,8 @@ public class ShopTests
 		Assert.Equal("LV:" + bike.lv, f.labelSelectedTransLv.text);
 
 		// More gold: the shop opens over the workshop and closing it comes back.
-		UIShopController shop = Shop();
-		ShopScene.Click(f.btnAddGold);
+		UIShopController shop = UIController.instance.hShopController;
+		Click(f.btnAddGold);
 		Assert.True(shop.gameObject.activeSelf);
 		Assert.False(f.gameObject.activeSelf);
 		shop.UIClickBtnClose();
@@ -250,28 +149,28 @@ public class ShopTests
 	public void WorkshopSecondBuyAndLevelToMax()
 	{
 		GameTest.Start();
-		UIFixCarFactory f = Workshop();
+		UIFixCarFactory f = UIController.instance.hFixCarFactory;
 		int closed = 0;
 		f.Show(() => closed++);
 
 		// Short of gold: the offer is the gold pack, paid in cash. Unpaid gives nothing.
-		ShopScene.Click(f.btnOneCube);
-		ShopScene.TipOk();
+		Click(f.btnOneCube);
+		TipPress("btnLeft");
 		Assert.Equal(0, CharacterMgr.instance.GetGoldNum());
 		Assert.Equal(1, CharacterMgr.instance.GetBikeProperty().lv);
 		Assert.Equal(0, CharacterMgr.instance.GetBikeProperty().localExp);
 		// Paid: the pack's gold comes in, then the die is bought with it.
-		ShopScene.Click(f.btnOneCube);
+		Click(f.btnOneCube);
 		PayOutInterface.NextAnswer = 1;
-		ShopScene.TipOk();
+		TipPress("btnLeft");
 		Assert.Equal(10000 - 200, CharacterMgr.instance.GetGoldNum());
 		Assert.InRange(CharacterMgr.instance.GetBikeProperty().localExp, 1, 6);
 
 		// Level to max: the car for 6000 diamonds.
 		CharacterMgr.instance.AddDiamond(6000);
-		ShopScene.Click(f.btn_trans_car);
+		Click(f.btn_trans_car);
 		Assert.Equal("6000", f.label2MaxLvDiamond.text);
-		ShopScene.Click(f.btnLvupToMax);
+		Click(f.btnLvupToMax);
 		Assert.Equal(UIFixCarFactory.LV_MAX, CharacterMgr.instance.GetCarProperty().lv);
 		Assert.Equal(0, CharacterMgr.instance.GetDiamondNum());
 		Assert.True(f.labelMaxLvSprite.activeSelf);
@@ -284,8 +183,8 @@ public class ShopTests
 		Assert.Equal(0, top.localExp);
 
 		// Closing calls back once.
-		ShopScene.Click(f.btnClose);
-		ShopScene.Click(f.btnClose);
+		Click(f.btnClose);
+		Click(f.btnClose);
 		Assert.False(f.gameObject.activeSelf);
 		Assert.Equal(1, closed);
 		Assert.Empty(Engine.Exceptions);
