@@ -7,9 +7,6 @@ using UnityEngine;
 /// </summary>
 public class AnimateTransCS : MonoBehaviour
 {
-	// Lane offset on z, as AnimateObs places lanes -1, 0 and 1 at z 3.2, 0 and -3.2.
-	private const float LANE_WIDTH = 3.2f;
-
 	[HideInInspector]
 	public float aliveDefaultTime;				// 满载具时间
 	[HideInInspector]
@@ -18,7 +15,6 @@ public class AnimateTransCS : MonoBehaviour
 	private float aliveTime;					// 剩余时间
 	private float scoreAddition;				// 得分加成
 	private int iInitDirection;
-	private int iCurrentLane;
 	private bool bRiding;
 
 	/// <summary>
@@ -48,7 +44,6 @@ public class AnimateTransCS : MonoBehaviour
 		aliveTime = aliveDefaultTime;
 		scoreAddition = property.addScorePercentage / 100f;
 		iInitDirection = ScriptManager.getInstance().hControllerScript.getLaneDirection();
-		iCurrentLane = iInitDirection;
 		bRiding = false;
 		transform.position = ScriptManager.getInstance().tPlayer.position;
 	}
@@ -107,7 +102,9 @@ public class AnimateTransCS : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Moves the vehicle one lane left or right within lanes -1..1; jumps are not steered here.
+	/// The ridden vehicle's swipe (through AnimatePlayerController): one lane left or right within
+	/// lanes -1..1, set as the runner's lane, so the rider moves there and the vehicle follows it;
+	/// jumps are not steered here.
 	/// </summary>
 	public bool SwipeMovementController(AnimatePlayerController.SwipeDirection direction)
 	{
@@ -115,22 +112,22 @@ public class AnimateTransCS : MonoBehaviour
 		{
 			return false;
 		}
-		int lane = Mathf.Clamp(iCurrentLane + (int)direction, -1, 1);
-		if (lane == iCurrentLane)
+		int lane = Mathf.Clamp(AnimatePlayerController.i.getLaneDirection() + (int)direction, -1, 1);
+		if (lane == AnimatePlayerController.i.getLaneDirection())
 		{
 			return false;
 		}
-		iCurrentLane = lane;
-		transform.position = new Vector3(transform.position.x, transform.position.y, -iCurrentLane * LANE_WIDTH);
+		ScriptManager.getInstance().hControllerScript.setCurrentLane(lane);
 		return true;
 	}
 
 	/// <summary>
-	/// Called by AnimateTransMgr when the player mounts it.
+	/// Called by AnimateTransMgr when the player mounts it: from now on it takes the swipes.
 	/// </summary>
 	public void GetOn()
 	{
 		bRiding = true;
+		AnimatePlayerController.i.NotifyPlayerAbleSwipe(this, true);
 	}
 
 	/// <summary>
@@ -140,6 +137,7 @@ public class AnimateTransCS : MonoBehaviour
 	public void GetOff()
 	{
 		bRiding = false;
+		AnimatePlayerController.i.NotifyPlayerAbleSwipe(this, false);
 		ShowProgress(0);
 		Recycle();
 	}

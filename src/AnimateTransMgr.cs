@@ -55,8 +55,9 @@ public class AnimateTransMgr
 
 		ControllerScriptCS controller = ScriptManager.getInstance().hControllerScript;
 		currentTrans = trans;
-		trans.GetOn();
+		// Init clears the vehicles able to swipe, so it comes before the new one says it is.
 		AnimatePlayerController.i.Init();
+		trans.GetOn();
 		controller.playermodel = ControllerScriptCS.PlayerModel.TransPort;
 		iGetOnDistance = controller.GetPlayerDistance();
 

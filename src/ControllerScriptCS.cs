@@ -412,7 +412,15 @@ public class ControllerScriptCS : MonoBehaviour
 		{
 			return;
 		}
-		iLane = lane;
+		// While riding, the swipe goes to the vehicle, which sets the lane for both.
+		if (AnimatePlayerController.i.IsAnimateSwipe())
+		{
+			AnimatePlayerController.i.SwipeMovementController((AnimatePlayerController.SwipeDirection)direction);
+		}
+		else
+		{
+			iLane = lane;
+		}
 		BI.instance.add(BI.Event.MoveCount, 1);
 	}
 

@@ -137,6 +137,29 @@ public class RunEndTests
 	}
 
 	[Fact]
+	public void ASwipeWhileRidingGoesToTheVehicleAndMovesItAndItsRiderOneLane()
+	{
+		StartForARun();
+		Elements(Vehicle(Car));
+		Launch();
+		AnimateKeyMgr.instance.AddKeysNum(4);
+		Click(Hud("addition/top_right/transport/transport"));
+		AnimateTransCS car = Ridden();
+		Assert.True(AnimatePlayerController.i.IsAnimateSwipe());
+		Assert.True(AnimatePlayerController.i.ableSwipeTransDic[car]);
+
+		ControllerScriptCS.instance.swipeLeft();
+		GameTest.Frames(10);
+		Assert.Equal(-1, ControllerScriptCS.instance.getLaneDirection());
+		Assert.Equal(3.2f, ControllerScriptCS.instance.transform.position.z, 3);
+		Assert.Equal(3.2f, car.transform.position.z, 3);
+		// Off the vehicle, it takes no more swipes.
+		car.ToDie();
+		Assert.Empty(AnimatePlayerController.i.ableSwipeTransDic);
+		Assert.Empty(Engine.Exceptions);
+	}
+
+	[Fact]
 	public void TheKeyCountPicksTheVehicleAndHitsCutOrStretchItsTime()
 	{
 		StartForARun();
