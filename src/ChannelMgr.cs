@@ -1,26 +1,25 @@
 using UnityEngine;
 
 /// <summary>
-/// The distribution channel of this build. ChannelId is the one setting; the carrier flags, the
+/// The distribution channel of this build. Channel is the one setting; the carrier flags, the
 /// version text and the shop table follow from it.
 /// </summary>
 public class ChannelMgr
 {
+	public const string DEFAULT = "default";
+	public const string CM = "cm";
+	public const string CT = "ct";
+	public const string CU = "cu";
+	public const string QIHOO = "qihoo";
+	public const string WDJ = "wdj";
+	public const string STORE = "store";
+
 	/// <summary>
-	/// The build's channel id. "000000" is the default build (the full catalogue with every pay
-	/// code). Only ids with a Shop_ table of their own are known: "000032" a telecom build (its
-	/// table differs from the default only in the telecom pay codes), "000054" a carrier build
-	/// (the default codes without the packs over 30 yuan) whose carrier no file names, "500026" a
-	/// store build (store product ids). Other channels use the default table.
+	/// The build's channel: one of the names above.
 	/// </summary>
-	public static string ChannelId = "000000";
+	public static string Channel = DEFAULT;
 
 	private const string VERSION = "1.0.0";
-
-	private const string CHANNEL_DEFAULT = "000000";
-	private const string CHANNEL_CT = "000032";
-	private const string CHANNEL_CARRIER = "000054";
-	private const string CHANNEL_STORE = "500026";
 
 	private static ChannelMgr _instance = null;
 	public static ChannelMgr instance
@@ -35,21 +34,19 @@ public class ChannelMgr
 		}
 	}
 
-	// No table or text of the files names the channel id of a CM, CU, 360 or WDJ build, so no
-	// known id selects them.
 	public bool IsCM
 	{
-		get { return false; }
+		get { return Channel == CM; }
 	}
 
 	public bool IsCT
 	{
-		get { return ChannelId == CHANNEL_CT; }
+		get { return Channel == CT; }
 	}
 
 	public bool IsCU
 	{
-		get { return false; }
+		get { return Channel == CU; }
 	}
 
 	/// <summary>
@@ -57,17 +54,17 @@ public class ChannelMgr
 	/// </summary>
 	public bool IsTelcomOperators
 	{
-		get { return IsCM || IsCT || IsCU || ChannelId == CHANNEL_CARRIER; }
+		get { return IsCM || IsCT || IsCU; }
 	}
 
 	public bool IsQiHoo
 	{
-		get { return false; }
+		get { return Channel == QIHOO; }
 	}
 
 	public bool IsWDJ
 	{
-		get { return false; }
+		get { return Channel == WDJ; }
 	}
 
 	/// <summary>
@@ -81,19 +78,27 @@ public class ChannelMgr
 	/// </summary>
 	public string Version_Name
 	{
-		get { return VERSION + "." + ChannelId; }
+		get { return VERSION + "." + GetShopDataTabelId(); }
 	}
 
+	/// <summary>
+	/// The carriers sell the catalogue without the packs over 30 yuan: Shop_000032 with the
+	/// telecom pay codes, Shop_000054 with the others. Shop_500026 holds the store's product ids;
+	/// every other build sells the full catalogue of Shop_000000.
+	/// </summary>
 	public string GetShopDataTabelId()
 	{
-		switch (ChannelId)
+		switch (Channel)
 		{
-			case CHANNEL_CT:
-			case CHANNEL_CARRIER:
-			case CHANNEL_STORE:
-				return ChannelId;
+			case CT:
+				return "000032";
+			case CM:
+			case CU:
+				return "000054";
+			case STORE:
+				return "500026";
 			default:
-				return CHANNEL_DEFAULT;
+				return "000000";
 		}
 	}
 }

@@ -146,7 +146,7 @@ public class MenuTests
 			Assert.False(Shown(UIController.instance.hUINotice));
 			Assert.Equal(string.Empty, NoticeMng.Instance.NoticeText);
 			// A carrier build does not ask.
-			ChannelMgr.ChannelId = "000054";
+			ChannelMgr.Channel = ChannelMgr.CM;
 			File.WriteAllText(file, "{\"status\":0,\"content\":\"公告\",\"skip\":0}");
 			NoticeMng.Instance.RequestNotice();
 			FramesUntil(() => false, 500);
@@ -194,17 +194,23 @@ public class MenuTests
 		Assert.False(shared);
 		Assert.Equal("分享失败", ToastText());
 
-		// The gift centre SDK's answers: installable shows the entry and the download text, not
-		// installed hides it, a gift ready shows it again; a download fails for want of a network.
+		// The 360 build asks the gift centre SDK at the start screen: not installed, no entry.
+		ChannelMgr.Channel = ChannelMgr.QIHOO;
+		MyApplication.i.RestartToStart();
+		GameTest.LoadLevel();
+		ui = UIController.instance;
+		Assert.False(ui.hStartController.btn_QiHoo.activeSelf);
+		// Its other answers: installable shows the entry and the download text, which fails for
+		// want of a network; a gift ready shows the entry again.
 		UnityPlayer.UnitySendMessage("GiftScript", "GiftWhether", "1");
 		Assert.Equal("下载游戏中心，领取礼包！", ui.hUIQiHoo.labelGift.text);
-		UnityPlayer.UnitySendMessage("GiftScript", "GiftWhether", "0");
-		Assert.False(ui.hStartController.btn_QiHoo.activeSelf);
+		Assert.True(ui.hStartController.btn_QiHoo.activeSelf);
+		GiftScript.instance.CallJavaDownLoadQiHoo();
+		Assert.Equal("你的网络可能不通哦~", ToastText());
 		UnityPlayer.UnitySendMessage("GiftScript", "GiftWhether", "3");
 		Assert.True(ui.hStartController.btn_QiHoo.activeSelf);
 		Assert.Equal("礼包已就绪，马上领取！", ui.hUIQiHoo.labelGift.text);
-		UnityPlayer.UnitySendMessage("GiftScript", "GiftDownload", "-1");
-		Assert.Equal("你的网络可能不通哦~", ToastText());
+		ChannelMgr.Channel = ChannelMgr.DEFAULT;
 
 		// More games only for two carriers; redeem and feedback go to the Android side; close quits.
 		Assert.False(StartButton("top_left/Animation/btn_moregame").activeSelf);
@@ -220,6 +226,12 @@ public class MenuTests
 	public void ThePackageCheckRefusesWithoutThePackagesDigest()
 	{
 		StartScreen();
+		// The CU build skips the check.
+		ChannelMgr.Channel = ChannelMgr.CU;
+		GameTest.Add<JNI>("JNI");
+		GameTest.Frames(3);
+		Assert.False(Engine.QuitRequested);
+		ChannelMgr.Channel = ChannelMgr.DEFAULT;
 		GameTest.Add<JNI>("JNI");
 		GameTest.Frames(3);
 		Assert.True(Engine.QuitRequested);

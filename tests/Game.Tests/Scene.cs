@@ -126,6 +126,8 @@ static class Scene
 		Parts(shop.gameObject, "bar:UIProgressBar");
 		shop.transform.FindChild("center/scrollview").GetComponent<UIScrollView>().verticalScrollBar = shop.transform.FindChild("bar").GetComponent<UIProgressBar>();
 		Parts(Get<UIFixCarFactory>().particlePrefab.gameObject, ":FixParticleMove");
+		// The gift centre's entry stays hidden until its SDK says there is something to show.
+		Get<UIStartController>().btn_QiHoo.SetActive(false);
 	}
 
 	/// <summary>

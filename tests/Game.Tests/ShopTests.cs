@@ -35,13 +35,13 @@ public class ShopTests
 		Assert.Equal("现有 : 1", Text(buy.transform.parent.GetComponent<ShopItemSc>(), "num"));
 		Assert.Equal("50", Text(shop, "top_right/diamond/Label"));
 
-		// Another channel's build reads its own table: the carrier build has no pack over 30 yuan.
-		ChannelMgr.ChannelId = "000054";
+		// Another channel's build reads its own table: a carrier build has no pack over 30 yuan.
+		ChannelMgr.Channel = ChannelMgr.CM;
 		ShopMgr.instance.Init();
 		UIController.instance.ShowShopLayer(UIShopController.GoodsType.goods_rmb);
 		Assert.NotNull(BuyButton(shop, "155"));
 		Assert.Null(BuyButton(shop, "156"));
-		ChannelMgr.ChannelId = "000000";
+		ChannelMgr.Channel = ChannelMgr.DEFAULT;
 		Assert.Empty(Engine.Exceptions);
 	}
 
