@@ -21,7 +21,8 @@ public static class Program
 			+ ", saves " + (hadSaves ? "loaded" : "new") + " (" + PlayerPrefs.FilePath + ")"
 			+ ": gold " + player.GetGoldNum() + ", diamonds " + player.GetDiamondNum()
 			+ ", character " + player.GetCharacterId() + "_" + player.GetBehaviourId()
-			+ ", sign-in day " + SignInMng.Instance.TodaySignIn);
+			+ ", sign-in day " + SignInMng.Instance.TodaySignIn
+			+ " (dated " + new DateTime(long.Parse(DataSave.GetString(SignInMng.SIGNIN_LASTDATE, "0"))) + ")");
 		return Engine.Exceptions.Count == 0 ? 0 : 1;
 	}
 }
