@@ -11,7 +11,7 @@ public class GuideMgr : MonoBehaviour
     private GuideJump guideJump;
     private GuideDuck guideDuck;
     private GuideSwipeLeft guideSwipeLeft;
-    private GuideswipeRight guideSwipeRight;
+    private GuideSwipeRight guideSwipeRight;
     private GuideJumpToCar guideJumpToCar;
     private GuideClickAny guideClickAny;
     private GuideClickAuto guideClickAuto;    
@@ -59,7 +59,7 @@ public class GuideMgr : MonoBehaviour
         guideJump = GetComponent<GuideJump>();
         guideDuck = GetComponent<GuideDuck>();
         guideSwipeLeft = GetComponent<GuideSwipeLeft>();
-        guideSwipeRight = GetComponent<GuideswipeRight>();
+        guideSwipeRight = GetComponent<GuideSwipeRight>();
         guideJumpToCar = GetComponent<GuideJumpToCar>();
         guideClickAny = GetComponent<GuideClickAny>();
         guideClickAuto = GetComponent<GuideClickAuto>();

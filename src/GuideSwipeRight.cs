@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// The ui field is never touched. The step only holds for the row's interval.
 /// </summary>
-public class GuideswipeRight : Guide
+public class GuideSwipeRight : Guide
 {
     public GameObject ui;
 

@@ -41,7 +41,7 @@ static class Scene
 			Child(paths, name, typeof(CameraPathBezierAnimator)).GetComponent<CameraPathBezierAnimator>().pathTime = 1f;
 		}
 		Root("SoundManager", typeof(SoundManagerCS));
-		Root("Guide", typeof(GuideJump), typeof(GuideDuck), typeof(GuideSwipe), typeof(GuideSwipeLeft), typeof(GuideswipeRight),
+		Root("Guide", typeof(GuideJump), typeof(GuideDuck), typeof(GuideSwipe), typeof(GuideSwipeLeft), typeof(GuideSwipeRight),
 			typeof(GuideJumpToCar), typeof(GuideClickAny), typeof(GuideClickAuto), typeof(GuideClickTrans), typeof(GuideMgr),
 			typeof(MenInBlackModeGuide), typeof(MenInBlackTransGuide));
 		Root("PFHandlesGroup");
