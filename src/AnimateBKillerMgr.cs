@@ -64,17 +64,20 @@ public class AnimateBKillerMgr : MonoBehaviour
             gunModeRow++;
         }
 
-        // Gun mode starts the killer waves and fire booms; its end stops them.
+        // Gun mode starts the killer waves and fire booms and puts the men-in-black (hyr) panel in
+        // place of the props; its end stops them and brings the props back.
         if (isGunMode != controller.bGunMode)
         {
             isGunMode = !isGunMode;
             if (isGunMode)
             {
+                UIController.instance.HideGameRunningAdditionLayer();
                 CreateKillersRepeat();
                 CreateFireBoomRepeat();
             }
             else
             {
+                UIController.instance.ShowGameRunningAdditionLayer();
                 StopKillers();
             }
         }

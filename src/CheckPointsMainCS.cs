@@ -3,15 +3,15 @@ using UnityEngine;
 
 /// <summary>
 /// The track on "Player": patches from GamePools laid end to end along x, the current one under
-/// the player and the next one after it. The patch order follows PatchesRandomizerList (a row's
-/// cityNum city patches, then the outer patch of its outcityNum column). A patch becoming the next
-/// one gets its elements from ElementsGeneratorCS; the one behind is recycled a patch later.
+/// the player and the next one after it. The city patch is this scene's; the outer patches are
+/// those PatchLoading pools from the "LoadPatch" scene, which outlives a scene load. The patch
+/// order follows PatchesRandomizerList (a row's cityNum city patches, then the outer patch of its
+/// outcityNum column). A patch becoming the next one gets its elements from ElementsGeneratorCS;
+/// the one behind is recycled a patch later.
 /// </summary>
 public class CheckPointsMainCS : MonoBehaviour
 {
-	public GameObject[] outerPatchPrefab = new GameObject[0];
 	public GameObject cityPatchPrefab;
-	public Transform outerPatchParent;
 	public Transform cityPatchParent;
 	public float fTrackStartX = 0;			// 第一个patch的起点
 
@@ -28,14 +28,12 @@ public class CheckPointsMainCS : MonoBehaviour
 
 	void Awake()
 	{
-		// GamePools outlives a scene load; the pools of the last scene hold its destroyed patches.
-		GamePools.i.patchPoolDic.Clear();
-		GamePools.i.outerPatchPrefab = outerPatchPrefab;
+		// GamePools outlives a scene load: the last run's outer patches go back to their pools, and
+		// the city pool, which holds the last scene's destroyed patches, is made again.
+		GamePools.i.RecycleAllPatches();
 		GamePools.i.cityPatchPrefab = cityPatchPrefab;
-		GamePools.i.outerPatchParent = outerPatchParent;
 		GamePools.i.cityPatchParent = cityPatchParent;
 		GamePools.i.LoadCityPatches();
-		GamePools.i.LoadOuterPatches();
 	}
 
 	void Start()
@@ -97,7 +95,9 @@ public class CheckPointsMainCS : MonoBehaviour
 			{
 				patchOrder.Add(cityPatchPrefab);
 			}
-			for (int i = 0; i < outerPatchPrefab.Length; i++)
+			// None until the patch scene has loaded.
+			GameObject[] outerPatchPrefab = GamePools.i.outerPatchPrefab;
+			for (int i = 0; outerPatchPrefab != null && i < outerPatchPrefab.Length; i++)
 			{
 				if (randomizer.getInt(row, "outcityNum" + (i + 1)) == 1)
 				{

@@ -595,8 +595,10 @@ public class ControllerScriptCS : MonoBehaviour
 			}
 			else
 			{
+				// The ropeway is over: controls and the props DistanceTrigger hid come back.
 				bMissCable = false;
 				bControlsEnabled = true;
+				UIController.instance.hGameRunningCtr.ShowAdditionLayer();
 			}
 		}
 

@@ -85,18 +85,18 @@ public class EventCountTests
 		RunTo(controller.transform.position.x + 450);
 		Assert.Equal(0, field.Progress);
 
-		// The scene's outer patches, pooled as CheckPointsMainCS.Awake pools them; the next draw
-		// of the patch order puts one after its city patches.
-		CheckPointsMainCS track = Scene.Get<CheckPointsMainCS>();
-		track.outerPatchPrefab = new[] { Scene.Patch(1, 300f), Scene.Patch(2, 300f), Scene.Patch(3, 300f), Scene.Patch(4, 300f) };
-		GamePools.i.outerPatchPrefab = track.outerPatchPrefab;
-		GamePools.i.LoadOuterPatches();
+		// The outer patches, pooled by PatchLoading as the patch scene comes in; the next draw of
+		// the patch order puts one after its city patches.
+		GameObject loading = new GameObject("PatchLoading");
+		loading.SetActive(false);
+		loading.AddComponent<PatchLoading>().patchPrefab = new[] { Scene.Patch(1, 300f), Scene.Patch(2, 300f), Scene.Patch(3, 300f), Scene.Patch(4, 300f) };
+		loading.SetActive(true);
 		for (int i = 0; i < 3000 && field.Progress == 0; i++) {
 			GameTest.Frames(1);
 		}
 		Assert.Equal(1, field.Progress);
 		bool outerBehind = false;
-		foreach (Transform patch in track.outerPatchParent) {
+		foreach (Transform patch in loading.transform) {
 			outerBehind |= patch.gameObject.activeSelf && patch.position.x + 300f <= controller.transform.position.x;
 		}
 		Assert.True(outerBehind);

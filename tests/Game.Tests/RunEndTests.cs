@@ -234,6 +234,10 @@ public class RunEndTests
 		}
 		Assert.True(controller.bGunMode);
 		Assert.Equal(0, controller.GetPlayerDistance());
+		// The men-in-black (hyr) panel takes the props' place.
+		GameObject props = UIController.instance.hGameRunningCtr.layerAddition;
+		Assert.False(props.activeSelf);
+		Assert.True(UIController.instance.hUIHyrMode.gameObject.activeSelf);
 
 		// The waves: the GunModeMechanism row passed names a MenInBlackStrategy column, whose
 		// entries before -1 are the waves; each wave has BlackModle_Killers' count of killers.
@@ -294,6 +298,8 @@ public class RunEndTests
 		Assert.Equal(1, DataSave.GetInt("needMIBMGuide", 0));
 
 		GameTest.Frames(1);
+		Assert.True(props.activeSelf);
+		Assert.False(UIController.instance.hUIHyrMode.gameObject.activeSelf);
 		Assert.Empty(Active(generator.tBlackKillersParent));
 		Assert.Empty(Active(generator.tBulletParent));
 		Assert.Empty(Active(generator.tFireBoomParent));

@@ -157,32 +157,32 @@ public class RunTests
 	}
 
 	[Fact]
-	public void PatchPoolsAreMadeAgainForANewSceneSoTheLastScenesPatchesAreNotHandedOut()
+	public void OuterPatchesComeFromThePatchSceneAndGoBackToTheirPoolWhenTheGameSceneLoadsAgain()
 	{
 		StartForARun();
-		GameObject city = Scene.Patch(0, 200), outer = Scene.Patch(1, 300);
-		Func<CheckPointsMainCS> track = () => {
-			GameObject go = new GameObject("Track");
-			go.SetActive(false);
-			CheckPointsMainCS t = go.AddComponent<CheckPointsMainCS>();
-			t.cityPatchPrefab = city;
-			t.outerPatchPrefab = new[] { outer };
-			t.cityPatchParent = new GameObject("city").transform;
-			t.outerPatchParent = new GameObject("outer").transform;
-			go.SetActive(true);
-			return t;
-		};
-		CheckPointsMainCS first = track();
+		// The patch scene's PatchLoading, kept across loads, with its patch (an asset, kept too).
+		GameObject outer = Scene.Patch(1, 300);
+		UnityEngine.Object.DontDestroyOnLoad(outer);
+		GameObject loading = new GameObject("PatchLoading");
+		loading.SetActive(false);
+		loading.AddComponent<PatchLoading>().patchPrefab = new[] { outer };
+		loading.SetActive(true);
 		GameTest.Frames(1);
-		// The scene is loaded again: its objects go, the prefabs (assets) and the statics stay.
-		foreach (Transform t in new[] { first.transform, first.cityPatchParent, first.outerPatchParent }) {
-			UnityEngine.Object.Destroy(t.gameObject);
-		}
-		GameTest.Frames(1);
-		CheckPointsMainCS second = track();
 		GameObject patch = GamePools.i.ObtainInstance(outer.GetComponent<PatchMsg>());
+		Assert.Same(loading.transform, patch.transform.parent);
+
+		// The next run loads the game scene again: the run's outer patch is back in its pool, and
+		// the city patches handed out are the new scene's.
+		MyApplication.i.RestartToStart();
+		GameTest.LoadLevel();
 		Assert.True(patch != null);
-		Assert.Same(second.outerPatchParent, patch.transform.parent);
+		Assert.False(patch.activeSelf);
+		Assert.Same(patch, GamePools.i.ObtainInstance(outer.GetComponent<PatchMsg>()));
+		CheckPointsMainCS track = Scene.Get<CheckPointsMainCS>();
+		GameObject city = GamePools.i.ObtainInstance(track.cityPatchPrefab.GetComponent<PatchMsg>());
+		Assert.True(city != null);
+		Assert.Same(track.cityPatchParent, city.transform.parent);
+		Assert.Empty(Engine.Exceptions);
 	}
 
 	[Fact]
@@ -324,6 +324,42 @@ public class RunTests
 
 		Game.SetToPauseState();
 		Player.swipeRight();
+		Assert.Equal(-1, Player.getLaneDirection());
+		Assert.Empty(Engine.Exceptions);
+	}
+
+	[Fact]
+	public void TheRopewayTakesTheControlsAndThePropsTillThePlayerIsOffTheCable()
+	{
+		StartForARun();
+		Launch();
+		// The player's side of the ropeway's triggers, as the scene's Player holds it.
+		Player.gameObject.AddComponent<TriggerTest>();
+		GameTest.Frames(1);
+		float x = Player.transform.position.x;
+		Func<string, float, float, Transform> at = (name, ahead, height) => {
+			Transform t = new GameObject(name).transform;
+			t.position = new Vector3(x + ahead, height, 0);
+			return t;
+		};
+		DistanceTrigger ropeway = at("ropeway", 40, 0).gameObject.AddComponent<DistanceTrigger>();
+		ropeway.furthestDesireDistance = 30;
+		ropeway.nearestDesireDistance = 10;
+		ropeway.lancheM1 = ropeway.JumpLanChe = at("M1", 50, 5);
+		ropeway.lancheM2 = at("M2", 150, 10);
+		at("ropewayEnd", 170, 0).gameObject.AddComponent<DistanceTrigger1>().furthestDesireDistance = 5;
+		GameObject props = UIController.instance.hGameRunningCtr.layerAddition;
+
+		RunTo(x + 12);
+		Assert.False(props.activeSelf);
+		Player.swipeLeft();
+		Assert.Equal(0, Player.getLaneDirection());
+		RunTo(x + 100);
+		Assert.Equal(7.5f, Player.transform.position.y, 1);		// on the cable from M1 to M2
+		RunTo(x + 172);
+		GameTest.Frames(30);
+		Assert.True(props.activeSelf);
+		Player.swipeLeft();
 		Assert.Equal(-1, Player.getLaneDirection());
 		Assert.Empty(Engine.Exceptions);
 	}
