@@ -1,8 +1,10 @@
 using UnityEngine;
 using System;
-using System.Net.Http;
+using System.IO;
+using System.Net;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading;
 
 /// <summary>
 /// Requests to the game's server. The reply (or the error) is handed to the callback on the main
@@ -19,8 +21,6 @@ public class NodeSelf
 	public static string SERVER_ADDRESS = "http://127.0.0.1:18765/";
 
 	private const string PATH_SYSTEM_NOTICE = "notice/system";
-
-	private static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(5) };
 
 	private static NodeSelf _instance = null;
 	public static NodeSelf instance
@@ -41,7 +41,7 @@ public class NodeSelf
 	/// </summary>
 	public void GetSystemNotice(string deviceId, Callback ok, Callback err)
 	{
-		string time = DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString();
+		string time = ((long)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds).ToString();
 		string url = SERVER_ADDRESS + PATH_SYSTEM_NOTICE
 			+ "?deviceId=" + Uri.EscapeDataString(deviceId)
 			+ "&time=" + time
@@ -68,18 +68,26 @@ public class NodeSelf
 
 	private void Get(string url, Callback ok, Callback err)
 	{
-		client.GetStringAsync(url).ContinueWith(task =>
+		Thread thread = new Thread(() =>
 		{
-			if (task.Status == System.Threading.Tasks.TaskStatus.RanToCompletion)
+			try
 			{
-				string reply = task.Result;
-				Loom.QueueOnMainThread(() => ok(reply));
+				HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+				request.Timeout = 5000;
+				using (WebResponse response = request.GetResponse())
+				using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+				{
+					string reply = reader.ReadToEnd();
+					Loom.QueueOnMainThread(() => ok(reply));
+				}
 			}
-			else
+			catch (Exception e)
 			{
-				string error = task.Exception != null ? task.Exception.GetBaseException().Message : "request timed out";
+				string error = e.Message;
 				Loom.QueueOnMainThread(() => err(error));
 			}
 		});
+		thread.IsBackground = true;
+		thread.Start();
 	}
 }
