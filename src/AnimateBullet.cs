@@ -17,9 +17,9 @@ public class AnimateBullet : MonoBehaviour
             return;
         }
 
-        // Uses fixedDeltaTime inside Update, so speed per second depends on frame rate; direction
+        // Uses deltaTime inside Update, so speed per second is independent of frame rate; direction
         // sets the sign along x.
-        transform.position = new Vector3(transform.position.x + speed * UnityEngine.Time.fixedDeltaTime * direction, transform.position.y, transform.position.z);
+        transform.position = new Vector3(transform.position.x + speed * UnityEngine.Time.deltaTime * direction, transform.position.y, transform.position.z);
     }
 
     public void StartFly(Vector3 position)
