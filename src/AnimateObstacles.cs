@@ -188,7 +188,7 @@ public class AnimateObstacles : MonoBehaviour {
         bStartToMove = false;
         if (tFollowers != null)
         {
-            tFollowers.clear();
+            tFollowers.Clear();
         }
         if (tCoins != null)
         {
@@ -197,7 +197,7 @@ public class AnimateObstacles : MonoBehaviour {
     }
     public void addFllower(Transform t)
     {
-        tFollowers.push(t);
+        tFollowers.Enqueue(t);
     }
 
     // 金币处理函数开始

@@ -6,16 +6,6 @@ using UnityEngine;
 /// </summary>
 public static class QueueExtensions
 {
-	public static void clear<T>(this Queue<T> queue)
-	{
-		queue.Clear();
-	}
-
-	public static void push<T>(this Queue<T> queue, T item)
-	{
-		queue.Enqueue(item);
-	}
-
 	public static bool hasMember<T>(this Queue<T> queue)
 	{
 		return queue.Count > 0;
