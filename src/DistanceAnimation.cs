@@ -9,7 +9,7 @@ public class DistanceAnimation : MonoBehaviour
 
 
     Transform tPlayer;
-    bool isCanPlayAnim = false;
+    bool isCanPlayAnim = true;
 
     public SoundManagerCS.SoundType soundType;
 
