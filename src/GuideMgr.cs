@@ -203,9 +203,10 @@ public class GuideMgr : MonoBehaviour
                     TweenAlpha t = o.GetComponent<TweenAlpha>();
                     if (null != t) 
                     {
-                        // A normal finish plays the fade in reverse, whereas SkipGuide restarts it
-                        // forward.
-                        t.PlayReverse(); 
+                        // Restarts the fade from its first frame so it plays fully, as in
+                        // SkipGuide.
+                        t.ResetToBeginning();
+                        t.PlayForward();
                     }
                 }
 
