@@ -26,8 +26,7 @@ public class MissionMng {
 	public void InitMissions () {
 		string[][] dataArray = dataManage.Instance("Data_Mission").getDataArray();
 		string[] keyArray = dataManage.Instance("Data_Mission").getKeyArray();
-		if (!ChannelMgr.instance.IsCT) {
-		}
+		if (ChannelMgr.instance.IsCT) {
 		// Each row of Data_Mission_CT overwrites the base row named by its index column, so that
 		// index must be a valid base row.
 		string[][] diffDataArray = dataManage.Instance("Data_Mission_CT").getDataArray();
@@ -38,6 +37,7 @@ public class MissionMng {
 			for (int j = 0; j < diffDataArray [0].Length; j++) {
 				dataArray[index][j] = diffDataArray[i][j]; 
 			}
+		}
 		}
 
 

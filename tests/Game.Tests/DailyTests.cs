@@ -125,6 +125,8 @@ public class DailyTests
 		GameTest.Restart();
 		Assert.Equal(2, ExperienceMng.Instance.ExpLevel);
 		Assert.Equal(3, MissionMng.Instance.GetCurrentUnFinishMissionList().Count);
+		// This build's level 2 keeps the tunnel mission, which only the CT channel's overlay replaces.
+		Assert.Contains(MissionMng.Instance.GetCurrentUnFinishMissionList(), m => m.ExpDesc == "进入隧道2次");
 	}
 
 	[Fact]

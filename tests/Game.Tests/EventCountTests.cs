@@ -78,6 +78,8 @@ public class EventCountTests
 	public void AnOuterPatchRunThroughCountsAFieldSceneAndACityPatchDoesNot()
 	{
 		StartForARun();
+		// Field-scene missions are in the CT channel's overlay.
+		ChannelMgr.Channel = ChannelMgr.CT;
 		Mission field = MissionAt(2, BI.Event.SceneField);
 		Assert.Equal("跑过野外场景2次", field.ExpDesc);
 		Launch();
