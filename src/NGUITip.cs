@@ -271,6 +271,7 @@ public class NGUITip : MonoBehaviour
         {
             labelBtnRight.text = LangMgr.instance.GetMsgContent("Cancel");
         }
+        labelTitle.gameObject.SetActive(true);
         labelTitle.text = title;
 
 
