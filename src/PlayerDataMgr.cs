@@ -168,32 +168,32 @@ public class PlayerDataMgr
 			}
 		    case CharacterProperty.SpecialFunction.FreeMagnetismTimes_3:
 			{
-				characterProperty.freePropMagnetNum = 3;
+				characterProperty.freePropMagnetNum = extra == ExtraProperty.decrease? 0:3;
 				break;
 			}
 			case CharacterProperty.SpecialFunction.FreeSprintTimes_3:
 			{
-				characterProperty.freePropSprintNum = 3;
+				characterProperty.freePropSprintNum = extra == ExtraProperty.decrease? 0:3;
 				break;
 			}
             case CharacterProperty.SpecialFunction.FreeAffordFourKeys:
             {
-                characterProperty.freeKeysNums = 4;
+                characterProperty.freeKeysNums = extra == ExtraProperty.decrease? 0:4;
                 break;
             }
 		    case CharacterProperty.SpecialFunction.FreeFireOnce:
 		    {
-		        characterProperty.freeFire = true;
+		        characterProperty.freeFire = extra == ExtraProperty.decrease? false:true;
 		        break;
 		    }
 		    case CharacterProperty.SpecialFunction.GiveTwoKeys:
 		    {
-		        characterProperty.giveTwoKeys = 2;
+		        characterProperty.giveTwoKeys = extra == ExtraProperty.decrease? 0:2;
 		        break;
 		    }
 		    case CharacterProperty.SpecialFunction.GiveMagnet:
 		    {
-		        characterProperty.giveMagnet = true;
+		        characterProperty.giveMagnet = extra == ExtraProperty.decrease? false:true;
 		        characterProperty.giveMagnetDistance = 1000;
 		        break;
 		    }
