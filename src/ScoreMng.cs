@@ -261,7 +261,7 @@ public class ScoreMng
 		float surpassPeople = valueAdd;
 		for(int i = 0; i < peoplePerScoreArray.Count; i++)
 		{
-			if(i <= stage)
+			if(i < stage)
 			{
 				surpassPeople += peoplePerScoreArray[i];
 			}

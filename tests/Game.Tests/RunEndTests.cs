@@ -517,7 +517,8 @@ public class RunEndTests
 		Assert.Equal(ScoreMng.Instance.TotalScore + " [FFED33]+ " + bonus, death.labelScore.text);
 		int characterBonus = (int)(100 * CharacterMgr.instance.GetDoubleGoldPercentage());
 		Assert.Equal("100 [FFED33]+ " + characterBonus + " [FFED33]+ 20", death.labelGold.text);
-		Assert.Equal("全国" + ScoreMng.Instance.ParseSurpass() + "%的玩家被您抛在身后！", death.labelResult1.text);
+		// About 1812 points, 40% into Data_Surpass's first stage: 40% of its 4000 of 111000 players.
+		Assert.Equal("全国1%的玩家被您抛在身后！", death.labelResult1.text);
 		Assert.Equal(distance, DistanceMgr.i.MaxDistance);
 
 		// Seed 1 draws 24 first: no "get stronger" prompt (below 20) on closing.
