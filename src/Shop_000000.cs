@@ -130,8 +130,8 @@ public class Shop_000000 : csvDataParent {
 	
 	public override float getFloat(int num,string typeName){
 		string data = get(num,typeName);
-		// float.Parse uses the current culture's number format, which matters for "4.5". A float
+		// float.Parse uses the invariant culture's number format, so "4.5" reads the same everywhere. A float
 		// holds only about 7 significant digits, so long cmmIap codes come back rounded.
-		return float.Parse(data);
+		return float.Parse(data, System.Globalization.CultureInfo.InvariantCulture);
 	}
 }
