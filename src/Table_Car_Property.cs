@@ -174,7 +174,7 @@ public class Table_Car_Property : csvDataParent
 	public override float getFloat(int num, string typeName)
 	{
 		string s = get(num, typeName);
-		return float.Parse(s);
+		return float.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
 	}
 	#endregion
 }
