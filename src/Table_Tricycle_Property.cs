@@ -169,8 +169,8 @@ public class Table_Tricycle_Property : csvDataParent
 	public override float getFloat(int num, string typeName)
 	{
 		string tempstr=this.get(num,typeName);
-		// float.Parse uses the current culture. The '.' in ghostTime is read as a decimal point
-		// only where the culture uses '.' for decimals.
-		return float.Parse(tempstr);		
+		// float.Parse uses the invariant culture. The '.' in ghostTime is read as a decimal point
+		// whatever the device's regional setting.
+		return float.Parse(tempstr, System.Globalization.CultureInfo.InvariantCulture);		
 	}
 }
