@@ -75,10 +75,10 @@ public class UITicket : MonoBehaviour
 
         }
         // Pads the grid to four rows with hidden, transparent placeholders; rows already present
-        // are left as they are.
-        for (int i = objectGrid.transform.childCount; i < 4; i++)
+        // past the shown codes are reused and hidden.
+        for (int i = Mathf.Min(ticketCodes.Count, 2); i < 4; i++)
         {
-            Transform itemTrans = NGUITools.AddChild(objectGrid, prefabItem).transform;
+            Transform itemTrans = i < objectGrid.transform.childCount ? objectGrid.transform.GetChild(i) : NGUITools.AddChild(objectGrid, prefabItem).transform;
             GameObject title = itemTrans.FindChild("title").gameObject;
             title.SetActive(false);
 
