@@ -142,13 +142,13 @@ public class tunnelParam : csvDataParent
     }
 
     /// <summary>
-    /// float.Parse uses the current culture, so a culture whose decimal separator is a comma
-    /// changes how "0.3" is read.
+    /// float.Parse uses the invariant culture, so "0.3" is read the same whatever the
+    /// device's decimal separator is.
     /// </summary>
     public override float getFloat(int num, string typeName)
     {
         var _data = get(num, typeName);
-        return float.Parse(_data);
+        return float.Parse(_data, System.Globalization.CultureInfo.InvariantCulture);
     }
 
 
