@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-// Every achievement by group (Data_Achievement with the Data_Achievement_CT overlay) and the milestone bonus of Data_AchievementBonus.
+// Every achievement by group (Data_Achievement, with the Data_Achievement_CT overlay on the CT channel) and the milestone bonus of Data_AchievementBonus.
 public class AchievementMng {
 	const string KEY_BONUS_HANDLE = "achievement_bonus_handle_";
 	List<Achievement> _achievementList = new List<Achievement>();
@@ -21,13 +21,15 @@ public class AchievementMng {
 	void InitAchievements () {
 		string[][] dataArray = dataManage.Instance("Data_Achievement").getDataArray();
 		string[] keyArray = dataManage.Instance("Data_Achievement").getKeyArray();
-		// Each row of Data_Achievement_CT overwrites the base row named by its index column, as MissionMng does.
+		// On the CT channel each row of Data_Achievement_CT overwrites the base row named by its index column, as MissionMng does.
+		if (ChannelMgr.instance.IsCT) {
 		string[][] diffDataArray = dataManage.Instance("Data_Achievement_CT").getDataArray();
 		for (int i = 0; i < diffDataArray.Length; i++) {
 			int index = dataManage.Instance("Data_Achievement_CT").getInt(i, "index");
 			for (int j = 0; j < diffDataArray [0].Length; j++) {
 				dataArray[index][j] = diffDataArray[i][j];
 			}
+		}
 		}
 
 		for (int i = 0; i < dataArray.Length; i++) {

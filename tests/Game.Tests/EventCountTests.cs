@@ -44,6 +44,8 @@ public class EventCountTests
 	public void HittingACoffinOrAGasJarIsCountedAndOtherObstaclesAreNot()
 	{
 		StartForARun();
+		// Gas jar achievements are in the CT channel's overlay.
+		ChannelMgr.Channel = ChannelMgr.CT;
 		CharacterMgr.instance.LevelUpToMax();
 		Assert.Equal(3, CharacterMgr.instance.GetPlayerHp());
 		Achievement coffins = AchievementOf("16");
