@@ -173,6 +173,6 @@ public class LvProperty_xuzheng_lv_1 : csvDataParent
 	public override float getFloat(int num, string typeName)
 	{
 		string temp = get (num, typeName);
-		return float.Parse (temp);
+		return float.Parse (temp, System.Globalization.CultureInfo.InvariantCulture);
 	}
 }

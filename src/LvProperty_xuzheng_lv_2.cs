@@ -159,7 +159,7 @@ public class LvProperty_xuzheng_lv_2: csvDataParent
 	public override float getFloat(int num, string typeName)
 	{
         string s = get(num, typeName);
-        return float.Parse(s);
+        return float.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
 		
 	}
 }

@@ -115,6 +115,6 @@ public class LvProperty_zhoudongyu_lv_1 : csvDataParent {
 
 	public override float getFloat(int num, string typeName)
 	{
-		return float.Parse(get(num, typeName));
+		return float.Parse(get(num, typeName), System.Globalization.CultureInfo.InvariantCulture);
 	}
 }

@@ -124,7 +124,7 @@ public class Shop_500026 : csvDataParent {
 
 	public override float getFloat (int num, string typeName) {
 		string t = get (num, typeName);
-		return System.Single.Parse (t);
+		return System.Single.Parse (t, System.Globalization.CultureInfo.InvariantCulture);
 	}
 
 }

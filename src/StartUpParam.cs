@@ -144,7 +144,7 @@ public class StartUpParam : csvDataParent
 	public override float getFloat(int num, string typeName)
 	{
 		string s = get(num, typeName);
-		return float.Parse(s);
+		return float.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
 	}
 	#endregion
 }

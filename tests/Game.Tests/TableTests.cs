@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -29,6 +30,15 @@ public class TableTests
 		Assert.Equal(0.2f, t.getFloat(0, "doubleGoldPercentage"));
 		Assert.Equal("-1", t.get(0, "nope"));
 		Assert.Equal("Lv", t.getKeyFromData("1"));
+
+		// A device whose locale writes decimals with a comma reads "0.2" all the same.
+		CultureInfo device = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+		try {
+			Assert.Equal(0.2f, t.getFloat(0, "doubleGoldPercentage"));
+		} finally {
+			CultureInfo.CurrentCulture = device;
+		}
 	}
 
 	[Fact]
