@@ -13,12 +13,12 @@ public class CarBarnObstacles : AnimateObstacles {
         {
             // Wakes every queued follower once; the queue is then empty, so this runs a single
             // time.
-            if (tFollowers.hasMember())
+            if (tFollowers.Count > 0)
             {
-                while (tFollowers.hasMember())
+                while (tFollowers.Count > 0)
                 {
-                    Transform t = tFollowers.front();
-                    tFollowers.pop();
+                    Transform t = tFollowers.Peek();
+                    tFollowers.Dequeue();
                     AnimateObstacles ani = t.GetComponent(typeof(AnimateObstacles)) as AnimateObstacles;
                     ani.bStartToMove = true;
                 }

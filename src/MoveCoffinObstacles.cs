@@ -38,12 +38,12 @@ public class MoveCoffinObstacles : AnimateObstacles
         float fCheckDis = 150;
         if (v3DistanceVector.x <= fCheckDis || bStartToMove)
         {
-            if (tFollowers.hasMember())
+            if (tFollowers.Count > 0)
             {
-                while (tFollowers.hasMember())
+                while (tFollowers.Count > 0)
                 {
-                    Transform t = tFollowers.front();
-                    tFollowers.pop();
+                    Transform t = tFollowers.Peek();
+                    tFollowers.Dequeue();
                     AnimateObstacles ani = t.GetComponent(typeof(AnimateObstacles)) as AnimateObstacles;
                     ani.bStartToMove = true;
                 }
