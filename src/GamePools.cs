@@ -30,17 +30,16 @@ public class GamePools
 
     public void LoadCityPatches()
     {
-        GameObject temp = cityPatchPrefab as GameObject;
-        PatchMsg msg = (PatchMsg)temp.GetComponent(typeof(PatchMsg));
+        PatchMsg msg = (PatchMsg)cityPatchPrefab.GetComponent(typeof(PatchMsg));
         int iPreInitSize = 5;
-        patchPoolDic[msg.id.ToString()] = new PrefabPool(temp.transform, cityPatchParent, iPreInitSize, 1);
+        patchPoolDic[msg.id.ToString()] = new PrefabPool(cityPatchPrefab.transform, cityPatchParent, iPreInitSize, 1);
     }
 
     public void LoadOuterPatches()
     {
         for (int i = 0; i < outerPatchPrefab.Length; ++i)
         {
-            GameObject temp = outerPatchPrefab[i] as GameObject;
+            GameObject temp = outerPatchPrefab[i];
             PatchMsg msg = (PatchMsg)temp.GetComponent(typeof(PatchMsg));
             if (patchPoolDic.ContainsKey(msg.id.ToString()))
                 continue;

@@ -76,8 +76,8 @@ public class TunnelMap : MonoBehaviour
 		// Needs at least four points so at least one segment exists.
 		int num = pts.Length - 3;
 		// e.g. 7 points give 4 segments; t 0.6 gives segment 2 at local 0.4.
-		int num2 = Mathf.Min(Mathf.FloorToInt(t * (float)num), num - 1);
-		float num3 = t * (float)num - (float)num2;
+		int num2 = Mathf.Min(Mathf.FloorToInt(t * num), num - 1);
+		float num3 = t * num - num2;
 		Vector3 vector = pts[num2];
 		Vector3 vector2 = pts[num2 + 1];
 		Vector3 vector3 = pts[num2 + 2];

@@ -40,7 +40,7 @@ public class TunnelModeCoinGenerator : MonoBehaviour
 		// per second.
 		this.roateSpeed = csvDataParent.getFloat(0, "roateSpeed") / 57.3f;
 		// Number of full turns the Roate spiral makes.
-		this.roateCount = (float)csvDataParent.getInt(0, "roateCount");
+		this.roateCount = csvDataParent.getInt(0, "roateCount");
 		this.forwardSpeed = csvDataParent.getFloat(0, "playerForwardSpeed");
 		this.radius = csvDataParent.getFloat(0, "tunnelRadius");
 	}

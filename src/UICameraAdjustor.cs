@@ -10,8 +10,8 @@ public class UICameraAdjustor : MonoBehaviour
     void Awake()
     {
         // Read once in Awake. Later resolution changes are not applied.
-        device_width = (float) Screen.width;
-        device_height = (float) Screen.height;
+        device_width = Screen.width;
+        device_height = Screen.height;
         SetCameraSize();
     }
 

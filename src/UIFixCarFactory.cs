@@ -258,7 +258,7 @@ public class UIFixCarFactory : MonoBehaviour
                 // The ratio uses the cost of the level before any level-up this frame; the label
                 // below uses the new level's cost. On a level-up frame the exp has just been reset
                 // to 0, so both give an empty bar.
-                float currentExplerp = currentlyAnimationExp / (float)animationTransProperty.lvupExp;
+                float currentExplerp = currentlyAnimationExp / animationTransProperty.lvupExp;
                 animationTransProperty = AnimateTranDataMgr.i.GetTransProperty(currentTransProperty.type, currentlyAnimationLV);
                 labelSelectedTransLv.text = "LV:" + currentlyAnimationLV.ToString();
                 progressBar.value = currentExplerp;
