@@ -74,26 +74,26 @@ public class TunnelMap : MonoBehaviour
 		// segment is extrapolated past its end.
 		t = Mathf.Clamp(t, 0f, 2f);
 		// Needs at least four points so at least one segment exists.
-		int num = pts.Length - 3;
+		int segmentCount = pts.Length - 3;
 		// e.g. 7 points give 4 segments; t 0.6 gives segment 2 at local 0.4.
-		int num2 = Mathf.Min(Mathf.FloorToInt(t * num), num - 1);
-		float num3 = t * num - num2;
-		Vector3 vector = pts[num2];
-		Vector3 vector2 = pts[num2 + 1];
-		Vector3 vector3 = pts[num2 + 2];
-		Vector3 b = pts[num2 + 3];
-		return 0.5f * ((-vector + 3f * vector2 - 3f * vector3 + b) * (num3 * num3 * num3) + (2f * vector - 5f * vector2 + 4f * vector3 - b) * (num3 * num3) + (-vector + vector3) * num3 + 2f * vector2);
+		int segment = Mathf.Min(Mathf.FloorToInt(t * segmentCount), segmentCount - 1);
+		float u = t * segmentCount - segment;
+		Vector3 p0 = pts[segment];
+		Vector3 p1 = pts[segment + 1];
+		Vector3 p2 = pts[segment + 2];
+		Vector3 p3 = pts[segment + 3];
+		return 0.5f * ((-p0 + 3f * p1 - 3f * p2 + p3) * (u * u * u) + (2f * p0 - 5f * p1 + 4f * p2 - p3) * (u * u) + (-p0 + p2) * u + 2f * p1);
 	}
 
 	private float PosAngleofVector(Vector3 InputVector)
 	{
 		// 57.3 approximates degrees per radian; the result lies in [0, 360).
-		float num = 57.3f * Mathf.Atan2(InputVector.z, InputVector.x);
-		if (num < 0f)
+		float angle = 57.3f * Mathf.Atan2(InputVector.z, InputVector.x);
+		if (angle < 0f)
 		{
-			num += 360f;
+			angle += 360f;
 		}
-		return num;
+		return angle;
 	}
 
 	public Vector3 GetCurrentPointBasedOnPercent(float Percent_Val)
