@@ -60,8 +60,8 @@ public class PatchMgr {
     /// </summary>
     public void LoadMapConfigTable() {
         csvDataParent csvDatagp = dataManage.Instance ("Table_scene_maps");
-        int num2 = csvDatagp.getDataArray().Length;
-        for(int i = 0; i < num2; ++i) {
+        int rowCount = csvDatagp.getDataArray().Length;
+        for(int i = 0; i < rowCount; ++i) {
             // A duplicate mapId throws.
             mapConfigDic.Add(csvDatagp.get(i,"mapId"), csvDatagp.get(i,"t_map_data"));
         }
@@ -156,32 +156,31 @@ public class PatchMgr {
 			return list;
 		}
 
-        int num2 = csvDatagp.num();
-        string[] aa = new string[]{"left", "middle", "right"};
-        int iii = aa.Length;
+        int rowCount = csvDatagp.num();
+        string[] lanes = new string[]{"left", "middle", "right"};
 
         Dictionary<string, List<PathPoint>> typeListDic = new Dictionary<string, List<PathPoint>>{};
-        for(int i = 0; i < iii; ++i) {
+        for(int i = 0; i < lanes.Length; ++i) {
             typeListDic.Add(i.ToString(), new List<PathPoint>());
         }
         //parse csv to PathPoint list		
 		
-		for (int i = 0; i < num2; ++i) {
+		for (int i = 0; i < rowCount; ++i) {
 			
 			int distance = csvDatagp.getInt(i, "distance");
 
-            for(int j = 0; j < aa.Length; ++j) {
+            for(int j = 0; j < lanes.Length; ++j) {
 
 
-                string type = csvDatagp.get(i, aa[j] + "_type");
-                int frequency = csvDatagp.getInt(i, aa[j] + "_frequency");
-                int minNum = csvDatagp.getInt(i, aa[j] + "_minNum");
-                int maxNum = csvDatagp.getInt(i, aa[j] + "_maxNum");
+                string type = csvDatagp.get(i, lanes[j] + "_type");
+                int frequency = csvDatagp.getInt(i, lanes[j] + "_frequency");
+                int minNum = csvDatagp.getInt(i, lanes[j] + "_minNum");
+                int maxNum = csvDatagp.getInt(i, lanes[j] + "_maxNum");
                 
                 // A type of "-1" means the lane has no point in this row.
                 if (!type.Equals("-1")) {
                     //not empty
-                    PathPoint point = ParsePathPoint(distance, aa[j], frequency, type, minNum, maxNum);
+                    PathPoint point = ParsePathPoint(distance, lanes[j], frequency, type, minNum, maxNum);
                 
                     string layer = Table_LayerObj.Instance().getKeyFromData(type);
 
@@ -355,14 +354,13 @@ public class PatchMgr {
         List<PathPoint> list = null;
         pathesList.TryGetValue(pathName, out list);
         if (list == null) {
-            List<PathPoint> list2 = GetPathPointList(pathName);
-            if (list2 == null) {
+            list = GetPathPointList(pathName);
+            if (list == null) {
                 Debug.LogError(pathName + " error");
             }
             // The list is cached per name, including an empty one, so later calls return the same
             // instance. Changing it changes the cache; CopyPathPoint gives independent points.
-            pathesList.Add(pathName, list2);
-            list = list2;
+            pathesList.Add(pathName, list);
         }
 
         return list;
