@@ -259,7 +259,7 @@ public class AnimateBKillerMgr : MonoBehaviour
         UnityEngine.Transform blackKillerTransform = ScriptManager.getInstance().hElementsGenerator.GetBlackKiller();
         blackKillerTransform.gameObject.SetActive(true);
         // Position is a patch fraction; values over 1 roll into the next patch in SetTransform.
-        float fLocation = hControllerScript.GetCurrentDistancePercent() + (deltaLocation / ScriptManager.getInstance().hPatchesRandomizer.GetCurrentPatchLength());
+        float fLocation = hControllerScript.GetCurrentDistancePercent() + (deltaLocation / ScriptManager.getInstance().hPathLengthMgr.GetCurrentPatchLength());
         AnimateBKiller bkillerScript = (AnimateBKiller)blackKillerTransform.GetComponent(typeof(AnimateBKiller));
         bkillerScript.Init();
         bkillerScript.SetTransform(direction, fLocation);
@@ -274,7 +274,7 @@ public class AnimateBKillerMgr : MonoBehaviour
         ControllerScriptCS hControllerScript = ScriptManager.getInstance().hControllerScript;
         UnityEngine.Transform fireBoomTransform = ScriptManager.getInstance().hElementsGenerator.GetFireBoomForBlack();
         fireBoomTransform.gameObject.SetActive(true);
-        float fLocation = hControllerScript.GetCurrentDistancePercent() + (deltaLocation / ScriptManager.getInstance().hPatchesRandomizer.GetCurrentPatchLength());
+        float fLocation = hControllerScript.GetCurrentDistancePercent() + (deltaLocation / ScriptManager.getInstance().hPathLengthMgr.GetCurrentPatchLength());
         AnimateObs obsScript = (AnimateObs)fireBoomTransform.GetComponent(typeof(AnimateObs));;
         obsScript.SetTransform(direction, fLocation);
 

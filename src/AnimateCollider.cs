@@ -4,7 +4,7 @@ public class AnimateCollider : MonoBehaviour
 {
     public AnimateTransCS animateTransCS;
 
-    private float fistCollision;
+    private float lastCollisionX;
 
     void OnCollisionEnter(Collision collision)
     {
@@ -16,11 +16,11 @@ public class AnimateCollider : MonoBehaviour
         }
         // Contacts at the same x as the last one are ignored, so one obstacle hitting several
         // colliders counts once.
-        if (fistCollision == collision.transform.position.x)
+        if (lastCollisionX == collision.transform.position.x)
         {
             return;
         }
-        fistCollision = collision.transform.position.x;
+        lastCollisionX = collision.transform.position.x;
         if (collision.gameObject.CompareTag("AutoJumpCheDing"))
         {
             return;

@@ -14,7 +14,7 @@ public class AnimateObs : MonoBehaviour
 
     public void SetTransform(int direction, float fLocation)
     {
-        Vector3 rotationV3;
+        Vector3 v3Position;
         float waypointAngle;
         bool isCurrentTrace = true;
 
@@ -28,25 +28,25 @@ public class AnimateObs : MonoBehaviour
 
         if (isCurrentTrace)
         {
-            rotationV3 = ScriptManager.getInstance().hCheckPointsMain.getCurrentWSPointBasedOnPercent(fLocation);
+            v3Position = ScriptManager.getInstance().hCheckPointsMain.getCurrentWSPointBasedOnPercent(fLocation);
             waypointAngle = ScriptManager.getInstance().hCheckPointsMain.getCurrentAngle();
         }
         else
         {
-            rotationV3 = ScriptManager.getInstance().hCheckPointsMain.getNextWSPointBasedOnPercent(fLocation);
+            v3Position = ScriptManager.getInstance().hCheckPointsMain.getNextWSPointBasedOnPercent(fLocation);
             waypointAngle = ScriptManager.getInstance().hCheckPointsMain.getWaypointAngle();
         }
 
         switch (direction)
         {
             case -1:
-                rotationV3.z = 3.2f;
+                v3Position.z = 3.2f;
                 break;
             case 0:
-                rotationV3.z = 0f;
+                v3Position.z = 0f;
                 break;
             case 1:
-                rotationV3.z = -3.2f;
+                v3Position.z = -3.2f;
                 break;
         }
 
@@ -56,9 +56,9 @@ public class AnimateObs : MonoBehaviour
         transform.localRotation = UnityEngine.Quaternion.Euler(new Vector3(0, 180, 0));
 
         // Y is snapped to the raycast hit so the object rests on the ground.
-        RaycastHit hit = PhysicTool.getHitInfo(rotationV3);
-        rotationV3.y = hit.point.y;
+        RaycastHit hit = PhysicTool.getHitInfo(v3Position);
+        v3Position.y = hit.point.y;
 
-        transform.position = rotationV3;
+        transform.position = v3Position;
     }
 }

@@ -167,15 +167,15 @@ public class AnimateObstacles : MonoBehaviour {
     protected RaycastHit getHitInfo(Vector3 v3Position)
     {
         bool rayBool = false;
-        RaycastHit hitInfo;
+        RaycastHit hit;
         Vector3 v3End = new Vector3(0, -100, 0) + v3Position;
         int iLayer = 512;
-        rayBool = Physics.Linecast(v3Position + new Vector3(0, 100, 0), v3End, out hitInfo, iLayer);
+        rayBool = Physics.Linecast(v3Position + new Vector3(0, 100, 0), v3End, out hit, iLayer);
         if (!rayBool)
         {
             Debuger.Log("RaycastHit getHitInfo error");
         }
-        return hitInfo;
+        return hit;
     }
     #endregion
 

@@ -23,16 +23,16 @@ public class CarBarnObstacles : AnimateObstacles {
                     ani.bStartToMove = true;
                 }
             }
-            int dis = 1;
+            int zDirection = 1;
             // A yaw above 90 degrees flips the drive direction along z.
             if (Mathf.Abs(this.transform.localEulerAngles.y) > 90)
             {
-                dis = -1;
+                zDirection = -1;
             }
             // Keeps moving only while the signed z is above -5, then stops.
-            if (dis * this.transform.position.z > -5)
+            if (zDirection * this.transform.position.z > -5)
             {
-                v3CurrencyLerpPosition = new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z + -0.4f * dis);
+                v3CurrencyLerpPosition = new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z + -0.4f * zDirection);
                 this.transform.position = Vector3.MoveTowards(this.transform.position, v3CurrencyLerpPosition, Time.deltaTime * 5);
             }
             

@@ -120,10 +120,10 @@ public class CharacterMgr {
 			//character id.
 			string playerId = pair.Key;
 			Dictionary<string ,CharacterProperty.PlayerBehaviour> pbDic = pair.Value;
-			foreach(var pair2 in pbDic){
+			foreach(var behaviourPair in pbDic){
 				//behaviour id.
-				string behaviourId = pair2.Key;
-				string shopId = pair2.Value.shopId;
+				string behaviourId = behaviourPair.Key;
+				string shopId = behaviourPair.Value.shopId;
 				// Only behaviours whose shopId is exactly "0" count as unlocked by default; any
 				// other shopId must be bought through UnLockOneCharacter.
 				if("0".Equals(shopId)){
@@ -163,13 +163,13 @@ public class CharacterMgr {
 		 
 		foreach(string s in ls){
 			 // Each pair is split on "_" with empties removed, so an id containing "_" or a pair
-			 // with a missing part will not map to exactly two fields, and pb[1] throws when only
+			 // with a missing part will not map to exactly two fields, and ids[1] throws when only
 			 // one remains.
-			 string[] pb = s.Split(new string[]{"_"} , System.StringSplitOptions.RemoveEmptyEntries);
+			 string[] ids = s.Split(new string[]{"_"} , System.StringSplitOptions.RemoveEmptyEntries);
 			 PossessBehaviour possessBehaviour;
 			 possessBehaviour = new PossessBehaviour();
-			 possessBehaviour.playerId = pb[0];
-			 possessBehaviour.behaviourId = pb[1];
+			 possessBehaviour.playerId = ids[0];
+			 possessBehaviour.behaviourId = ids[1];
 			 Debuger.Log("[CharacterMgr.LoadPossessBehaviourList].saved : " + possessBehaviour.playerId + " , " + possessBehaviour.behaviourId);
 			 possessBehaviourList.Add(possessBehaviour);
 		}

@@ -38,8 +38,8 @@ public class CoverEffectController : MonoBehaviour {
 		}
 
 		// The break burst plays on every end call, even if the cover was not playing.
-		ParticleSystem particle2 = (ParticleSystem)tParticleBreak.GetComponent (typeof(ParticleSystem));
-		particle2.Play ();
+		ParticleSystem breakParticle = (ParticleSystem)tParticleBreak.GetComponent (typeof(ParticleSystem));
+		breakParticle.Play ();
 	}
 
 	public void StartReliveEffect() {

@@ -5,5 +5,5 @@ using UnityEngine;
 /// </summary>
 public class DebugData  {
 
-	public static bool UIDebugEnable = false;
+	public static bool UIDebugClosed = false;
 }

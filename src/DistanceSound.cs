@@ -5,7 +5,7 @@ public class DistanceSound : MonoBehaviour
 
     public SoundManagerCS.SoundType[] a2DSound;
 	
-	bool isPlayer = false;   //不做一式播放
+	bool hasPlayed = false;   //不做一式播放
 	
 	Transform tPlayer;
 	
@@ -20,11 +20,11 @@ public class DistanceSound : MonoBehaviour
 	void Update ()
 	{
 		if( tPlayer )
-			if( Mathf.Abs( tPlayer.position.x - transform.position.x ) < distance && isPlayer == false && a2DSound.Length > 0)
+			if( Mathf.Abs( tPlayer.position.x - transform.position.x ) < distance && hasPlayed == false && a2DSound.Length > 0)
 			{
 				// Fires once per enable, when the x distance to the player drops below the
 				// distance field. OnEnable clears the latch so a re-enabled object can play again.
-				isPlayer = true;
+				hasPlayed = true;
 				int index = iTools.random( a2DSound.Length - 1 );
 				Debuger.Log("DistanceSound:   " + index );
 				SoundManagerCS.Instence().playSound( a2DSound[index] );
@@ -33,6 +33,6 @@ public class DistanceSound : MonoBehaviour
 	
 	void OnEnable()
 	{
-		isPlayer = false;
+		hasPlayed = false;
 	}
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class DistanceTrigger1 : MonoBehaviour {
 
-	float fDistanceVector;
+	float fDistanceX;
 	public float furthestDesireDistance;
 	public bool triggerOnce;
 	public bool triggered;
@@ -31,10 +31,10 @@ public class DistanceTrigger1 : MonoBehaviour {
 			
 		// Only the x offset counts: the trigger must be ahead of the player and closer than
 		// furthestDesireDistance.
-		fDistanceVector = transform.position.x - tPlayer.position.x;
+		fDistanceX = transform.position.x - tPlayer.position.x;
 
-        if (fDistanceVector > 0F &&
-            fDistanceVector < furthestDesireDistance)
+        if (fDistanceX > 0F &&
+            fDistanceX < furthestDesireDistance)
 	{
 	foreach (GameObject v in target) 
 {	

@@ -33,7 +33,7 @@ public class ElementTypeScript : MonoBehaviour
     EChildState eChildState;
 
     float showDistance = 100f;
-    float hideDistance = 8000f;
+    float hideSqrDistance = 8000f;
 
     public GameObject[] AllCollider;
     public GameObject[] flyHide;
@@ -98,14 +98,14 @@ public class ElementTypeScript : MonoBehaviour
                 }
             case EChildState.eShow:
                 {
-                    // While flying it moves right, up and sideways each frame. hideDistance is
+                    // While flying it moves right, up and sideways each frame. hideSqrDistance is
                     // compared with sqrMagnitude, so 8000 means about 89 units.
                     if (flyToSky)
                     {
                         transform.position += new Vector3(Time.deltaTime * 150, Time.deltaTime * 60, flyToSkyZ * Time.deltaTime * 3);
                         transform.localEulerAngles += new Vector3(2f, 0, 2f);
                         v3DistanceVector = transform.position - tPlayer.position;
-                        if (v3DistanceVector.sqrMagnitude > hideDistance)
+                        if (v3DistanceVector.sqrMagnitude > hideSqrDistance)
                         {
                             PushToPool();
                         }

@@ -31,7 +31,7 @@ public class InGameScriptCS : MonoBehaviour {
 	/// frame and Relive resets it to zero.
 	/// </summary>
 	private float fDeathAnimStartTime ;//死亡动画开始时间
-	private int   iDeathAnimEndTime = 2;//死亡动画持续时间
+	private int   iDeathAnimDuration = 2;//死亡动画持续时间
 	
 	private float fStartPointPercent = 0; 
 	
@@ -130,11 +130,11 @@ public class InGameScriptCS : MonoBehaviour {
 			break;
 		
 		case GameState.GameOver:
-			// First GameOver frame records the time. After iDeathAnimEndTime seconds (2) the state
+			// First GameOver frame records the time. After iDeathAnimDuration seconds (2) the state
 			// moves to GameOverWait, so the death is logged and handled only once.
 			if(fDeathAnimStartTime == 0)
 				fDeathAnimStartTime = Time.time;
-			else if( fDeathAnimStartTime != 0 && (Time.time - fDeathAnimStartTime) >= iDeathAnimEndTime)
+			else if( fDeathAnimStartTime != 0 && (Time.time - fDeathAnimStartTime) >= iDeathAnimDuration)
 			{
 				gamestate = GameState.GameOverWait;
                 BI.instance.LogEvent("Die", ScriptManager.getInstance().hPlayerColliderScript.collisionName);

@@ -48,15 +48,15 @@ public class MoveCoffinObstacles : AnimateObstacles
                     ani.bStartToMove = true;
                 }
             }
-            int dis = 1;
+            int zDirection = 1;
             if (Mathf.Abs(this.transform.localEulerAngles.y) < 90)
             {
-                dis = -1;
+                zDirection = -1;
             }
             // endPer grows from 0 at x 150 to 1 at x 0; at x 75 the target z is endZ * 0.5. Once x
             // goes past 150 it uses the full endZ.
             float endPer = 1 - v3DistanceVector.x / fCheckDis;
-            v3CurrencyLerpPosition = new Vector3(this.transform.position.x, this.transform.position.y, dis * (endPer > 0 ? endZ * endPer : endZ));
+            v3CurrencyLerpPosition = new Vector3(this.transform.position.x, this.transform.position.y, zDirection * (endPer > 0 ? endZ * endPer : endZ));
             this.transform.position = Vector3.MoveTowards(this.transform.position, v3CurrencyLerpPosition, Time.deltaTime * 5);
 
             // The attack is tried only once; with random(2) about half the time it plays the

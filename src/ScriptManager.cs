@@ -25,7 +25,7 @@ public class ScriptManager
 	/// <summary>
 	/// Lengths of the current and next patch, kept up to date by CheckPointsMainCS.
 	/// </summary>
-	public PathLengthMgr hPatchesRandomizer = PathLengthMgr.GetInstance();
+	public PathLengthMgr hPathLengthMgr = PathLengthMgr.GetInstance();
 
 	public static ScriptManager getInstance()
 	{

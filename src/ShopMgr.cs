@@ -52,8 +52,8 @@ public class ShopMgr
     public void LoadShopInfo()
     {
         // The table name depends on the channel. For example, a table id of "X" loads "Shop_X".
-        string tableId = "Shop_" + ChannelMgr.instance.GetShopDataTabelId();
-        csvDataParent tablePar = dataManage.Instance(tableId);
+        string tableName = "Shop_" + ChannelMgr.instance.GetShopDataTabelId();
+        csvDataParent tablePar = dataManage.Instance(tableName);
         // Every id must parse as an integer, or int.Parse throws. A duplicate id throws in Add.
         // Ids 150 and up go to the diamond table, ids 100 to 149 go to the prop table, and every
         // row also goes to allShopInfoDic.

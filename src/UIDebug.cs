@@ -30,7 +30,7 @@ public class UIDebug : MonoBehaviour {
 	void Awake () {
 		// When logging is off or the panel was closed before, it hides at once and _i stays null.
 		// Callers of UIDebug.i must handle null.
-		if(!Debuger.EnableLog || DebugData.UIDebugEnable) {
+		if(!Debuger.EnableLog || DebugData.UIDebugClosed) {
 			SetActive (false);
 			return;
 		}
@@ -226,7 +226,7 @@ public class UIDebug : MonoBehaviour {
 
 	public void SetActive(bool active){
 		// Hiding also marks the panel as turned off, so it stays hidden in later scenes.
-		DebugData.UIDebugEnable = !active;
+		DebugData.UIDebugClosed = !active;
 		gameObject.SetActive(active);
 	}
 

@@ -454,10 +454,10 @@ public class UIGameRunningCtr : MonoBehaviour
     /// </summary>
     private void updateHeart()
     {
-        int n = CharacterMgr.instance.GetPlayerHpToUI();
+        int hp = CharacterMgr.instance.GetPlayerHpToUI();
         for (int i = 0; i < tHearts.Length; i++)
         {
-            if (i < n)
+            if (i < hp)
                 tHearts[i].gameObject.SetActive(true);
             else
                 tHearts[i].gameObject.SetActive(false);

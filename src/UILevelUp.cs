@@ -64,10 +64,10 @@ public class UILevelUp : MonoBehaviour
         this.newLevelLabel.text = "LV " + (this.userLevel + 1);
         // Hp for a level is read from the table keyed by "characterId_behaviourId", then by level
         // as a string. A missing key throws.
-        int hp = PlayerDataMgr.lvPropertyDic[CharacterMgr.instance.GetCharacterId() + "_" + CharacterMgr.instance.GetBehaviourId()][this.userLevel.ToString()].Hp;
+        int currentHp = PlayerDataMgr.lvPropertyDic[CharacterMgr.instance.GetCharacterId() + "_" + CharacterMgr.instance.GetBehaviourId()][this.userLevel.ToString()].Hp;
         for (int i = 0; i < this.oldHp.Length; i++)
         {
-            if (i >= hp)
+            if (i >= currentHp)
             {
                 this.oldHp[i].SetActive(false);
             }
@@ -77,10 +77,10 @@ public class UILevelUp : MonoBehaviour
             }
         }
         // The next level is capped at 5, so at level 5 both sides show level-5 hp.
-        int hp2 = PlayerDataMgr.lvPropertyDic[CharacterMgr.instance.GetCharacterId() + "_" + CharacterMgr.instance.GetBehaviourId()][((this.userLevel + 1 >= 5) ? 5 : (this.userLevel + 1)).ToString()].Hp;
+        int nextHp = PlayerDataMgr.lvPropertyDic[CharacterMgr.instance.GetCharacterId() + "_" + CharacterMgr.instance.GetBehaviourId()][((this.userLevel + 1 >= 5) ? 5 : (this.userLevel + 1)).ToString()].Hp;
         for (int j = 0; j < this.newHp.Length; j++)
         {
-            if (j >= hp2)
+            if (j >= nextHp)
             {
                 this.newHp[j].SetActive(false);
             }

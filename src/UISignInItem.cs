@@ -25,8 +25,8 @@ public class UISignInItem : MonoBehaviour {
         go_not_current.SetActive(currentDay != model.Day);
 
         myObject.transform.localScale = new Vector3(1, 1, 1);
-        var tornScale = myObject.GetComponent<TweenScale>();
-        tornScale.enabled = currentDay == model.Day;
+        var tweenScale = myObject.GetComponent<TweenScale>();
+        tweenScale.enabled = currentDay == model.Day;
 
         // 天数是第几天
         string[] toDayStr = new string[] { "一", "二", "三", "四", "五", "六", "七" };

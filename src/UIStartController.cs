@@ -16,7 +16,7 @@ public class UIStartController : MonoBehaviour
 
     void Start()
     {
-        GameObject btnStopStart = this.transform.FindChild("bottom/Animation/btn_start").gameObject;
+        GameObject btnStart = this.transform.FindChild("bottom/Animation/btn_start").gameObject;
         GameObject btnAchievement = this.transform.FindChild("bottom_left/Animation/btn_achievement").gameObject;
         GameObject btnLottery = this.transform.FindChild("bottom_left/Animation/btn_lottery").gameObject;
         GameObject btnRanklist = this.transform.FindChild("bottom_right/Animation/btn_ranklist").gameObject;
@@ -30,8 +30,8 @@ public class UIStartController : MonoBehaviour
         GameObject btnMoreGame = this.transform.FindChild("top_left/Animation/btn_moregame").gameObject;
         GameObject btnFeedBack = this.transform.FindChild("top_left/Animation/btn_feedback").gameObject;
         GameObject btnPropsGiftBag2 = this.transform.FindChild("bottom_left/Animation/btn_propsGiftBag2").gameObject;
-        GameObject giftDifficulty = this.transform.FindChild("bottom_right/Animation/btn_difficulty").gameObject;
-        UIEventListener.Get(btnStopStart).onClick += UIStartEvent;
+        GameObject btnDifficulty = this.transform.FindChild("bottom_right/Animation/btn_difficulty").gameObject;
+        UIEventListener.Get(btnStart).onClick += UIStartEvent;
         UIEventListener.Get(btnAchievement).onClick += UIAchievementEvent;
         UIEventListener.Get(btnLottery).onClick += UILotteryEvent;
         UIEventListener.Get(btnRanklist).onClick += UIRanklistEvent;
@@ -46,7 +46,7 @@ public class UIStartController : MonoBehaviour
         UIEventListener.Get(btnFeedBack).onClick += UIFeedBack;
         UIEventListener.Get(this.btn_QiHoo).onClick += UIQiHoo;
         UIEventListener.Get(btnPropsGiftBag2).onClick += cbUIPropsGiftBag2;
-        UIEventListener.Get(giftDifficulty).onClick += UIClickDifficulty;
+        UIEventListener.Get(btnDifficulty).onClick += UIClickDifficulty;
 
         // The more-games button stays only for the CM and CT channels.
         if (!ChannelMgr.instance.IsCM && !ChannelMgr.instance.IsCT)

@@ -83,12 +83,12 @@ public class UnitWalkController : MonoBehaviour {
         this.cd3.SetAlwaysRun();
     }
     
-    private float SetDriveZ()
+    private float GetDriveZ()
     {
         return 0f;
     }
 
-    private float SetPasserZ()
+    private float GetPasserZ()
     {
         return 3.2f;
     }
@@ -182,9 +182,9 @@ public class UnitWalkController : MonoBehaviour {
     {
         obj.GetComponent<VehicleWalk>().SetOrigX( this.xMin );
         obj.GetComponent<VehicleWalk>().SetDestX( this.xMax );
-        // Forward vehicles start at xMin in lane z = vehicleForwardOffset, since SetDriveZ gives
+        // Forward vehicles start at xMin in lane z = vehicleForwardOffset, since GetDriveZ gives
         // 0, and are turned -90 degrees about y. Backward vehicles keep the prefab rotation.
-        obj.transform.position = new Vector3( this.xMin, 0, SetDriveZ() + vehicleOffset1 );
+        obj.transform.position = new Vector3( this.xMin, 0, GetDriveZ() + vehicleOffset1 );
         
         obj.transform.localEulerAngles = new Vector3( 0.0f, -90.0f, 0.0f );
     }
@@ -193,7 +193,7 @@ public class UnitWalkController : MonoBehaviour {
     {
         obj.GetComponent<VehicleWalk>().SetOrigX( this.xMax );
         obj.GetComponent<VehicleWalk>().SetDestX( this.xMin );
-        obj.transform.position = new Vector3( this.xMax, 0, SetDriveZ() + vehicleOffset2 );
+        obj.transform.position = new Vector3( this.xMax, 0, GetDriveZ() + vehicleOffset2 );
     }
     
     private void WalkThroughBackward( GameObject obj )
@@ -201,7 +201,7 @@ public class UnitWalkController : MonoBehaviour {
         obj.GetComponent<PasserWalk>().SetOrigX( this.xMax );
         obj.GetComponent<PasserWalk>().SetDestX( this.xMin );
         // Pedestrians always walk from xMax to xMin on lane z = 3.2.
-        obj.transform.position = new Vector3( this.xMax, 0, SetPasserZ() );
+        obj.transform.position = new Vector3( this.xMax, 0, GetPasserZ() );
     }
     
     /// <summary>

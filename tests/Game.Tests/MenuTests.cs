@@ -258,7 +258,7 @@ public class MenuTests
 
 		// A session with the log on (the scene's panel was not closed in it).
 		Debuger.EnableLog = true;
-		DebugData.UIDebugEnable = false;
+		DebugData.UIDebugClosed = false;
 		MyApplication.i.RestartToStart();
 		GameTest.LoadLevel();
 		Assert.NotNull(UIDebug.i);
