@@ -543,8 +543,8 @@ public class CharacterMgr {
 	public CharacterProperty.LevelProperty GetLevelProperty(int level){
 		// Levels above 5 are clamped to the top table entry; the level is used as a string key,
 		// for example 3 looks up "3".
-		if(level > 5){
-			level = 5;
+		if(level > MAX_LEVEL){
+			level = MAX_LEVEL;
 		}
 		return PlayerDataMgr.lvPropertyDic[iCurrentPlayer.id + "_" + iCurrentPlayer.behaviour.behaviourId][level+""];
 	}

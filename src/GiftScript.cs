@@ -128,7 +128,7 @@ public class GiftScript : MonoBehaviour
 		// Only negative results raise a toast; all other values are ignored.
 		if (int.Parse(value) < 0)
 		{
-			Toast.makeText("你的网络可能不通哦~", 2).show();
+			Toast.makeText("你的网络可能不通哦~", Toast.LENGTH_LONG).show();
 		}
 	}
 }

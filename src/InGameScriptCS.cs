@@ -285,7 +285,7 @@ public class InGameScriptCS : MonoBehaviour {
 			CharacterMgr.instance.DecreaseAutoAliveNum();
 			CharacterMgr.instance.SavePlayerInfo();
 			ReliveResumeGame();
-			Toast.makeText(LocalLang.AutoReliveIns, 2).show();
+			Toast.makeText(LocalLang.AutoReliveIns, Toast.LENGTH_LONG).show();
 		}
 		else
 		{

@@ -100,7 +100,7 @@ public class OrangeMng
 	public bool CanCreateOrange(PatchMgr.PathPoint point)
 	{
 		// Only type 29 points qualify; type must parse as an int or this throws.
-		if(int.Parse(point.type) != 29)
+		if(int.Parse(point.type) != (int)ElementsGeneratorCS.AllType.PowerUp_Key)
 		{
 			return false;
 		}

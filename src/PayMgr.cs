@@ -127,11 +127,11 @@ public class PayMgr : MonoBehaviour
         {
             if (status == -1)
             {
-                Toast.makeText(LocalLang.AFFORD_CANCEL, 2).show();
+                Toast.makeText(LocalLang.AFFORD_CANCEL, Toast.LENGTH_LONG).show();
             }
             if(status == 0)
             {
-                Toast.makeText(LocalLang.AFFORD_FAIL, 2).show();
+                Toast.makeText(LocalLang.AFFORD_FAIL, Toast.LENGTH_LONG).show();
             }
 
             if (payFailEvent != null)

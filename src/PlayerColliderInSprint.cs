@@ -10,7 +10,7 @@ public class PlayerColliderInSprint : MonoBehaviour {
         if (collision.gameObject.CompareTag("Kache"))
         {
             SoundManagerCS.Instence().playSound(SoundManagerCS.SoundType.Obtacle_Fly);
-            ScriptManager.getInstance().hPowerupController.deactivatePowerup(6);
+            ScriptManager.getInstance().hPowerupController.deactivatePowerup((int)PowerupsMainControllerCS.PowerUps.Sprint);
             return;
         }
 
@@ -19,7 +19,7 @@ public class PlayerColliderInSprint : MonoBehaviour {
         if (collision.gameObject.CompareTag("TransJump") && collision.gameObject.layer == LayerMask.NameToLayer("Obstacles_lyr"))
         {
             SoundManagerCS.Instence().playSound(SoundManagerCS.SoundType.Obtacle_Fly);
-            ScriptManager.getInstance().hPowerupController.deactivatePowerup(6);
+            ScriptManager.getInstance().hPowerupController.deactivatePowerup((int)PowerupsMainControllerCS.PowerUps.Sprint);
             return;
         }
         

@@ -9,7 +9,7 @@ public class PowerupsMainControllerCS : MonoBehaviour
 {
 	/// <summary>
 	/// Each value is the column of its time in the Pro_PowerUp table (Time_Magnetism is column 0,
-	/// Time_Sprint column 6), so PlayerColliderInSprint's deactivatePowerup(6) ends the sprint.
+	/// Time_Sprint column 6), so PlayerColliderInSprint's deactivatePowerup with Sprint ends the sprint.
 	/// </summary>
 	public enum PowerUps
 	{

@@ -103,10 +103,10 @@ public class ShareScript : MonoBehaviour
 			}
 			break;
 		case ShareScript.ShareState.cancel:
-			Toast.makeText("取消分享", 1).show();
+			Toast.makeText("取消分享", Toast.LENGTH_SHORT).show();
 			break;
 		case ShareScript.ShareState.fail:
-			Toast.makeText("分享失败", 1).show();
+			Toast.makeText("分享失败", Toast.LENGTH_SHORT).show();
 			break;
 		}
 	}

@@ -128,7 +128,7 @@ public class ShopMgr
         ShopItem data = GetShopItemById(id);
         if (data == null)
         {
-            Toast.makeText("the goods id is wrong !", 2).show();
+            Toast.makeText("the goods id is wrong !", Toast.LENGTH_LONG).show();
             return;
         }
         HandlerPayFeedBack(data, feedback);

@@ -25,7 +25,7 @@ public class SignInModel_FreeTrial : SignInModel
                 string msg = "获得 " + characterId + " 免费试用3次！";
                 // 弹出獲得消息
                 UIController.instance.hUIMsgView.ShowMsg(msg);
-                Toast.makeText(msg, 2).show();
+                Toast.makeText(msg, Toast.LENGTH_LONG).show();
             }
         }
     }

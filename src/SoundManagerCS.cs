@@ -244,9 +244,9 @@ public class SoundManagerCS : MonoBehaviour {
     // 暂停音乐
     public void pauseMusic(){
 		// Index 0 is the menu music, so pausing and resuming affect only that track.
-		if( aMusic[0].isPlaying)
+		if( aMusic[(int)MusicType.Menu].isPlaying)
 		{
-			aMusic[0].Pause();
+			aMusic[(int)MusicType.Menu].Pause();
 		}
 	}
 	
@@ -255,7 +255,7 @@ public class SoundManagerCS : MonoBehaviour {
 	{
 		if(isMusicEnabled ())
 		{
-			aMusic[0].Play();
+			aMusic[(int)MusicType.Menu].Play();
 		}
 	}
 	// 是否在播放

@@ -117,7 +117,7 @@ public class UIDeathController : MonoBehaviour {
 	
 	private void UIClickCharacterLvUpBtn(GameObject gameobject){
 		if (CharacterMgr.instance.IsMaxLevel()) {
-			Toast.makeText ("当前角色已经满级了哦", 1).show ();
+			Toast.makeText ("当前角色已经满级了哦", Toast.LENGTH_SHORT).show ();
 			return;
 		}
 		SetActive (false);
@@ -131,7 +131,7 @@ public class UIDeathController : MonoBehaviour {
 	
 	private void UIClickTransLvUpBtn(GameObject gameobject){
 		if(CharacterMgr.instance.IsTransAllMaxLv){
-			Toast.makeText("所有车辆都已经满级了哦", 1).show();
+			Toast.makeText("所有车辆都已经满级了哦", Toast.LENGTH_SHORT).show();
 			return;
 		}
 		SetActive (false);

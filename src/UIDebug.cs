@@ -133,13 +133,13 @@ public class UIDebug : MonoBehaviour {
 
 	private void ShareToWechatMoment(GameObject gameObject){
 			ShareScript.i.ShareToWechatMoment (ShareScript.i.shareTxt, ShareScript.i.shareUrl, "share/share1.jpg", true, () => {
-				Toast.makeText ("share successfully", 2).show ();
+				Toast.makeText ("share successfully", Toast.LENGTH_LONG).show ();
 			});
 		}
 
 	private void ShareToWechat(GameObject gameObject){
 		ShareScript.i.ShareToWechat (ShareScript.i.shareTxt, ShareScript.i.shareUrl, "share/share1.jpg", true, () => {
-			Toast.makeText ("share successfully", 2).show ();
+			Toast.makeText ("share successfully", Toast.LENGTH_LONG).show ();
 		});
 	}
 
@@ -176,7 +176,7 @@ public class UIDebug : MonoBehaviour {
 		if (curAddCharacter != string.Empty) {
 			string str = "获得 " + curAddCharacter + " 免费试用1次！";
 			UIController.instance.hUIMsgView.ShowMsg (str);
-			Toast.makeText (str, 2).show ();
+			Toast.makeText (str, Toast.LENGTH_LONG).show ();
 		}
 	}
 

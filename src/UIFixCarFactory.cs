@@ -19,8 +19,7 @@ public class UIFixCarFactory : MonoBehaviour
     }
 
     /// <summary>
-    /// Top level used by the level-to-max purchase. FreshInstructionUI compares against its own
-    /// literal 30, so both must change together.
+    /// Top level used by the level-to-max purchase and by FreshInstructionUI.
     /// </summary>
     public static int LV_MAX = 30;
     public const string SPRITE_BIKE_UNSELECTED = "ui_icon_greybake";
@@ -698,7 +697,7 @@ public class UIFixCarFactory : MonoBehaviour
         currentTransProperty = default(AnimateTranDataMgr.TransProperty);
         nextLvTransProperty = default(AnimateTranDataMgr.TransProperty);
 
-        int lvMax = 30;
+        int lvMax = LV_MAX;
         switch (transTool)
         {
             case TransTool.bike:

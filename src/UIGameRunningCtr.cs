@@ -152,13 +152,13 @@ public class UIGameRunningCtr : MonoBehaviour
 
         if (!AnimateTransMgr.i.CurrentTransIsNone())
         {
-            Toast.makeText("下车后再使用冲刺！", 2).show();
+            Toast.makeText("下车后再使用冲刺！", Toast.LENGTH_LONG).show();
             return;
         }
 
         if (ScriptManager.getInstance().hControllerScript.bFeiche)
         {
-            Toast.makeText("下车后再使用冲刺！", 2).show();
+            Toast.makeText("下车后再使用冲刺！", Toast.LENGTH_LONG).show();
             return;
         }
 

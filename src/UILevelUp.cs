@@ -77,7 +77,7 @@ public class UILevelUp : MonoBehaviour
             }
         }
         // The next level is capped at 5, so at level 5 both sides show level-5 hp.
-        int nextHp = PlayerDataMgr.lvPropertyDic[CharacterMgr.instance.GetCharacterId() + "_" + CharacterMgr.instance.GetBehaviourId()][((this.userLevel + 1 >= 5) ? 5 : (this.userLevel + 1)).ToString()].Hp;
+        int nextHp = PlayerDataMgr.lvPropertyDic[CharacterMgr.instance.GetCharacterId() + "_" + CharacterMgr.instance.GetBehaviourId()][((this.userLevel + 1 >= CharacterMgr.MAX_LEVEL) ? CharacterMgr.MAX_LEVEL : (this.userLevel + 1)).ToString()].Hp;
         for (int j = 0; j < this.newHp.Length; j++)
         {
             if (j >= nextHp)
@@ -211,7 +211,7 @@ public class UILevelUp : MonoBehaviour
     public void Show()
     {
         // At level 5 the plain Show does nothing, but Show(callback) opens the panel at any level.
-        if (CharacterMgr.instance.GetPlayerLevel() == 5)
+        if (CharacterMgr.instance.GetPlayerLevel() == CharacterMgr.MAX_LEVEL)
         {
             return;
         }
@@ -296,7 +296,7 @@ public class UILevelUp : MonoBehaviour
             this.particleLevelUp.Play();
             // The level is read back after levelling up, so level 5 plays the max sound.
             this.userLevel = CharacterMgr.instance.GetPlayerLevel();
-            if (this.userLevel == 5)
+            if (this.userLevel == CharacterMgr.MAX_LEVEL)
             {
                 SoundManagerCS.Instence().playSound(SoundManagerCS.SoundType.LevelUp_Max);
             }

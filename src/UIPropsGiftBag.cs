@@ -53,7 +53,7 @@ public class UIPropsGiftBag : MonoBehaviour {
                          null,
                          delegate ()
                          {
-                             Toast.makeText("购买成功",1).show();
+                             Toast.makeText("购买成功",Toast.LENGTH_SHORT).show();
                              // Both purchase outcomes close the same way, so a pending callback
                              // also runs after a failed purchase.
                              UICloseEvent(null);
@@ -61,7 +61,7 @@ public class UIPropsGiftBag : MonoBehaviour {
                          },
                          delegate ()
                          {
-                             Toast.makeText("购买失败",1).show();
+                             Toast.makeText("购买失败",Toast.LENGTH_SHORT).show();
                              UICloseEvent(null);
                          });
     }

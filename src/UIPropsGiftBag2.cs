@@ -47,7 +47,7 @@ public class UIPropsGiftBag2 : MonoBehaviour {
                          null,
                          delegate ()
                          {
-                            Toast.makeText("购买成功",1).show();
+                            Toast.makeText("购买成功",Toast.LENGTH_SHORT).show();
                             // The first-purchase flag is set only on success and saved at once, so
                             // it survives the app quitting.
                             PlayerPrefs.SetInt("firsttimebuy", 1);
@@ -63,7 +63,7 @@ public class UIPropsGiftBag2 : MonoBehaviour {
                          },
                          delegate ()
                          {
-                            Toast.makeText("购买失败",1).show();
+                            Toast.makeText("购买失败",Toast.LENGTH_SHORT).show();
                          });
     }
 

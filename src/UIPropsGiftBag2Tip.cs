@@ -54,7 +54,7 @@ public class UIPropsGiftBag2Tip : MonoBehaviour {
                          null,
                          delegate ()
                          {
-                             Toast.makeText("购买成功",1).show();
+                             Toast.makeText("购买成功",Toast.LENGTH_SHORT).show();
                              PlayerPrefs.SetInt("firsttimebuy", 1);
                              PlayerPrefs.Save();
                              // Success closes through the cancel path, so the pending callback
@@ -64,7 +64,7 @@ public class UIPropsGiftBag2Tip : MonoBehaviour {
                          delegate ()
                          {
                              // Failure leaves the prompt open so the player can try again.
-                             Toast.makeText("购买失败",1).show();
+                             Toast.makeText("购买失败",Toast.LENGTH_SHORT).show();
                          });
     }
 

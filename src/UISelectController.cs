@@ -460,7 +460,7 @@ public class UISelectController : MonoBehaviour {
             UnLockCharacterAndStartGame(delegate() 
             {
                 CharacterMgr.instance.UnLockCurrentCharacter();
-                Toast.makeText(LocalLang.UNLOCK_SUC, 2).show();
+                Toast.makeText(LocalLang.UNLOCK_SUC, Toast.LENGTH_LONG).show();
                 StartDifficulty();
             });
             
@@ -543,7 +543,7 @@ public class UISelectController : MonoBehaviour {
             UnLockCharacter(delegate()
             {
                 CharacterMgr.instance.UnLockCurrentCharacter();
-                Toast.makeText(LocalLang.UNLOCK_SUC, 2).show();
+                Toast.makeText(LocalLang.UNLOCK_SUC, Toast.LENGTH_LONG).show();
                 FreshUI();
             });
         }
@@ -852,7 +852,7 @@ public class UISelectController : MonoBehaviour {
             unlockMoneyParent.SetActive(false);
 
             // Level 5 or above counts as maxed and shows the max button instead of level up.
-            if (CharacterMgr.instance.GetPlayerLevel() >= 5)
+            if (CharacterMgr.instance.GetPlayerLevel() >= CharacterMgr.MAX_LEVEL)
             {
                 LvupButton.SetActive(false);
                 LvupMaxButton.SetActive(true);

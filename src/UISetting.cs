@@ -43,9 +43,9 @@ public class UISetting : MonoBehaviour
         // A missing key or an array shorter than three entries is replaced by all-on defaults and
         // written back at once, so indexing by ESettingType below never goes out of range.
         bSettingData = PlayerPrefsX.GetBoolArray(SettingKey);
-        if (bSettingData.Length < 3)
+        if (bSettingData.Length < (int)ESettingType.eEnd)
         {
-            bSettingData = new bool[3];
+            bSettingData = new bool[(int)ESettingType.eEnd];
             bSettingData[(int)ESettingType.eMusic] = true;
             bSettingData[(int)ESettingType.eSound] = true;
             bSettingData[(int)ESettingType.eCall] = true;
@@ -88,7 +88,7 @@ public class UISetting : MonoBehaviour
     /// <param name="gameobject"></param>
     private void UIClickNovice(GameObject gameobject)
     {
-        Toast.makeText("重置教学成功", 2).show();
+        Toast.makeText("重置教学成功", Toast.LENGTH_LONG).show();
         GuideMgr.instance.initial();
         GuideStatic.instance.isAutoGuide = true;
         // Saved before the restart so toggles changed in this session are not lost.
@@ -119,7 +119,7 @@ public class UISetting : MonoBehaviour
         {
             bcast = LocalLang.TurnOffPush;
         }
-        Toast.makeText(bcast, 1).show();
+        Toast.makeText(bcast, Toast.LENGTH_SHORT).show();
         AndroidScript.i.SetPushOnOff(bSettingData[(int)ESettingType.eCall]);
     }
 

@@ -144,7 +144,7 @@ public class UIStartController : MonoBehaviour
         // Status 1 or 2 only adds a toast; the game-center screen is shown in every case.
         if (status == 1 || status == 2)
         {
-            Toast.makeText("亲，正在安装360游戏中心喔～", 2).show();
+            Toast.makeText("亲，正在安装360游戏中心喔～", Toast.LENGTH_LONG).show();
         }
         UIController.instance.ShowQiHoo();
     }

@@ -79,7 +79,7 @@ public class UIUnlockCharacter : MonoBehaviour
 				curShopItem.Afford(string.Empty, string.Empty, null, ()=>{
 					
 					CharacterMgr.instance.UnLockCurrentCharacter();
-					Toast.makeText(LocalLang.UNLOCK_SUC,2).show();
+					Toast.makeText(LocalLang.UNLOCK_SUC,Toast.LENGTH_LONG).show();
 					// Passing null restarts without loading a random unlocked character.
 					UICancleEvent(null);
 					
@@ -97,7 +97,7 @@ public class UIUnlockCharacter : MonoBehaviour
 						shopItem.Afford(string.Empty, GetUnLockCommonContent(shopItem), null, ()=>{
 							
 							CharacterMgr.instance.UnLockCurrentCharacter();
-							Toast.makeText(LocalLang.UNLOCK_SUC,2).show();
+							Toast.makeText(LocalLang.UNLOCK_SUC,Toast.LENGTH_LONG).show();
 							UICancleEvent(null);
 							
 						}, null);
@@ -109,7 +109,7 @@ public class UIUnlockCharacter : MonoBehaviour
 			curShopItem.Afford(string.Empty, GetUnLockCommonContent(curShopItem), null, ()=>{
 				
 				CharacterMgr.instance.UnLockCurrentCharacter();
-				Toast.makeText(LocalLang.UNLOCK_SUC,2).show();
+				Toast.makeText(LocalLang.UNLOCK_SUC,Toast.LENGTH_LONG).show();
 				UICancleEvent(null);
 				
 			}, null);
