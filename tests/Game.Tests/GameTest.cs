@@ -64,6 +64,16 @@ static class GameTest
 	static List<KeyValuePair<FieldInfo, object>> firstValues;
 
 	/// <summary>
+	/// The first values are taken as the test assembly loads, before any test makes a table or
+	/// manager that a later test would otherwise get back changed (MissionMng overlays its table).
+	/// </summary>
+	[ModuleInitializer]
+	internal static void TakeFirstValues()
+	{
+		ResetStatics(typeof(MyApplication).Assembly);
+	}
+
+	/// <summary>
 	/// Every static field of the game's classes back to the value it had after its type was first
 	/// set up.
 	/// </summary>
