@@ -187,13 +187,13 @@ public class AnimateBKillerMgr : MonoBehaviour
         }
 
         // Guide mode waits 1.8 s before the first shot instead of 0.3 s.
-        float d = 0.3f;
+        float firstShotDelay = 0.3f;
         if (ScriptManager.getInstance().hControllerScript.bGuideMode)
         {
-            d = 1.8f;
+            firstShotDelay = 1.8f;
         }
        
-        InvokeRepeating("LineShoot", d, 1f);
+        InvokeRepeating("LineShoot", firstShotDelay, 1f);
     }
 
     public void CreateFireBoomRepeat()
@@ -246,8 +246,8 @@ public class AnimateBKillerMgr : MonoBehaviour
             randomRange = 0;
         }
 
-        int m = iTools.random(100);
-        if (m > randomRange)
+        int roll = iTools.random(100);
+        if (roll > randomRange)
         {
             CreateFireBoom(deltaLocation, r);
         }

@@ -48,17 +48,17 @@ public class AnimateObstacles : MonoBehaviour {
     /// Sets the track percent and sideways offset; the offset's sign picks the lane, e.g. -1.5
     /// gives lane -1 and 0 gives lane 0.
     /// </summary>
-    public void init(float fdis, float data)
+    public void init(float fdis, float displacement)
     {
         v3DistanceVector = new Vector3(0, 0, 0);
         v3CurrencyLerpPosition = new Vector3(0, 0, 0);
         fLocation = fdis;
-        fDisplacement = data;
-        if (data < 0)
+        fDisplacement = displacement;
+        if (displacement < 0)
         {
             iLanePosition = -1;
         }
-        else if (data > 0)
+        else if (displacement > 0)
         {
             iLanePosition = 1;
         }
@@ -142,9 +142,9 @@ public class AnimateObstacles : MonoBehaviour {
     {
         return fLocation;
     }
-    public void setDisplacement(float data)
+    public void setDisplacement(float displacement)
     {
-        fDisplacement = data;
+        fDisplacement = displacement;
     }
     public float getDisplacement()
     {

@@ -152,31 +152,31 @@ public class AnimateTranDataMgr
         totalExp += addExp;
         totalExp += current.localExp;
 
-        int temp = 0;                                               //经验叠加
+        int cumulativeExp = 0;                                               //经验叠加
         TransProperty newProperty = default(TransProperty);
-        TransProperty tempProperty = default(TransProperty);
+        TransProperty lastProperty = default(TransProperty);
         // Order relies on rows being stored lowest level first.
         foreach (KeyValuePair<string, TransProperty> kv in all)
         {
-            temp += kv.Value.lvupExp;
-            tempProperty = kv.Value;
-            if (temp > totalExp)
+            cumulativeExp += kv.Value.lvupExp;
+            lastProperty = kv.Value;
+            if (cumulativeExp > totalExp)
             {
                 newProperty = all[kv.Key];
                 break;
             }
         }
         // Experience at or past the sum of every lvupExp caps at the last level with localExp 0.
-        if (temp <= totalExp)
+        if (cumulativeExp <= totalExp)
         {
-            newProperty = tempProperty;
+            newProperty = lastProperty;
             newProperty.localExp = 0;
         }
         else
         {
             // Leftover inside the new level: e.g. lvupExp 100, cumulative 250, total 220 gives
             // localExp 70.
-            newProperty.localExp = newProperty.lvupExp - (temp - totalExp);
+            newProperty.localExp = newProperty.lvupExp - (cumulativeExp - totalExp);
         }
 
         if (newProperty.lv > current.lv)

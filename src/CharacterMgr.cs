@@ -187,8 +187,7 @@ public class CharacterMgr {
 		string saveList = string.Empty;
 		for(int i = 0 ; i < list.Count ; i ++){
 			PossessBehaviour pb = list[i] ;
-			string saveStr = pb.playerId + "_" + pb.behaviourId;
-			saveList += saveStr;
+			saveList += pb.playerId + "_" + pb.behaviourId;
 			if(i != list.Count - 1){
 				saveList += "|";
 			}

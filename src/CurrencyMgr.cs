@@ -65,8 +65,8 @@ public class CurrencyMgr
 	private void LoadCurrencyTable()
 	{
 		csvDataParent csvData = dataManage.Instance("CurrencyTable");
-		int tempLength = csvData.getDataArray().Length;
-		for(int i = 0;i < tempLength;++i)
+		int rowCount = csvData.getDataArray().Length;
+		for(int i = 0;i < rowCount;++i)
 		{
 			CurrencyInfo info = new CurrencyInfo();
 			info.distance = csvData.getFloat(i,"distance");
@@ -75,10 +75,10 @@ public class CurrencyMgr
 			info.Three_BullionFrequency = csvData.getInt(i,"Three_Bullion");
 			info.StarFrequency = csvData.getInt(i,"Star");
 			info.CupFrequency = csvData.getInt(i,"Cup");
-			string currencyType = csvData.get(i,"index");
+			string indexCell = csvData.get(i,"index");
 			// The "index" column is a "+"-separated list of integer coin kinds, e.g. "1+1+2" gives
 			// three entries; empty pieces are dropped, and a non-number makes int.Parse throw.
-			string[] splitList = currencyType.Split(new string[] { "+" }, StringSplitOptions.RemoveEmptyEntries);
+			string[] splitList = indexCell.Split(new string[] { "+" }, StringSplitOptions.RemoveEmptyEntries);
 			info.list =  new List<CurrencyType>();
 			for(int j = 0;j < splitList.Length;++j)
 			{
@@ -86,7 +86,7 @@ public class CurrencyMgr
 
 			}
 			currencyList.Insert(i,info);
-			if(i == tempLength - 1)
+			if(i == rowCount - 1)
 			{
 				lastCurrencyInfo = new CurrencyInfo();
 				lastCurrencyInfo.distance = info.distance;
@@ -150,10 +150,9 @@ public class CurrencyMgr
 				}
 				else
 				{
-					float cacheDistance = currencyList[i].distance;
 					// Only one step of 1000 is added per call, so a distance far past the end
 					// moves the row just once per lookup.
-					currencyList[i].distance = cacheDistance + 1000;
+					currencyList[i].distance += 1000;
 					currencyList[i].list.Clear();
 					currencyList[i].list.AddRange(lastCurrencyInfo.list);
 					return currencyList[i];

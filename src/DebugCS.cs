@@ -21,8 +21,6 @@ public class DebugCS : MonoBehaviour {
 	/// </summary>
 	public void SetText3dContent(GameObject text3d , string content){
 		// The object must carry a TextMesh; its text is replaced, not appended.
-		var textMeshP = text3d.GetComponent<TextMesh>();
-
-		textMeshP.text = content;
+		text3d.GetComponent<TextMesh>().text = content;
 	}
 }

@@ -39,12 +39,12 @@ public class GamePools
     {
         for (int i = 0; i < outerPatchPrefab.Length; ++i)
         {
-            GameObject temp = outerPatchPrefab[i];
-            PatchMsg msg = (PatchMsg)temp.GetComponent(typeof(PatchMsg));
+            GameObject prefab = outerPatchPrefab[i];
+            PatchMsg msg = (PatchMsg)prefab.GetComponent(typeof(PatchMsg));
             if (patchPoolDic.ContainsKey(msg.id.ToString()))
                 continue;
             int iPreInitSize = 1;
-            patchPoolDic[msg.id.ToString()] = new PrefabPool(temp.transform, outerPatchParent, iPreInitSize, 1);
+            patchPoolDic[msg.id.ToString()] = new PrefabPool(prefab.transform, outerPatchParent, iPreInitSize, 1);
         }
     }
     /// <summary>
@@ -61,17 +61,17 @@ public class GamePools
         if (tParent == null)
             return;
         
-        int childs = tParent.childCount;
-        List<Transform> data = new List<Transform>();
-        for (int i = 0; i < childs; ++i)
+        int childCount = tParent.childCount;
+        List<Transform> activeChildren = new List<Transform>();
+        for (int i = 0; i < childCount; ++i)
         {
             var t  = tParent.GetChild(i);
             if (t.gameObject.activeSelf)
             {
-                data.Add(t);
+                activeChildren.Add(t);
             }        
         }
-        foreach (var t in data)
+        foreach (var t in activeChildren)
         {
             PatchMsg p = t.GetComponent<PatchMsg>();
             p.RecycleToPool();

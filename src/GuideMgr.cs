@@ -223,10 +223,10 @@ public class GuideMgr : MonoBehaviour
                 ScriptManager.getInstance().hControllerScript.bAllowClickTranspot = false;
 
                 string type = data.get(count, "type");
-                string s = data.get(count, "tip");
-                string p = data.get(count, "tippos");
+                string tipKey = data.get(count, "tip");
+                string tipPos = data.get(count, "tippos");
 
-                string tips = LangMgr.instance.GetMsgContent(s);
+                string tips = LangMgr.instance.GetMsgContent(tipKey);
 
                 // Must be read before SetGuide, since OnGuideEnter takes the timer from
                 // GetInterval.
@@ -270,7 +270,7 @@ public class GuideMgr : MonoBehaviour
                 // Tips are set after SetGuide, because SetGuide hides both of them.
                 GameObject tip;
 
-                switch (p)
+                switch (tipPos)
                 {
                     case "up":
                         tip = toptip;

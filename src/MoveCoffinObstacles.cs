@@ -64,8 +64,7 @@ public class MoveCoffinObstacles : AnimateObstacles
             if (!isAttack && v3DistanceVector.x <= 10)
             {
                 isAttack = true;
-                int ran = iTools.random(2);
-                if (ran == 0)
+                if (iTools.random(2) == 0)
                 {
                     aObject.Play("attack");
                     SoundManagerCS.Instence().playSound(SoundManagerCS.SoundType.Talk_ShaMaTeThrow);

@@ -20,24 +20,24 @@ public class RecycleAllElements : MonoBehaviour {
         int childCount = transform.childCount;
         for (int i = 0; i < childCount; i++)
         {
-            Transform go = transform.GetChild(i);
+            Transform child = transform.GetChild(i);
 
-            int childNoInGo = go.childCount;
-            for (int j = 0; j < childNoInGo; j++)
+            int grandchildCount = child.childCount;
+            for (int j = 0; j < grandchildCount; j++)
             {
-                Transform gogo = go.GetChild(j);
+                Transform grandchild = child.GetChild(j);
 
-                if (gogo.gameObject.activeSelf)
+                if (grandchild.gameObject.activeSelf)
                 {
-                    toRecycle.Add(gogo);
+                    toRecycle.Add(grandchild);
                 }
             }
 
             // Pooled only after the scan so pooling can't shift the indices still being walked.
             // Every active grandchild needs an ElementTypeScript.
-            foreach (Transform gogo in toRecycle)
+            foreach (Transform grandchild in toRecycle)
             {
-                gogo.GetComponent<ElementTypeScript>().PushToPool();
+                grandchild.GetComponent<ElementTypeScript>().PushToPool();
             }
 
             toRecycle.Clear();

@@ -34,18 +34,18 @@ public class UIAbout : MonoBehaviour
     {
         labelVersion.text = "V" + ChannelMgr.instance.Version_Name;
 
-        string temp = string.Empty;
+        string notice = string.Empty;
         // The IsCT channel gets the longer notice with the extra disclaimer sentence.
         if (ChannelMgr.instance.IsCT)
         {
-            temp = ctTxt;
+            notice = ctTxt;
         }
         else
         {
-            temp = defaultTxt;
+            notice = defaultTxt;
         }
 
-        labelAssert.text = temp;
+        labelAssert.text = notice;
 
     }
 

@@ -85,13 +85,13 @@ public class UIAchievement : MonoBehaviour
 			//星级icon, 为达成的对象，加星星
 			for (int i = 0; i < finishList.Count; i++)
 			{
-				GameObject go1 = go.FindChild("star_light_" + (i)).gameObject;
-				go1.SetActive(true);
+				GameObject star = go.FindChild("star_light_" + (i)).gameObject;
+				star.SetActive(true);
 			}
 			for (int i = finishList.Count; i < 3; i++)
 			{
-				GameObject go1 = go.FindChild("star_gray_" + (i)).gameObject;
-				go1.SetActive(true);
+				GameObject star = go.FindChild("star_gray_" + (i)).gameObject;
+				star.SetActive(true);
 			}
 
 			//展示第一个未准达成，或是最后一个

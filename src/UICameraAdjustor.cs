@@ -21,13 +21,11 @@ public class UICameraAdjustor : MonoBehaviour
     /// </summary>
     private void SetCameraSize()
     {
-        float cameradSize = 0f;
         float rate1 = standard_width/standard_height;
         float rate2 = device_width/device_height;
         if (rate2 < rate1)
         {
-            cameradSize = (float)((rate1 / rate2));
-            camera.orthographicSize = cameradSize;
+            camera.orthographicSize = rate1 / rate2;
 
          }
     }

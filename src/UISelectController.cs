@@ -85,8 +85,8 @@ public class UISelectController : MonoBehaviour {
 
     bool isShowSelect = false;
 
-    private Vector2 first = Vector2.zero;
-    private Vector2 second = Vector2.zero;
+    private Vector2 pressPos = Vector2.zero;
+    private Vector2 releasePos = Vector2.zero;
 
     public delegate void UnLock();
     // Use this for initialization
@@ -310,25 +310,25 @@ public class UISelectController : MonoBehaviour {
             {
                 // A press position of Vector2.zero doubles as "no press recorded". A press exactly
                 // at the screen origin is therefore ignored.
-                first = Event.current.mousePosition;
+                pressPos = Event.current.mousePosition;
             }
-            if (Event.current.type == EventType.MouseUp && first != Vector2.zero)
+            if (Event.current.type == EventType.MouseUp && pressPos != Vector2.zero)
             {
-                second = Event.current.mousePosition;
+                releasePos = Event.current.mousePosition;
                 // The pointer must move more than 5 pixels horizontally to count as a swipe. For
                 // example, 100 to 104 is ignored and 100 to 106 changes model.
-                if (second.x > first.x && second.x - 5 > first.x)
+                if (releasePos.x > pressPos.x && releasePos.x - 5 > pressPos.x)
                 {
                     ChangeRight();
                     // Resetting the press position stops a second MouseUp without a new MouseDown
                     // from switching again.
-                    first = Vector2.zero;
+                    pressPos = Vector2.zero;
 
                 }
-                if (second.x < first.x && second.x + 5 < first.x)
+                if (releasePos.x < pressPos.x && releasePos.x + 5 < pressPos.x)
                 {
                     ChangeLeft();
-                    first = Vector2.zero;
+                    pressPos = Vector2.zero;
                 }
             }
         }

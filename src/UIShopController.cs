@@ -86,8 +86,7 @@ public class UIShopController : MonoBehaviour
     public void UIClickBtnSwitch(GameObject gameobject)
     {
         // Toggles between goods_prop (-1) and goods_rmb (1) by negating the value.
-        GoodsType temp = (GoodsType)(-(int)type);
-        type = temp;
+        type = (GoodsType)(-(int)type);
         FreshUI();
     }
     public void FreshUI()

@@ -132,11 +132,11 @@ public class UnitWalkController : MonoBehaviour {
     {
         // The integer Range excludes its upper bound, so any prefab index from 0 to Length-1 can
         // be picked. An object named "Passer" must exist to act as parent.
-        GameObject obj0 = GameObject.Instantiate( this.passer[ UnityEngine.Random.Range( 0, this.passer.Length ) ] ) as GameObject;
-        obj0.transform.parent = GameObject.Find( "Passer" ).transform;
-        this.passerList.Add( obj0 );
-        obj0.GetComponent<PasserWalk>().SetCommander( this );
-        WalkThroughBackward( obj0 );
+        GameObject passer = GameObject.Instantiate( this.passer[ UnityEngine.Random.Range( 0, this.passer.Length ) ] ) as GameObject;
+        passer.transform.parent = GameObject.Find( "Passer" ).transform;
+        this.passerList.Add( passer );
+        passer.GetComponent<PasserWalk>().SetCommander( this );
+        WalkThroughBackward( passer );
     }
 
     public void DriveThroughRandom()
@@ -158,21 +158,21 @@ public class UnitWalkController : MonoBehaviour {
                 return;
         }
         
-        GameObject obj0 = GameObject.Instantiate( this.vehicle[ UnityEngine.Random.Range( 0, this.vehicle.Length ) ] ) as GameObject;
-        obj0.transform.parent = GameObject.Find( "Passer" ).transform;
-        this.vehicleList.Add( obj0 );
-        obj0.GetComponent<VehicleWalk>().SetCommander( this );
+        GameObject vehicle = GameObject.Instantiate( this.vehicle[ UnityEngine.Random.Range( 0, this.vehicle.Length ) ] ) as GameObject;
+        vehicle.transform.parent = GameObject.Find( "Passer" ).transform;
+        this.vehicleList.Add( vehicle );
+        vehicle.GetComponent<VehicleWalk>().SetCommander( this );
 
         switch( leftOrRight )
         {
             case 0: 
-                DriveThroughBackward( obj0 );
+                DriveThroughBackward( vehicle );
                 // Each direction's cooldown restarts only after a spawn in that direction, so the
                 // two directions run independently.
                 this.cd2.setTimer( UnityEngine.Random.Range( this.minCDTime2, this.maxCDTime2 ) );
                 break;
             case 1: 
-                DriveThroughForward( obj0 );
+                DriveThroughForward( vehicle );
                 this.cd3.setTimer( UnityEngine.Random.Range( this.minCDTime3, this.maxCDTime3 ) );
                 break;
         }
