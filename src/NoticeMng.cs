@@ -69,7 +69,6 @@ public class NoticeMng
 	{
 	}
 
-	private static NodeSelf.Callback bt = null;
 	public void RequestNotice()
 	{
 		// No request is sent once the notice has been shown.

@@ -12,10 +12,6 @@ public class ShopMgr
     public Dictionary<string, ShopItem> diamondShopInfoDic;
     public Dictionary<string, ShopItem> propShopInfoDic;
 
-    static Dictionary<string, int> cf;
-    static Dictionary<string, int> cg;
-
-
     public delegate void FeedBackDelegate();
 
 

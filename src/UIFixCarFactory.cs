@@ -828,10 +828,6 @@ public class UIFixCarFactory : MonoBehaviour
         return spriteName;
     }
 
-    private static Dictionary<string, int> cz;
-    private static Dictionary<string, int> da;
-    private static Dictionary<string, int> db;
-
     private void FreshCubePrice(string type)
     {
         ShopItem data1 = ShopMgr.instance.GetShopItemById(LocalLang.SHOP_CUBE_DIAMOND_1);
