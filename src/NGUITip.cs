@@ -105,18 +105,18 @@ public class NGUITip : MonoBehaviour
     private void AlertMsgType(int type, String title, String content, String strOk, BtnClickCall okCall, object okparam,
         String strCancel, BtnClickCall cancelCall, object cancelparam)
     {
-        MsgProp _nowProp = new MsgProp();
-        _nowProp.Type  = type;
-        _nowProp.Title        = title;
-        _nowProp.Content      = content;
-        _nowProp.strOk        = strOk;
-        _nowProp.okCall       = okCall;
-        _nowProp.okparam      = okparam;
-        _nowProp.strCancel    = strCancel;
-        _nowProp.cancelCall   = cancelCall;
-        _nowProp.cancelParam  = cancelparam;
+        MsgProp prop = new MsgProp();
+        prop.Type  = type;
+        prop.Title        = title;
+        prop.Content      = content;
+        prop.strOk        = strOk;
+        prop.okCall       = okCall;
+        prop.okparam      = okparam;
+        prop.strCancel    = strCancel;
+        prop.cancelCall   = cancelCall;
+        prop.cancelParam  = cancelparam;
         // Every request is queued first. ShowUI decides whether it appears now or later.
-        msgPropList.Add(_nowProp);
+        msgPropList.Add(prop);
         ShowUI();
     }
 

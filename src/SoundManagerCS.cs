@@ -93,7 +93,7 @@ public class SoundManagerCS : MonoBehaviour {
 
     private int iCoinStep = 0;
     private int iCoinStepMax = 6;
-    private float iCoinStepOldTime = 0;
+    private float fTimeSinceCoinStep = 0;
 
     public AudioSource aButton;         // 按钮
 
@@ -156,7 +156,7 @@ public class SoundManagerCS : MonoBehaviour {
     {
         // Inside FixedUpdate, Time.deltaTime gives the fixed step, so this sums the time since the
         // last coin step.
-        this.iCoinStepOldTime += Time.deltaTime;
+        this.fTimeSinceCoinStep += Time.deltaTime;
     }
 
     // 播放金币累加音效
@@ -164,11 +164,11 @@ public class SoundManagerCS : MonoBehaviour {
     {
         // A gap of one second or more restarts the step at 0. Rapid pickups climb one step each,
         // and from the seventh pickup on they stay at Coin_Step_6.
-        if(this.iCoinStepOldTime >= 1.0)
+        if(this.fTimeSinceCoinStep >= 1.0)
         {
             this.iCoinStep = 0;
         }
-        this.iCoinStepOldTime = 0f;
+        this.fTimeSinceCoinStep = 0f;
 
         playSound((SoundType)((int)(SoundType.Coin_Step_0) + this.iCoinStep));
         this.iCoinStep++;

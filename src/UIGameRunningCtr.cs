@@ -232,8 +232,8 @@ public class UIGameRunningCtr : MonoBehaviour
             FreshPropUI();
 
             // The item count is lowered and the labels refreshed before the vehicle is spawned.
-            AnimateTransCS information = ScriptManager.getInstance().hAnimateTrigger.CreateTransport(ElementsGeneratorCS.AllType.Transport_Moto.ToString());
-            AnimateTransMgr.i.HandlerNewAnimateTrans(information);
+            AnimateTransCS transport = ScriptManager.getInstance().hAnimateTrigger.CreateTransport(ElementsGeneratorCS.AllType.Transport_Moto.ToString());
+            AnimateTransMgr.i.HandlerNewAnimateTrans(transport);
 
             // BI
             BI.instance.add(BI.Event.UseVehicleCount, 1);
@@ -254,8 +254,8 @@ public class UIGameRunningCtr : MonoBehaviour
                                         CharacterMgr.instance.AddPropAutoBikeNum(-1);
                                         FreshPropUI();
 
-                                        AnimateTransCS information = ScriptManager.getInstance().hAnimateTrigger.CreateTransport(ElementsGeneratorCS.AllType.Transport_Moto.ToString());
-                                        AnimateTransMgr.i.HandlerNewAnimateTrans(information);
+                                        AnimateTransCS transport = ScriptManager.getInstance().hAnimateTrigger.CreateTransport(ElementsGeneratorCS.AllType.Transport_Moto.ToString());
+                                        AnimateTransMgr.i.HandlerNewAnimateTrans(transport);
 
                                         // BI
                                         BI.instance.add(BI.Event.UseVehicleCount, 1);
@@ -295,8 +295,8 @@ public class UIGameRunningCtr : MonoBehaviour
 
             FreshPropUI();
 
-            AnimateTransCS information = ScriptManager.getInstance().hAnimateTrigger.CreateTransport(ElementsGeneratorCS.AllType.Transport_Prop_Car.ToString());
-            AnimateTransMgr.i.HandlerNewAnimateTrans(information);
+            AnimateTransCS transport = ScriptManager.getInstance().hAnimateTrigger.CreateTransport(ElementsGeneratorCS.AllType.Transport_Prop_Car.ToString());
+            AnimateTransMgr.i.HandlerNewAnimateTrans(transport);
 
             BI.instance.add(BI.Event.UseVehicleCount, 1);
 
@@ -318,8 +318,8 @@ public class UIGameRunningCtr : MonoBehaviour
 
                                         FreshPropUI();
 
-                                        AnimateTransCS information = ScriptManager.getInstance().hAnimateTrigger.CreateTransport(ElementsGeneratorCS.AllType.Transport_Prop_Car.ToString());
-                                        AnimateTransMgr.i.HandlerNewAnimateTrans(information);
+                                        AnimateTransCS transport = ScriptManager.getInstance().hAnimateTrigger.CreateTransport(ElementsGeneratorCS.AllType.Transport_Prop_Car.ToString());
+                                        AnimateTransMgr.i.HandlerNewAnimateTrans(transport);
 
                                         // BI
                                         BI.instance.add(BI.Event.UseVehicleCount, 1);

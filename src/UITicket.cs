@@ -63,8 +63,8 @@ public class UITicket : MonoBehaviour
             title.SetActive(true);
 
             GameObject code = itemTrans.FindChild("code").gameObject;
-            UILabel codeGo = code.GetComponent<UILabel>();
-            codeGo.text = "[FFED33]" + ticketCodes[i];
+            UILabel codeLabel = code.GetComponent<UILabel>();
+            codeLabel.text = "[FFED33]" + ticketCodes[i];
 
             code.SetActive(true);
 
@@ -91,9 +91,9 @@ public class UITicket : MonoBehaviour
         }
 
 
-        UIGrid gridC = objectGrid.GetComponent<UIGrid>();
+        UIGrid grid = objectGrid.GetComponent<UIGrid>();
         // Asks the grid to lay out its rows again instead of doing it right away.
-        gridC.repositionNow = true;
+        grid.repositionNow = true;
     }
 
     public void UIClickCloseBtn()
