@@ -2,21 +2,21 @@ using UnityEngine;
 
 public class SirenRotateCS : MonoBehaviour {
     
-	private Transform tBackgroundRotation;
+	private Transform tSiren;
 	
-	private float fBackgroundRotateValue;
+	private float fRotateSpeed;
 	
 	// Use this for initialization
 	void Start ()
 	{
-		tBackgroundRotation = this.transform;
+		tSiren = this.transform;
 	}
 	
 	// Update is called once per frame
 	void FixedUpdate () 
 	{
 		// Eases the spin speed from zero toward 8 degrees per physics step.
-		fBackgroundRotateValue = Mathf.Lerp(fBackgroundRotateValue, 8, Time.deltaTime);
-		tBackgroundRotation.transform.Rotate(0, fBackgroundRotateValue, 0);
+		fRotateSpeed = Mathf.Lerp(fRotateSpeed, 8, Time.deltaTime);
+		tSiren.Rotate(0, fRotateSpeed, 0);
 	}
 }

@@ -206,11 +206,11 @@ public class SoundManagerCS : MonoBehaviour {
 	public bool isNotStop(SoundType soundType)
 	{
 		// The level-up sounds are exempt from stopAllSounds.
-		SoundType[] temp = { SoundType.LevelUp_Add , SoundType.LevelUp_Max } ;
+		SoundType[] unstoppable = { SoundType.LevelUp_Add , SoundType.LevelUp_Max } ;
 		
-		for( int a = 0 ; a < temp.Length ; a++ )
+		for( int i = 0 ; i < unstoppable.Length ; i++ )
 		{
-			if( soundType == temp[a] )
+			if( soundType == unstoppable[i] )
 				return true;
 		}
 		return false;

@@ -148,17 +148,17 @@ public class UIDiceManage : MonoBehaviour {
                     percent = 1;
                     diceState = DiceState.runToStop;
                 }
-                float dropoutX = Tween.EaseOutBounce(percent, 0, 1, 1);
-                float rotationX = Tween.EaseOutExpo(percent, 0, 1, 1);
+                float dropProgress = Tween.EaseOutBounce(percent, 0, 1, 1);
+                float spinProgress = Tween.EaseOutExpo(percent, 0, 1, 1);
                 for (int i = 0; i < diceNum; i++)
                 {
                     // Stops at the first inactive die. This relies on dropOut activating dice only
                     // from index 0 up.
                     if (!tDices[i].active)
                         break;
-                    tDices[i].position = diceStartVector[i] + ((diceEndVector[i] - diceStartVector[i]) * dropoutX);
+                    tDices[i].position = diceStartVector[i] + ((diceEndVector[i] - diceStartVector[i]) * dropProgress);
 
-                    tDices[i].rotation = Quaternion.Slerp(tDices[i].rotation, Quaternion.Euler(diceRotationVector[i]+ diceRotationEndVector[i] * rotationX), 360f);
+                    tDices[i].rotation = Quaternion.Slerp(tDices[i].rotation, Quaternion.Euler(diceRotationVector[i]+ diceRotationEndVector[i] * spinProgress), 360f);
 
                 }
 
