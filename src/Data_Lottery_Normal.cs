@@ -12,11 +12,11 @@ public class Data_Lottery_Normal : csvDataParent
 
     private string[][] _DataArray;
     /// <summary>
-    /// Weights in the prob column add up to 200 (25+3+10+10+1+6+2+5+30+5+3+100), so row 11, the
-    /// 50-gem prize, has weight 100 of that total. Any pick by these weights must be changed if
-    /// rows are added or weights edited.
+    /// Weights in the prob column add up to 100 (25+3+10+10+1+6+2+5+30+5+3+0), so row 11, the
+    /// 50-gem prize, is shown on the wheel but has weight 0. Any pick by these weights must be
+    /// changed if rows are added or weights edited.
     /// </summary>
-    private string[] _csvDataArray = new string[]{"0|Gold|800|25|金币|800金币","1|Car|1|3|汽车道具|1个汽车道具","2|Gold|1200|10|金币|1200金币","3|Magent|1|10|磁铁道具|1个磁铁道具","4|Gold|5000|1|金币|5000金币","5|Motor|1|6|摩托道具|1个摩托道具","6|Gold|2000|2|金币|2000金币","7|Dash|1|5|冲刺道具|1个冲刺道具","8|Gold|500|30|金币|500金币","9|Diamond|10|5|坏猴币|10坏猴币","10|Gold|1500|3|金币|1500金币","11|Diamond|50|100|坏猴币|50坏猴币",};
+    private string[] _csvDataArray = new string[]{"0|Gold|800|25|金币|800金币","1|Car|1|3|汽车道具|1个汽车道具","2|Gold|1200|10|金币|1200金币","3|Magent|1|10|磁铁道具|1个磁铁道具","4|Gold|5000|1|金币|5000金币","5|Motor|1|6|摩托道具|1个摩托道具","6|Gold|2000|2|金币|2000金币","7|Dash|1|5|冲刺道具|1个冲刺道具","8|Gold|500|30|金币|500金币","9|Diamond|10|5|坏猴币|10坏猴币","10|Gold|1500|3|金币|1500金币","11|Diamond|50|0|坏猴币|50坏猴币",};
     private Data_Lottery_Normal()
     {
         _AllKey = _csvAllKey.Split('|');

@@ -11,8 +11,8 @@ public class Data_Lottery_Orange : csvDataParent
 
     private string[][] _DataArray;
     /// <summary>
-    /// Rows 0–10 match the normal table; only row 11 differs. The prob weights again total 200, so
-    /// the Orange row carries weight 100.
+    /// Rows 0–10 match the normal table; only row 11 differs. The prob weights total 200, so the
+    /// Orange row carries weight 100.
     /// </summary>
     private string[] _csvDataArray = new string[]{"0|Gold|800|25|金币|800金币","1|Car|1|3|汽车道具|1个汽车道具","2|Gold|1200|10|金币|1200金币","3|Magent|1|10|磁铁道具|1个磁铁道具","4|Gold|5000|1|金币|5000金币","5|Motor|1|6|摩托道具|1个摩托道具","6|Gold|2000|2|金币|2000金币","7|Dash|1|5|冲刺道具|1个冲刺道具","8|Gold|500|30|金币|500金币","9|Diamond|10|5|坏猴币|10坏猴币","10|Gold|1500|3|金币|1500金币","11|Orange|1|100|桔子|1个桔子",};
     private Data_Lottery_Orange()

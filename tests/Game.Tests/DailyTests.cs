@@ -284,6 +284,10 @@ public class DailyTests
 		Click(lottery.btnFire);
 		Assert.Equal(2, BI.instance.getLocal(BI.Event.LotteryCount));
 		AssertPrize(before, 1000);
+		// The normal wheel's weights total 100 without its 50-gem prize: that one is never won.
+		for (int i = 0; i < 100; i++) {
+			Assert.NotEqual("11", LotteryMng.Instance.Draw(LotteryType.Gold)["index"]);
+		}
 		Assert.Empty(Engine.Exceptions);
 	}
 
