@@ -55,11 +55,6 @@ public class DistanceTrigger : MonoBehaviour {
             UIController.instance.hGameRunningCtr.HideAdditionLayer();
 		
 			triggered = true;
-			// triggerOnce empties target here, before the OnTrigger step below runs.
-			if (triggerOnce) 
-			{
-				target.Clear();
-			}
 		}
 		
 		if (triggered)
@@ -72,6 +67,11 @@ public class DistanceTrigger : MonoBehaviour {
 				foreach (GameObject v in target) 
 				{
 					v.SendMessage("OnTrigger", JumpLanChe.position);
+				}
+				// triggerOnce empties target once both stages have been sent.
+				if (triggerOnce)
+				{
+					target.Clear();
 				}
 			}
 			return;

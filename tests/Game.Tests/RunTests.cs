@@ -345,6 +345,7 @@ public class RunTests
 		DistanceTrigger ropeway = at("ropeway", 40, 0).gameObject.AddComponent<DistanceTrigger>();
 		ropeway.furthestDesireDistance = 30;
 		ropeway.nearestDesireDistance = 10;
+		ropeway.triggerOnce = true;		// the jump is still sent once the first stage has passed
 		ropeway.lancheM1 = ropeway.JumpLanChe = at("M1", 50, 5);
 		ropeway.lancheM2 = at("M2", 150, 10);
 		at("ropewayEnd", 170, 0).gameObject.AddComponent<DistanceTrigger1>().furthestDesireDistance = 5;
